@@ -284,7 +284,7 @@ internal sealed partial class DeflateCodec
                 storedBits += this.bitWriter.PendingBits - 3;
             }
             int dynamicBits = InflateTables.ani(literalLengths, literalCounts) + InflateTables.ani(distanceLengths, distanceCounts) + extraBits;
-            int fixedBits = InflateTables.anj(literalLengths, distanceLengths) + extraBits;
+            int fixedBits = InflateTables.anj(literalCounts, distanceCounts) + extraBits;
             bool skipDynamic = fixedBits <= dynamicBits || storedBits <= dynamicBits;
             if (!skipDynamic)
             {
@@ -614,6 +614,7 @@ internal sealed partial class DeflateCodec
                 }
                 else
                 {
+                    pendingMatch = null;
                     symbols.AddLiteral(buffer[start + pos]);
                     chain.Insert(buffer, start + pos);
                     pos++;
@@ -688,7 +689,7 @@ internal sealed partial class DeflateCodec
     {
         private const int MaxPosition = 16777216;
         private const int HashSize = 256;
-        private const ushort EmptyHead = 65535;
+        private const int EmptyHead = -1;
         private const ushort NoLink = 0;
         private int windowSize;
         private ushort[] links;
