@@ -2,7 +2,6 @@ using Bytescout.PDF2HTML;
 using Bytescout.PDFExtractor;
 using Bytescout.PDFRenderer;
 using PriteVel;
-using PriteVel.Properties;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -93,6 +93,7 @@ internal static class ExportDefaults
     public static bool HtmlOpenAfterExport = false;
     public static int HtmlStartPage = 1;
     public static int HtmlEndPage = 1;
+    public static int splitstart = 1;
     public static int HtmlColumnCount = 1;
     public static int HtmlRowCount = 1;
     public static bool HtmlShowProgress = false;

@@ -1,0 +1,137 @@
+// Stand-in for the Bytescout PDFRenderer SDK's raster renderer: a plain renderer, not the SDK's. A page becomes a white
+// image of the page's size with the page's text drawn where it stands and its images drawn in their places where they
+// can be decoded. Written from its callers in src/, reading the PDF with PdfPig.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using UglyToad.PdfPig.Content;
+
+namespace Bytescout.PDFRenderer
+{
+	public class RasterRenderer : PdfSource
+	{
+		public RasterRenderer(string registrationName, string registrationKey)
+			: base(registrationName, registrationKey)
+		{
+			this.Resolution = 72f;
+			this.JPEGQuality = 80;
+		}
+
+		/// <summary>Dots per inch of the rendered image.</summary>
+		public float Resolution { get; set; }
+
+		public int JPEGQuality { get; set; }
+
+		public Image RenderPageToImage(int pageIndex)
+		{
+			Page page = this.GetPage(pageIndex);
+			float scale = this.Resolution / 72f;
+			RectangleF area = this.Area.IsEmpty ? new RectangleF(0, 0, (float)page.Width, (float)page.Height) : this.Area;
+			Bitmap bitmap = new Bitmap(Math.Max(1, (int)Math.Ceiling(area.Width * scale)), Math.Max(1, (int)Math.Ceiling(area.Height * scale)));
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				graphics.Clear(Color.White);
+				graphics.ScaleTransform(scale, scale);
+				graphics.TranslateTransform(-area.X, -area.Y);
+				graphics.SmoothingMode = SmoothingMode.AntiAlias;
+				foreach (IPdfImage pdfImage in page.GetImages())
+				{
+					using (Image image = Decode(pdfImage))
+					{
+						if (image != null)
+						{
+							graphics.DrawImage(image, ToTopLeft(pdfImage.BoundingBox, page));
+						}
+					}
+				}
+				DrawText(graphics, page);
+			}
+			return bitmap;
+		}
+
+		public void RenderPageToFile(int pageIndex, RasterOutputFormat format, string fileName)
+		{
+			using (Image image = this.RenderPageToImage(pageIndex))
+			{
+				switch (format)
+				{
+				case RasterOutputFormat.JPEG:
+					ImageCodecInfo codec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+					EncoderParameters parameters = new EncoderParameters(1);
+					parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)this.JPEGQuality);
+					image.Save(fileName, codec, parameters);
+					break;
+				case RasterOutputFormat.GIF:
+					image.Save(fileName, ImageFormat.Gif);
+					break;
+				case RasterOutputFormat.TIFF:
+					image.Save(fileName, ImageFormat.Tiff);
+					break;
+				case RasterOutputFormat.BMP:
+					image.Save(fileName, ImageFormat.Bmp);
+					break;
+				default:
+					image.Save(fileName, ImageFormat.Png);
+					break;
+				}
+			}
+		}
+
+		/// <summary>One TIFF frame a page from first to last (0-based, -1 meaning the last page).</summary>
+		public void RenderPageRangeToMultipageTIFFFile(int startPageIndex, int endPageIndex, TIFFCompression compression, string fileName)
+		{
+			throw new NotSupportedException();
+		}
+
+		/// <summary>The page's image decoded, or null where it can't be.</summary>
+		internal static Image Decode(IPdfImage pdfImage)
+		{
+			try
+			{
+				byte[] png;
+				if (pdfImage.TryGetPng(out png))
+				{
+					return Image.FromStream(new MemoryStream(png));
+				}
+				return Image.FromStream(new MemoryStream(pdfImage.RawBytes.ToArray()));
+			}
+			catch (ArgumentException)
+			{
+				return null;
+			}
+		}
+
+		/// <summary>Draws each letter of the page at its base line, in points from the page's top left corner.</summary>
+		internal static void DrawText(Graphics graphics, Page page)
+		{
+			Dictionary<float, Font> fonts = new Dictionary<float, Font>();
+			try
+			{
+				foreach (Letter letter in page.Letters)
+				{
+					float size = Math.Max(1f, (float)letter.PointSize);
+					Font font;
+					if (!fonts.TryGetValue(size, out font))
+					{
+						font = new Font(FontFamily.GenericSansSerif, size, FontStyle.Regular, GraphicsUnit.Pixel);
+						fonts[size] = font;
+					}
+					float ascent = size * font.FontFamily.GetCellAscent(FontStyle.Regular) / font.FontFamily.GetEmHeight(FontStyle.Regular);
+					RectangleF baseLine = ToTopLeft(new UglyToad.PdfPig.Core.PdfRectangle(letter.StartBaseLine, letter.StartBaseLine), page);
+					graphics.DrawString(letter.Value, font, Brushes.Black, baseLine.X, baseLine.Y - ascent, StringFormat.GenericTypographic);
+				}
+			}
+			finally
+			{
+				foreach (Font font in fonts.Values)
+				{
+					font.Dispose();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PriteVel;
+using Xunit;
+
+public class MainWindowTests
+{
+	[Fact]
+	public void OpenShowsTheDocumentAndItsName()
+	{
+		string pdf = TestPdf.Save(TestPdf.Text("first page", "second page"), "two pages.pdf");
+		Ui.Run(() =>
+		{
+			MainForm main = Ui.OpenMain(pdf);
+			Assert.True(main.IsDocumentLoaded);
+			Assert.Equal(2, main.PageCount);
+			Assert.StartsWith("two pages.pdf - ", main.Text);
+			Ui.Close(main);
+		});
+	}
+
+	[Fact]
+	public void EveryToolNodeOpensItsPanel()
+	{
+		string pdf = TestPdf.Save(TestPdf.Text("a page"));
+		Ui.Run(() =>
+		{
+			MainForm main = Ui.OpenMain(pdf);
+			using (Dialogs dialogs = new Dialogs())
+			{
+				foreach (TreeNode node in main.treeMenu.Nodes.Find("Extraction", true)[0].Nodes.Cast<TreeNode>().Concat(main.treeMenu.Nodes.Find("Text Extraction", true)[0].Nodes.Cast<TreeNode>())
+					.Concat(main.treeMenu.Nodes.Find("Utilities", true)[0].Nodes.Cast<TreeNode>()).Concat(main.treeMenu.Nodes.Find("_conversionNode", true)[0].Nodes.Cast<TreeNode>())
+					.Concat(main.treeMenu.Nodes.Find("_htmlConversionNode", true)[0].Nodes.Cast<TreeNode>()).Where(n => n.Nodes.Count == 0))
+				{
+					main.treeMenu.SelectedNode = node;
+					Application.DoEvents();
+					FloatingContainer container = Application.OpenForms.OfType<FloatingContainer>().Single();
+					Assert.True(container.Visible, node.Name);
+					Assert.Equal(container.Controls[0].AccessibleDescription, container.Text);
+				}
+				Assert.Empty(dialogs.Shown);
+			}
+			Ui.Close(main);
+		});
+	}
+}

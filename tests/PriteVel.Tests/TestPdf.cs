@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+
+/// <summary>Makes the PDFs the tests open: pages of text (a tab between table cells), images, and hand-written
+/// PDFs for what PdfPig's builder does not write (encryption, attachments, form fields, XFA).</summary>
+internal static class TestPdf
+{
+	public const double LineHeight = 16;
+
+	/// <summary>A Letter page a string; each line at 12 pt, 16 pt apart from y = 720; cells at x = 72 + 150 × column.</summary>
+	public static byte[] Text(params string[] pages)
+	{
+		return Build(null, pages);
+	}
+
+	public static byte[] Build(Action<PdfDocumentBuilder, PdfPageBuilder, int> decorate, params string[] pages)
+	{
+		PdfDocumentBuilder builder = new PdfDocumentBuilder();
+		PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
+		for (int p = 0; p < pages.Length; p++)
+		{
+			PdfPageBuilder page = builder.AddPage(612, 792);
+			string[] lines = pages[p].Split('\n');
+			for (int i = 0; i < lines.Length; i++)
+			{
+				string[] cells = lines[i].Split('\t');
+				for (int c = 0; c < cells.Length; c++)
+				{
+					if (cells[c].Length > 0)
+					{
+						page.AddText(cells[c], 12, new PdfPoint(72 + 150 * c, 720 - LineHeight * i), font);
+					}
+				}
+			}
+			if (decorate != null)
+			{
+				decorate(builder, page, p);
+			}
+		}
+		return builder.Build();
+	}
+
+	public static string Save(byte[] pdf, string name = "test.pdf")
+	{
+		string file = Path.Combine(Ui.TempFolder(), name);
+		File.WriteAllBytes(file, pdf);
+		return file;
+	}
+
+	/// <summary>A PNG of the size, filled with the colour.</summary>
+	public static byte[] Png(int width, int height, System.Drawing.Color color)
+	{
+		return Picture(width, height, color, System.Drawing.Imaging.ImageFormat.Png);
+	}
+
+	public static byte[] Jpeg(int width, int height, System.Drawing.Color color)
+	{
+		return Picture(width, height, color, System.Drawing.Imaging.ImageFormat.Jpeg);
+	}
+
+	private static byte[] Picture(int width, int height, System.Drawing.Color color, System.Drawing.Imaging.ImageFormat format)
+	{
+		using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height))
+		using (MemoryStream stream = new MemoryStream())
+		{
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				graphics.Clear(color);
+			}
+			bitmap.Save(stream, format);
+			return stream.ToArray();
+		}
+	}
+
+	/// <summary>A one-page PDF written by hand: the page shows the text; more objects, catalog entries and page entries may be added.</summary>
+	internal sealed class Raw
+	{
+		private readonly List<byte[]> objects = new List<byte[]>();
+		private byte[] key;
+
+		public string CatalogEntries = string.Empty;
+		public string PageEntries = string.Empty;
+
+		public int Add(string body)
+		{
+			this.objects.Add(Encoding.GetEncoding(28591).GetBytes(body));
+			return this.objects.Count;
+		}
+
+		public int AddStream(string dictionary, byte[] data)
+		{
+			int number = this.objects.Count + 1;
+			byte[] stored = this.key == null ? data : Rc4(ObjectKey(number), data);
+			this.objects.Add(Encoding.GetEncoding(28591).GetBytes("<< " + dictionary + " /Length " + stored.Length + " >>\nstream\n").Concat(stored).Concat(Encoding.ASCII.GetBytes("\nendstream")).ToArray());
+			return number;
+		}
+
+		/// <summary>The whole file; with a user password, its streams are encrypted (standard security handler, RC4 40-bit).</summary>
+		public byte[] Save(string text, string userPassword = null)
+		{
+			string trailer = string.Empty;
+			byte[] id = Encoding.ASCII.GetBytes("0123456789abcdef");
+			if (userPassword != null)
+			{
+				byte[] owner = Rc4(Md5(Pad("owner")).Take(5).ToArray(), Pad(userPassword));
+				this.key = Md5(Pad(userPassword).Concat(owner).Concat(BitConverter.GetBytes(-4)).Concat(id).ToArray()).Take(5).ToArray();
+				int encrypt = this.Add("<< /Filter /Standard /V 1 /R 2 /O <" + Hex(owner) + "> /U <" + Hex(Rc4(this.key, Pad(string.Empty))) + "> /P -4 >>");
+				trailer = " /Encrypt " + encrypt + " 0 R /ID [<" + Hex(id) + "> <" + Hex(id) + ">]";
+			}
+			int font = this.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
+			int content = this.AddStream(string.Empty, Encoding.ASCII.GetBytes("BT /F1 12 Tf 72 720 Td (" + text + ") Tj ET"));
+			int page = this.objects.Count + 1;
+			int pages = page + 1;
+			this.Add("<< /Type /Page /Parent " + pages + " 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 " + font + " 0 R >> >> /Contents " + content + " 0 R " + this.PageEntries.Replace("PAGE", page + " 0 R") + " >>");
+			this.Add("<< /Type /Pages /Kids [" + page + " 0 R] /Count 1 >>");
+			int catalog = this.Add("<< /Type /Catalog /Pages " + pages + " 0 R " + this.CatalogEntries + " >>");
+			MemoryStream file = new MemoryStream();
+			Write(file, "%PDF-1.4\n");
+			List<long> offsets = new List<long>();
+			for (int i = 0; i < this.objects.Count; i++)
+			{
+				offsets.Add(file.Position);
+				Write(file, (i + 1) + " 0 obj\n");
+				file.Write(this.objects[i], 0, this.objects[i].Length);
+				Write(file, "\nendobj\n");
+			}
+			long xref = file.Position;
+			Write(file, "xref\n0 " + (this.objects.Count + 1) + "\n0000000000 65535 f \n");
+			foreach (long offset in offsets)
+			{
+				Write(file, offset.ToString("0000000000") + " 00000 n \n");
+			}
+			Write(file, "trailer\n<< /Size " + (this.objects.Count + 1) + " /Root " + catalog + " 0 R" + trailer + " >>\nstartxref\n" + xref + "\n%%EOF\n");
+			return file.ToArray();
+		}
+
+		private byte[] ObjectKey(int number)
+		{
+			return Md5(this.key.Concat(new[] { (byte)number, (byte)(number >> 8), (byte)(number >> 16), (byte)0, (byte)0 }).ToArray()).Take(10).ToArray();
+		}
+
+		private static void Write(Stream stream, string text)
+		{
+			byte[] bytes = Encoding.ASCII.GetBytes(text);
+			stream.Write(bytes, 0, bytes.Length);
+		}
+
+		private static byte[] Pad(string password)
+		{
+			byte[] padding = { 0x28, 0xBF, 0x4E, 0x5E, 0x4E, 0x75, 0x8A, 0x41, 0x64, 0x00, 0x4E, 0x56, 0xFF, 0xFA, 0x01, 0x08, 0x2E, 0x2E, 0x00, 0xB6, 0xD0, 0x68, 0x3E, 0x80, 0x2F, 0x0C, 0xA9, 0xFE, 0x64, 0x53, 0x69, 0x7A };
+			return Encoding.ASCII.GetBytes(password).Concat(padding).Take(32).ToArray();
+		}
+
+		private static byte[] Md5(byte[] data)
+		{
+			using (MD5 md5 = MD5.Create())
+			{
+				return md5.ComputeHash(data);
+			}
+		}
+
+		private static byte[] Rc4(byte[] key, byte[] data)
+		{
+			byte[] s = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
+			for (int i = 0, j = 0; i < 256; i++)
+			{
+				j = (j + s[i] + key[i % key.Length]) & 255;
+				byte t = s[i]; s[i] = s[j]; s[j] = t;
+			}
+			byte[] output = new byte[data.Length];
+			for (int n = 0, i = 0, j = 0; n < data.Length; n++)
+			{
+				i = (i + 1) & 255;
+				j = (j + s[i]) & 255;
+				byte t = s[i]; s[i] = s[j]; s[j] = t;
+				output[n] = (byte)(data[n] ^ s[(s[i] + s[j]) & 255]);
+			}
+			return output;
+		}
+
+		private static string Hex(byte[] bytes)
+		{
+			return string.Concat(bytes.Select(b => b.ToString("X2")));
+		}
+	}
+}

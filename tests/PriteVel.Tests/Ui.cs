@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using PriteVel;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Runs test code on one UI thread with a message loop, as the program runs it.</summary>
+internal static class Ui
+{
+	private static readonly Form Pump;
+
+	static Ui()
+	{
+		Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+		Config.FileName = Path.Combine(TempFolder(), "Config.xml");
+		ManualResetEvent ready = new ManualResetEvent(false);
+		Form pump = null;
+		Thread thread = new Thread(() =>
+		{
+			pump = new Form();
+			IntPtr handle = pump.Handle;
+			ready.Set();
+			Application.Run();
+		});
+		thread.IsBackground = true;
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.Start();
+		ready.WaitOne();
+		Pump = pump;
+	}
+
+	public static void Run(Action action)
+	{
+		Exception error = null;
+		Pump.Invoke((MethodInvoker)delegate
+		{
+			try
+			{
+				action();
+			}
+			catch (Exception e)
+			{
+				error = e;
+			}
+		});
+		if (error != null)
+		{
+			ExceptionDispatchInfo.Capture(error).Throw();
+		}
+	}
+
+	public static string TempFolder()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "PriteVelTests", Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		return folder;
+	}
+
+	/// <summary>A fresh configuration that saves into a new temp folder, and a main window with the PDF opened through its Open button.</summary>
+	public static MainForm OpenMain(string pdf, string password = null)
+	{
+		Startup.ViewerConfig = new Config();
+		Startup.ViewerConfig.LastSaveFolder = Path.GetDirectoryName(pdf);
+		MainForm main = new MainForm();
+		main.Show();
+		using (new Dialogs(Dialogs.Type(pdf), Dialogs.Type(password)))
+		{
+			main.tsbOpen_Click(main, EventArgs.Empty);
+		}
+		Application.DoEvents();
+		return main;
+	}
+
+	public static T Field<T>(object owner, string name)
+	{
+		return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+	}
+
+	/// <summary>Clicks the button or radio button a field of the panel holds.</summary>
+	public static void Click(object owner, string name)
+	{
+		Control button = Field<Control>(owner, name);
+		button.GetType().GetMethod("PerformClick").Invoke(button, null);
+		Application.DoEvents();
+	}
+
+	/// <summary>The panel the main window shows for a tree node, created as a click on the node creates it.</summary>
+	public static T Panel<T>(MainForm main, string node) where T : UserControl
+	{
+		main.treeMenu.SelectedNode = main.treeMenu.Nodes.Find(node, true)[0];
+		Application.DoEvents();
+		return Application.OpenForms.OfType<FloatingContainer>().Single().Controls.OfType<T>().Single();
+	}
+
+	public static void Close(MainForm main)
+	{
+		foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Pump).ToArray())
+		{
+			form.Close();
+		}
+		main.Dispose();
+	}
+}
+
+/// <summary>Answers the modal dialogs that open while it lives, in turn, from a WinForms timer; records their texts.</summary>
+internal sealed class Dialogs : IDisposable
+{
+	private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+	private readonly Queue<Action<Form>> answers;
+	private readonly HashSet<Form> seen = new HashSet<Form>();
+
+	public readonly List<string> Shown = new List<string>();
+
+	public Dialogs(params Action<Form>[] answers)
+	{
+		this.answers = new Queue<Action<Form>>(answers);
+		this.timer.Tick += (sender, e) =>
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && this.seen.Add(f)).ToArray())
+			{
+				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				this.Shown.Add(form.Text + ": " + (message != null ? message.GetValue(form) : string.Join(" ", Controls(form).OfType<Label>().Select(l => l.Text))));
+				(this.answers.Count > 0 ? this.answers.Dequeue() : Accept)(form);
+			}
+		};
+		this.timer.Start();
+	}
+
+	public static void Accept(Form form)
+	{
+		form.AcceptButton.PerformClick();
+	}
+
+	public static void Cancel(Form form)
+	{
+		form.CancelButton.PerformClick();
+	}
+
+	/// <summary>Types the text into the dialog's file name or text box, then accepts.</summary>
+	public static Action<Form> Type(string text)
+	{
+		return form =>
+		{
+			Control box = (Control)Controls(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown) ?? Controls(form).OfType<TextBox>().FirstOrDefault();
+			if (box != null && text != null)
+			{
+				box.Text = text;
+			}
+			Accept(form);
+		};
+	}
+
+	public static IEnumerable<Control> Controls(Control parent)
+	{
+		foreach (Control child in parent.Controls)
+		{
+			yield return child;
+			foreach (Control grandChild in Controls(child))
+			{
+				yield return grandChild;
+			}
+		}
+	}
+
+	public void Dispose()
+	{
+		this.timer.Dispose();
+	}
+}
