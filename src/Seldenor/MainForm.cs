@@ -79,6 +79,7 @@ namespace PriteVel
 			}
 			else
 			{
+				base.StartPosition = FormStartPosition.Manual;
 				base.Bounds = windowPlacement;
 			}
 			if (Startup.ViewerConfig.MaximizeOnStart || Startup.ViewerConfig.IsMaximized)
@@ -425,6 +426,7 @@ namespace PriteVel
 			PrintDocument printDocument = new PrintDocument();
 			printDocument.DefaultPageSettings.Margins = new Margins(39, 39, 39, 39);
 			printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
+			printDocument.BeginPrint += delegate { this.printPageIndex = 0; };
 			using (PrintPreviewForm printPreviewForm = new PrintPreviewForm())
 			{
 				printPreviewForm.auq = printDocument;

@@ -79,6 +79,19 @@ internal static class TestPdf
 		}
 	}
 
+	/// <summary>A one-page PDF with two embedded files: one in the EmbeddedFiles name tree, one in a file attachment annotation.</summary>
+	public static byte[] WithAttachments(string name1, byte[] data1, string name2, byte[] data2)
+	{
+		Raw pdf = new Raw();
+		int file1 = pdf.AddStream("/Type /EmbeddedFile", data1);
+		int spec1 = pdf.Add("<< /Type /Filespec /F (" + name1 + ") /UF (" + name1 + ") /EF << /F " + file1 + " 0 R >> >>");
+		int file2 = pdf.AddStream("/Type /EmbeddedFile", data2);
+		int spec2 = pdf.Add("<< /Type /Filespec /F (" + name2 + ") /EF << /F " + file2 + " 0 R >> >>");
+		pdf.CatalogEntries = "/Names << /EmbeddedFiles << /Names [(" + name1 + ") " + spec1 + " 0 R] >> >>";
+		pdf.PageEntries = "/Annots [<< /Type /Annot /Subtype /FileAttachment /Rect [72 600 90 618] /FS " + spec2 + " 0 R >>]";
+		return pdf.Save("A page with attachments");
+	}
+
 	/// <summary>A one-page PDF written by hand: the page shows the text; more objects, catalog entries and page entries may be added.</summary>
 	internal sealed class Raw
 	{

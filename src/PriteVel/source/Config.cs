@@ -65,7 +65,12 @@ namespace PriteVel
 			XmlElement root = (XmlElement)document.AppendChild(document.CreateElement("Config"));
 			foreach (PropertyInfo property in this.GetType().GetProperties())
 			{
-				root.AppendChild(document.CreateElement(property.Name)).InnerText = TypeDescriptor.GetConverter(property.PropertyType).ConvertToInvariantString(property.GetValue(this, null));
+				string text = TypeDescriptor.GetConverter(property.PropertyType).ConvertToInvariantString(property.GetValue(this, null));
+				XmlNode element = root.AppendChild(document.CreateElement(property.Name));
+				if (!string.IsNullOrEmpty(text))
+				{
+					element.InnerText = text;
+				}
 			}
 			Directory.CreateDirectory(Path.GetDirectoryName(FileName));
 			document.Save(FileName);
