@@ -1,6 +1,11 @@
-// Stand-in for the Bytescout PDFExtractor SDK's text extractor, written from its callers in src/, reading the PDF with PdfPig.
+// Stand-in for the Bytescout PDFExtractor SDK's text extractor, written from its callers in src/, reading the PDF with
+// PdfPig: the text in reading order, a line of the page a line of the output, and the text search.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
 
 namespace Bytescout.PDFExtractor
 {
@@ -26,12 +31,98 @@ namespace Bytescout.PDFExtractor
 
 		public void SavePageTextToFile(int pageIndex, string fileName)
 		{
-			throw new NotSupportedException();
+			this.SaveTextToFile(pageIndex, pageIndex, fileName);
 		}
 
+		/// <summary>The text of the pages from first to last (0-based, inclusive), an empty line between pages.</summary>
 		public void SaveTextToFile(int startPageIndex, int endPageIndex, string fileName)
 		{
-			throw new NotSupportedException();
+			StringBuilder text = new StringBuilder();
+			for (int pageIndex = startPageIndex; pageIndex <= endPageIndex; pageIndex++)
+			{
+				if (pageIndex > startPageIndex)
+				{
+					text.AppendLine();
+				}
+				foreach (string line in this.PageText(pageIndex))
+				{
+					text.AppendLine(line);
+				}
+			}
+			File.WriteAllText(fileName, text.ToString());
+		}
+
+		private IEnumerable<string> PageText(int pageIndex)
+		{
+			List<List<TextRow>> paragraphs = Paragraphs(this.GetLines(pageIndex));
+			if (this.RemoveHyphenation)
+			{
+				paragraphs.ForEach(RemoveHyphens);
+			}
+			List<TextRow> rows = this.Unwrap || !this.DetectLinesInsteadOfParagraphs ? paragraphs.Select(Join).ToList() : paragraphs.SelectMany(p => p).ToList();
+			float left = rows.SelectMany(r => r.Words).Select(w => w.Bounds.Left).DefaultIfEmpty().Min();
+			for (int i = 0; i < rows.Count; i++)
+			{
+				int end = i;
+				while (this.ExtractColumnByColumn && rows[i].Cells.Count > 1 && end + 1 < rows.Count && rows[end + 1].Cells.Count == rows[i].Cells.Count)
+				{
+					end++;
+				}
+				if (end > i)
+				{
+					for (int column = 0; column < rows[i].Cells.Count; column++)
+					{
+						for (int row = i; row <= end; row++)
+						{
+							yield return this.CellText(rows[row].Cells[column]);
+						}
+					}
+					i = end;
+				}
+				else
+				{
+					yield return this.LineText(rows[i], left);
+				}
+			}
+		}
+
+		/// <summary>The cells joined by tabs, or with PreserveFormattingOnTextExtraction each word where it stands from the
+		/// page's leftmost word, a column half a font size wide.</summary>
+		private string LineText(TextRow row, float left)
+		{
+			if (!this.PreserveFormattingOnTextExtraction)
+			{
+				return string.Join("\t", row.Cells.Select(this.CellText));
+			}
+			StringBuilder text = new StringBuilder();
+			foreach (TextWord word in row.Words)
+			{
+				int column = (int)Math.Round((word.Bounds.Left - left) / (0.5f * word.FontSize));
+				text.Append(' ', Math.Max(text.Length > 0 ? 1 : 0, column - text.Length));
+				text.Append(word.Text);
+			}
+			return this.Trim(text.ToString());
+		}
+
+		/// <summary>A word broken by a hyphen at the end of a line is joined with its rest from the next line of the paragraph.</summary>
+		private static void RemoveHyphens(List<TextRow> paragraph)
+		{
+			for (int i = 0; i + 1 < paragraph.Count; i++)
+			{
+				List<TextWord> cell = paragraph[i].Cells.Last();
+				List<TextWord> next = paragraph[i + 1].Cells[0];
+				string text = cell.Last().Text;
+				if (text.Length > 1 && text.EndsWith("-") && char.IsLetter(text[text.Length - 2]) && char.IsLower(next[0].Text[0]))
+				{
+					cell.Last().Text = text.Substring(0, text.Length - 1) + next[0].Text;
+					next.RemoveAt(0);
+					if (next.Count == 0)
+					{
+						paragraph[i + 1].Cells.RemoveAt(0);
+					}
+				}
+			}
+			paragraph.RemoveAll(r => r.Cells.Count == 0);
 		}
 
 		public bool Find(int pageIndex, string text, bool caseSensitive)

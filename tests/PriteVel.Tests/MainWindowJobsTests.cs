@@ -20,7 +20,7 @@ public class MainWindowJobsTests
 		string pdf = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"));
 		Ui.Run(() =>
 		{
-			Startup.ViewerConfig = new Config();
+			Ui.NewConfig();
 			MainForm main = new MainForm();
 			main.Show();
 			using (Dialogs dialogs = new Dialogs(Dialogs.Type(pdf), Dialogs.Type("wrong")))
@@ -46,7 +46,7 @@ public class MainWindowJobsTests
 	{
 		Ui.Run(() =>
 		{
-			Startup.ViewerConfig = new Config();
+			Ui.NewConfig();
 			Action<Form> tickOpenOutputFolder = form => Dialogs.Controls(form).OfType<CheckBox>().Single(c => c.Name == "checkBoxOpenOutputFolder").Checked = true;
 			using (new Dialogs(form => { tickOpenOutputFolder(form); Dialogs.Cancel(form); }))
 			{
@@ -67,7 +67,7 @@ public class MainWindowJobsTests
 	{
 		Ui.Run(() =>
 		{
-			Startup.ViewerConfig = new Config();
+			Ui.NewConfig();
 			Startup.ViewerConfig.LastOpenFolder = "/tmp/open";
 			Startup.ViewerConfig.LastSaveFolder = "/tmp/save";
 			Startup.ViewerConfig.ShowStartupMenu = false;
@@ -125,7 +125,7 @@ public class MainWindowJobsTests
 	{
 		Ui.Run(() =>
 		{
-			Startup.ViewerConfig = new Config();
+			Ui.NewConfig();
 			MainForm main = new MainForm();
 			main.Show();
 			TreeNode node = main.treeMenu.Nodes.Find("ConvertToVectorImage", true)[0];

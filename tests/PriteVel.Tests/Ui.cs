@@ -19,7 +19,6 @@ internal static class Ui
 	static Ui()
 	{
 		Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-		Config.FileName = Path.Combine(TempFolder(), "Config.xml");
 		ManualResetEvent ready = new ManualResetEvent(false);
 		Form pump = null;
 		Thread thread = new Thread(() =>
@@ -63,11 +62,17 @@ internal static class Ui
 		return folder;
 	}
 
-	/// <summary>A fresh configuration that saves into a new temp folder, and a main window with the PDF opened through its Open button.</summary>
+	/// <summary>A fresh configuration that saves into a new temp folder.</summary>
+	public static Config NewConfig()
+	{
+		Config.FileName = Path.Combine(TempFolder(), "Config.xml");
+		return Startup.ViewerConfig = new Config();
+	}
+
+	/// <summary>A fresh configuration, and a main window with the PDF opened through its Open button.</summary>
 	public static MainForm OpenMain(string pdf, string password = null)
 	{
-		Startup.ViewerConfig = new Config();
-		Startup.ViewerConfig.LastSaveFolder = Path.GetDirectoryName(pdf);
+		NewConfig().LastSaveFolder = Path.GetDirectoryName(pdf);
 		MainForm main = new MainForm();
 		main.Show();
 		using (new Dialogs(Dialogs.Type(pdf), Dialogs.Type(password)))
@@ -104,6 +109,7 @@ internal static class Ui
 		foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Pump).ToArray())
 		{
 			form.Close();
+			form.Dispose();
 		}
 		main.Dispose();
 	}

@@ -89,12 +89,18 @@ namespace PriteVel
 
         private void cmbSeparatorSymbol_Validated(object sender, EventArgs e)
         {
-            ExportDefaults.TextCsvSeparator = this.cmbSeparatorSymbol.Text;
+            ExportDefaults.TextCsvSeparator = Symbol(this.cmbSeparatorSymbol.Text);
         }
 
         private void cmbQuotationSymbol_Validated(object sender, EventArgs e)
         {
-            ExportDefaults.TextFileNamePattern = this.cmbQuotationSymbol.Text;
+            ExportDefaults.TextFileNamePattern = Symbol(this.cmbQuotationSymbol.Text);
+        }
+
+        // the items show the symbol in quotes ("','", "'\t'"); the file takes the symbol itself
+        private static string Symbol(string item)
+        {
+            return (item.Length > 2 && item.StartsWith("'") && item.EndsWith("'") ? item.Substring(1, item.Length - 2) : item).Replace("\\t", "\t");
         }
 
         private void nudSpaceRatioBetweenColumns_ValueChanged(object sender, EventArgs e)

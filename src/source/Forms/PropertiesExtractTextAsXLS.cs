@@ -24,6 +24,7 @@ namespace PriteVel
 			nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.XmlZoomFactor;
 			cbPreserveFormatting.Checked = ExportDefaults.XmlIncludeImages;
 			cbEachLineAsCell.Checked = ExportDefaults.XmlIncludeAnnotations;
+			cbAutoAlignColumnsToHeader.Checked = ExportDefaults.XmlIncludeBookmarks;
 
 			//
 			// OCR
@@ -212,7 +213,7 @@ namespace PriteVel
 						converter.SetExtractionArea(_mainForm.SelectionInPoints[0]);
 					converter.LoadDocumentFromFile(_mainForm.PDFFile);
 					if (ExportDefaults.ImageOcrDeskew)
-						converter.SavePageToXLSFile(_mainForm.CurrentPageIndex, resultFileName);
+						converter.SaveToXLSFile(0, _mainForm.PageCount - 1, resultFileName);
 					else
 						converter.SaveToXLSFile(ExportDefaults.ImagePageStart,
 							ExportDefaults.ImagePageEnd, resultFileName);
