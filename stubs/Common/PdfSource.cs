@@ -2,6 +2,7 @@
 // loading a document, the extraction area), written from their callers in src/ and reading the PDF with PdfPig.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.IO;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.Content;
@@ -87,6 +88,24 @@ namespace Bytescout
 		internal byte[] Decode(StreamToken stream)
 		{
 			return stream.Decode(this.Document.Structure.FilterProvider, this.Document.Structure.TokenScanner).ToArray();
+		}
+
+		/// <summary>The page's image decoded, or null where it can't be.</summary>
+		internal static Image Decode(IPdfImage pdfImage)
+		{
+			try
+			{
+				byte[] png;
+				if (pdfImage.TryGetPng(out png))
+				{
+					return Image.FromStream(new MemoryStream(png));
+				}
+				return Image.FromStream(new MemoryStream(pdfImage.RawBytes.ToArray()));
+			}
+			catch (ArgumentException)
+			{
+				return null;
+			}
 		}
 
 		internal static PdfDocument Open(string fileName, string password)

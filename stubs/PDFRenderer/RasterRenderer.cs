@@ -87,24 +87,6 @@ namespace Bytescout.PDFRenderer
 			throw new NotSupportedException();
 		}
 
-		/// <summary>The page's image decoded, or null where it can't be.</summary>
-		internal static Image Decode(IPdfImage pdfImage)
-		{
-			try
-			{
-				byte[] png;
-				if (pdfImage.TryGetPng(out png))
-				{
-					return Image.FromStream(new MemoryStream(png));
-				}
-				return Image.FromStream(new MemoryStream(pdfImage.RawBytes.ToArray()));
-			}
-			catch (ArgumentException)
-			{
-				return null;
-			}
-		}
-
 		/// <summary>Draws each letter of the page at its base line, in points from the page's top left corner.</summary>
 		internal static void DrawText(Graphics graphics, Page page)
 		{

@@ -92,10 +92,26 @@ internal static class TestPdf
 		return pdf.Save("A page with attachments");
 	}
 
-	/// <summary>A one-page PDF written by hand: the page shows the text; more objects, catalog entries and page entries may be added.</summary>
+	/// <summary>A one-page PDF with two text fields, one of them a child field, and an XFA form of two packets.</summary>
+	public static byte[] WithForm()
+	{
+		Raw pdf = new Raw();
+		int name = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /T (name) /V (Ada) /Rect [72 600 200 620] /P " + Raw.Page + " >>");
+		int address = pdf.Add("<< /T (address) /Kids [" + (name + 2) + " 0 R] >>");
+		int city = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /Parent " + address + " 0 R /T (city) /V (Oslo) /Rect [72 500 200 520] /P " + Raw.Page + " >>");
+		int template = pdf.AddStream(string.Empty, Encoding.ASCII.GetBytes("<template xmlns=\"http://www.xfa.org/schema/xfa-template/3.3/\"><subform name=\"form1\"/></template>"));
+		int datasets = pdf.AddStream(string.Empty, Encoding.ASCII.GetBytes("<xfa:datasets xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\"><xfa:data><form1/></xfa:data></xfa:datasets>"));
+		pdf.PageEntries = "/Annots [" + name + " 0 R " + city + " 0 R]";
+		pdf.CatalogEntries = "/AcroForm << /Fields [" + name + " 0 R " + address + " 0 R] /XFA [(template) " + template + " 0 R (datasets) " + datasets + " 0 R] >>";
+		return pdf.Save("A form");
+	}
+
+	/// <summary>A one-page PDF written by hand: the page (object 1) shows the text; more objects, catalog entries and page entries may be added.</summary>
 	internal sealed class Raw
 	{
-		private readonly List<byte[]> objects = new List<byte[]>();
+		public const string Page = "1 0 R";
+
+		private readonly List<byte[]> objects = new List<byte[]> { null };
 		private byte[] key;
 
 		public string CatalogEntries = string.Empty;
@@ -129,10 +145,8 @@ internal static class TestPdf
 			}
 			int font = this.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
 			int content = this.AddStream(string.Empty, Encoding.ASCII.GetBytes("BT /F1 12 Tf 72 720 Td (" + text + ") Tj ET"));
-			int page = this.objects.Count + 1;
-			int pages = page + 1;
-			this.Add("<< /Type /Page /Parent " + pages + " 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 " + font + " 0 R >> >> /Contents " + content + " 0 R " + this.PageEntries.Replace("PAGE", page + " 0 R") + " >>");
-			this.Add("<< /Type /Pages /Kids [" + page + " 0 R] /Count 1 >>");
+			int pages = this.Add("<< /Type /Pages /Kids [" + Page + "] /Count 1 >>");
+			this.objects[0] = Encoding.ASCII.GetBytes("<< /Type /Page /Parent " + pages + " 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 " + font + " 0 R >> >> /Contents " + content + " 0 R " + this.PageEntries + " >>");
 			int catalog = this.Add("<< /Type /Catalog /Pages " + pages + " 0 R " + this.CatalogEntries + " >>");
 			MemoryStream file = new MemoryStream();
 			Write(file, "%PDF-1.4\n");

@@ -165,7 +165,8 @@ namespace PriteVel
 					int savedCount = 0;
 					if (ExportDefaults.ImageAutoCrop)
 					{
-						rangeFrom = rangeTo = _mainForm.CurrentPageIndex;
+						rangeFrom = 0;
+						rangeTo = _mainForm.PageCount - 1;
 					}
 					else
 					{

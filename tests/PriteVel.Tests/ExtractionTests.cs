@@ -1,0 +1,120 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Bytescout.PDFExtractor;
+using PriteVel;
+using UglyToad.PdfPig.Core;
+using Xunit;
+
+public class ExtractionTests
+{
+	/// <summary>Opens the PDF, sets up the tree node's panel, clicks its button with the dialogs answered, and returns their texts.</summary>
+	private static string[] Run<T>(string pdf, string node, string button, System.Action<T> setUp = null) where T : UserControl
+	{
+		string[] shown = null;
+		Ui.Run(() =>
+		{
+			MainForm main = Ui.OpenMain(pdf);
+			T panel = Ui.Panel<T>(main, node);
+			if (setUp != null)
+			{
+				setUp(panel);
+			}
+			using (Dialogs dialogs = new Dialogs())
+			{
+				Ui.Click(panel, button);
+				shown = dialogs.Shown.ToArray();
+			}
+			Ui.Close(main);
+		});
+		return shown;
+	}
+
+	private static string ImagesPdf()
+	{
+		return TestPdf.Save(TestPdf.Build((builder, page, index) =>
+		{
+			if (index == 0)
+			{
+				page.AddPng(TestPdf.Png(40, 30, Color.Red), new PdfRectangle(100, 500, 140, 530));
+			}
+			else
+			{
+				page.AddJpeg(TestPdf.Jpeg(50, 20, Color.Blue), new PdfRectangle(100, 500, 150, 520));
+			}
+		}, "first page", "second page"));
+	}
+
+	[Fact]
+	public void ImagesOfEveryPageAreSavedDecodedInTheChosenFormat()
+	{
+		foreach (int format in new[] { 0, 1 })
+		{
+			string pdf = ImagesPdf();
+			Run<PropertiesExtractImages>(pdf, "ExtractImages", "btnExtract", panel =>
+			{
+				Ui.Field<ComboBox>(panel, "cmbFormat").SelectedIndex = format;
+				Ui.Click(panel, "rbAll");
+			});
+			string extension = format == 0 ? ".png" : ".jpg";
+			string[] files = Directory.GetFiles(Path.GetDirectoryName(pdf), "image*" + extension).OrderBy(f => f).ToArray();
+			Assert.Equal(2, files.Length);
+			using (Image first = Image.FromFile(files[0]))
+			using (Image second = Image.FromFile(files[1]))
+			{
+				Assert.Equal(format == 0 ? ImageFormat.Png : ImageFormat.Jpeg, first.RawFormat);
+				Assert.Equal(new Size(40, 30), first.Size);
+				Assert.Equal(new Size(50, 20), second.Size);
+			}
+		}
+	}
+
+	[Fact]
+	public void AttachmentsAreSavedWithTheirNamesAndBytes()
+	{
+		string pdf = TestPdf.Save(TestPdf.WithAttachments("notes.txt", new byte[] { 1, 2, 3 }, "data.bin", new byte[] { 9, 8 }));
+		Run<PropertiesExtractAttachments>(pdf, "Attachments", "btnSaveAttachments");
+		string folder = Path.GetDirectoryName(pdf);
+		Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(folder, "notes.txt")));
+		Assert.Equal(new byte[] { 9, 8 }, File.ReadAllBytes(Path.Combine(folder, "data.bin")));
+	}
+
+	[Fact]
+	public void XfaPacketsAreSavedAsXmlFilesNamedByTypeAndIndex()
+	{
+		string pdf = TestPdf.Save(TestPdf.WithForm());
+		Run<PropertiesExtractXFAForm>(pdf, "ExtractXFAForm", "btnSaveXFA");
+		string folder = Path.GetDirectoryName(pdf);
+		Assert.Equal("template", XDocument.Load(Path.Combine(folder, "Template0.xml")).Root.Name.LocalName);
+		Assert.Equal("datasets", XDocument.Load(Path.Combine(folder, "Datasets0.xml")).Root.Name.LocalName);
+	}
+
+	[Fact]
+	public void XfdfHoldsEachFieldsFullNameAndValue()
+	{
+		string pdf = TestPdf.Save(TestPdf.WithForm());
+		Run<PropertiesExtractXFDF>(pdf, "ExtractXFDF", "btnExtract");
+		XNamespace xfdf = "http://ns.adobe.com/xfdf/";
+		XElement[] fields = XDocument.Load(Path.ChangeExtension(pdf, ".xfdf")).Root.Element(xfdf + "fields").Elements(xfdf + "field").ToArray();
+		Assert.Equal(new[] { "name=Ada", "address.city=Oslo" }, fields.Select(f => f.Attribute("name").Value + "=" + f.Element(xfdf + "value").Value));
+	}
+
+	[Fact]
+	public void NothingToExtractIsReported()
+	{
+		string pdf = TestPdf.Save(TestPdf.Text("no images, attachments or forms"));
+		Assert.Contains(StringTable.ExtractImagesNothingQuery, Run<PropertiesExtractImages>(pdf, "ExtractImages", "btnExtract", panel => Ui.Click(panel, "rbAll")).Last());
+		Assert.Contains(Resources.Msg_NothingToSave, Run<PropertiesExtractAttachments>(pdf, "Attachments", "btnSaveAttachments").Single());
+		Assert.Contains(Resources.NO_EMBEDDED_XML, Run<PropertiesExtractXFAForm>(pdf, "ExtractXFAForm", "btnSaveXFA").Single());
+		using (ImageExtractor extractor = new ImageExtractor("demo", "demo"))
+		{
+			// an area away from the image holds none
+			extractor.SetExtractionArea(new RectangleF(300, 0, 100, 100));
+			extractor.LoadDocumentFromFile(ImagesPdf());
+			Assert.False(extractor.GetFirstPageImage(0));
+		}
+	}
+}
