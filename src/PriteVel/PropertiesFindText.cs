@@ -114,6 +114,7 @@ namespace PriteVel
         {
             this.panelDocumentState.BackColor = this.mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
             this.lastSearchString = string.Empty;
+            this.textExtractor = null;
         }
 
         private void mainForm_CurrentPageIndexChanged(object sender, System.EventArgs e)

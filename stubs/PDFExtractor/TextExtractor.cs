@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Bytescout.PDFExtractor
 {
@@ -28,6 +29,10 @@ namespace Bytescout.PDFExtractor
 		public WordMatchingMode WordMatchingMode { get; set; }
 
 		public ISearchResult FoundText { get; private set; }
+
+		private List<SearchResult> hits = new List<SearchResult>();
+
+		private int hit;
 
 		public void SavePageTextToFile(int pageIndex, string fileName)
 		{
@@ -125,14 +130,85 @@ namespace Bytescout.PDFExtractor
 			paragraph.RemoveAll(r => r.Cells.Count == 0);
 		}
 
+		/// <summary>Finds the text on the page: with WordMatchingMode any substring, the words with any spaces and line breaks
+		/// between them (SmartMatch), or whole words only; with RegexSearch the text is a regular expression.</summary>
 		public bool Find(int pageIndex, string text, bool caseSensitive)
 		{
-			throw new NotSupportedException();
+			List<TextWord> words = this.GetLines(pageIndex).SelectMany(l => l.Words).ToList();
+			StringBuilder pageText = new StringBuilder();
+			List<int> wordOf = new List<int>();
+			for (int i = 0; i < words.Count; i++)
+			{
+				if (i > 0)
+				{
+					pageText.Append(' ');
+					wordOf.Add(-1);
+				}
+				pageText.Append(words[i].Text);
+				wordOf.AddRange(Enumerable.Repeat(i, words[i].Text.Length));
+			}
+			string pattern = this.RegexSearch ? text : Regex.Escape(text);
+			if (this.WordMatchingMode == WordMatchingMode.SmartMatch && !this.RegexSearch)
+			{
+				pattern = string.Join("\\s*", text.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(Regex.Escape));
+			}
+			else if (this.WordMatchingMode == WordMatchingMode.WholeWord)
+			{
+				pattern = "\\b(?:" + pattern + ")\\b";
+			}
+			this.hits = Regex.Matches(pageText.ToString(), pattern, caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase).Cast<Match>().Where(m => m.Length > 0)
+				.Select(m => new SearchResult(m.Value, wordOf.Skip(m.Index).Take(m.Length).Where(w => w >= 0).Distinct().Select(w => words[w].Bounds))).ToList();
+			this.hit = -1;
+			return this.FindNext();
 		}
 
+		/// <summary>The next hit on the page of the last Find.</summary>
 		public bool FindNext()
 		{
-			throw new NotSupportedException();
+			this.hit++;
+			this.FoundText = this.hit < this.hits.Count ? this.hits[this.hit] : null;
+			return this.FoundText != null;
+		}
+
+		private sealed class SearchResultElement : ISearchResultElement
+		{
+			public RectangleF Bounds { get; set; }
+		}
+
+		private sealed class SearchResult : ISearchResult
+		{
+			public SearchResult(string text, IEnumerable<RectangleF> words)
+			{
+				this.Text = text;
+				this.Elements = words.Select(w => (ISearchResultElement)new SearchResultElement { Bounds = w }).ToList();
+				this.Bounds = words.Aggregate(RectangleF.Union);
+			}
+
+			public string Text { get; private set; }
+
+			public RectangleF Bounds { get; private set; }
+
+			public float Left
+			{
+				get { return this.Bounds.Left; }
+			}
+
+			public float Top
+			{
+				get { return this.Bounds.Top; }
+			}
+
+			public float Width
+			{
+				get { return this.Bounds.Width; }
+			}
+
+			public float Height
+			{
+				get { return this.Bounds.Height; }
+			}
+
+			public IList<ISearchResultElement> Elements { get; private set; }
 		}
 	}
 

@@ -28,7 +28,6 @@ public class ExtractionTests
 				Ui.Click(panel, button);
 				shown = dialogs.Shown.ToArray();
 			}
-			Ui.Close(main);
 		});
 		return shown;
 	}

@@ -37,7 +37,6 @@ public class MainWindowJobsTests
 			}
 			Assert.True(main.IsDocumentLoaded);
 			Assert.Equal("pass", main.Password);
-			Ui.Close(main);
 		});
 	}
 
@@ -116,7 +115,6 @@ public class MainWindowJobsTests
 			Assert.False(tooltip.Visible);
 			Assert.Equal("Attachments", main.treeMenu.SelectedNode.Name);
 			Assert.IsType<PropertiesExtractAttachments>(Application.OpenForms.OfType<FloatingContainer>().Single().Controls[0]);
-			Ui.Close(main);
 		});
 	}
 
@@ -136,7 +134,6 @@ public class MainWindowJobsTests
 			Assert.Equal(1, label.Links.Count);
 			Assert.Equal("https://en.wikipedia.org/wiki/SVG", label.Links[0].LinkData);
 			Assert.Equal("SVG", label.Text.Substring(label.Links[0].Start, label.Links[0].Length));
-			Ui.Close(main);
 		});
 	}
 

@@ -16,7 +16,6 @@ public class MainWindowTests
 			Assert.True(main.IsDocumentLoaded);
 			Assert.Equal(2, main.PageCount);
 			Assert.StartsWith("two pages.pdf - ", main.Text);
-			Ui.Close(main);
 		});
 	}
 
@@ -41,7 +40,6 @@ public class MainWindowTests
 				}
 				Assert.Empty(dialogs.Shown);
 			}
-			Ui.Close(main);
 		});
 	}
 }

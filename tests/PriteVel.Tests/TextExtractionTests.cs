@@ -27,7 +27,6 @@ public class TextExtractionTests
 				Assert.Single(dialogs.Shown);
 			}
 			output = Directory.GetFiles(Path.GetDirectoryName(pdf), "*" + extension).Single();
-			Ui.Close(main);
 		});
 		return output;
 	}

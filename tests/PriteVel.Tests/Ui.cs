@@ -48,6 +48,14 @@ internal static class Ui
 			{
 				error = e;
 			}
+			finally
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Pump).ToArray())
+				{
+					form.Close();
+					form.Dispose();
+				}
+			}
 		});
 		if (error != null)
 		{
@@ -104,15 +112,6 @@ internal static class Ui
 		return Application.OpenForms.OfType<FloatingContainer>().Single().Controls.OfType<T>().Single();
 	}
 
-	public static void Close(MainForm main)
-	{
-		foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Pump).ToArray())
-		{
-			form.Close();
-			form.Dispose();
-		}
-		main.Dispose();
-	}
 }
 
 /// <summary>Answers the modal dialogs that open while it lives, in turn, from a WinForms timer; records their texts.</summary>

@@ -172,7 +172,7 @@ namespace PriteVel
 
         private void toolStripTextExtraction_Click(object sender, EventArgs e)
         {
-            var nodes = mainForm.treeMenu.Nodes.Find("~PDF_TO_TEXT", true);
+            var nodes = mainForm.treeMenu.Nodes.Find("ExtractTextAsTXT", true);
             if (nodes.Length > 0)
             {
                 mainForm.treeMenu.SelectedNode = nodes[0];
@@ -181,7 +181,7 @@ namespace PriteVel
 
         private void toolStripExtractTables_Click(object sender, EventArgs e)
         {
-            var nodes = mainForm.treeMenu.Nodes.Find("~PDF_TO_TABLES", true);
+            var nodes = mainForm.treeMenu.Nodes.Find("ExtractTextAsCSV", true);
             if (nodes.Length > 0)
             {
                 mainForm.treeMenu.SelectedNode = nodes[0];
@@ -190,7 +190,7 @@ namespace PriteVel
 
         private void toolStripFieldExtraction_Click(object sender, EventArgs e)
         {
-            var nodes = mainForm.treeMenu.Nodes.Find("~PDF_TO_FIELDS", true);
+            var nodes = mainForm.treeMenu.Nodes.Find("ExtractXFDF", true);
             if (nodes.Length > 0)
             {
                 mainForm.treeMenu.SelectedNode = nodes[0];

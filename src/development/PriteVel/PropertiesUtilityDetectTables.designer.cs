@@ -226,6 +226,7 @@ namespace PriteVel
             0,
             0});
             this.numMinColumns.Validating += new System.ComponentModel.CancelEventHandler(this.numMinColumns_Validating);
+            this.numMinColumns.ValueChanged += new System.EventHandler(this.numMinColumns_ValueChanged);
             // 
             // numMinRows
             // 
@@ -244,6 +245,7 @@ namespace PriteVel
             0,
             0});
             this.numMinRows.Validating += new System.ComponentModel.CancelEventHandler(this.numMinRows_Validating);
+            this.numMinRows.ValueChanged += new System.EventHandler(this.numMinRows_ValueChanged);
             // 
             // numNumberOfInvalidSubsequentRowsAllowed
             // 
