@@ -1,5 +1,9 @@
-// Stand-in for the Bytescout PDFExtractor SDK's document splitter, written from its callers in src/, reading the PDF with PdfPig.
+// Stand-in for the Bytescout PDFExtractor SDK's document splitter, written from its callers in src/, reading and
+// writing the PDFs with PdfPig.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using UglyToad.PdfPig;
 
 namespace Bytescout.PDFExtractor
 {
@@ -9,25 +13,58 @@ namespace Bytescout.PDFExtractor
 	{
 		public DocumentSplitter(string registrationName, string registrationKey)
 		{
+			this.OptimizeSplittedDocuments = true;
 		}
 
 		public event PasswordEventHandler PasswordRequired;
 
+		/// <summary>Leaves out what the kept pages don't use (the document information).</summary>
 		public bool OptimizeSplittedDocuments { get; set; }
 
 		public int GetPageCount(string fileName)
 		{
-			throw new NotSupportedException();
+			using (PdfDocument document = PdfPages.Open(this, fileName, this.PasswordRequired))
+			{
+				return document.NumberOfPages;
+			}
 		}
 
+		/// <summary>Pages 1 to pageNumber - 1 into part1, pageNumber to the end into part2 (1-based).</summary>
 		public void Split(string inputFile, string part1File, string part2File, int pageNumber)
 		{
-			throw new NotSupportedException();
+			using (PdfDocument document = PdfPages.Open(this, inputFile, this.PasswordRequired))
+			{
+				if (pageNumber < 2 || pageNumber > document.NumberOfPages)
+				{
+					throw new ArgumentOutOfRangeException("pageNumber", "No page " + pageNumber + " to split the document at.");
+				}
+				PdfPages.Write(part1File, PdfPages.Range(document, 1, pageNumber - 1), 0, this.OptimizeSplittedDocuments);
+				PdfPages.Write(part2File, PdfPages.Range(document, pageNumber, document.NumberOfPages), 0, this.OptimizeSplittedDocuments);
+			}
 		}
 
+		/// <summary>Writes each range of 1-based pages ("3-7", "2", several joined by commas) into a new file in the temp
+		/// folder, and returns the files' paths.</summary>
 		public string[] Split(string inputFile, string pageRange)
 		{
-			throw new NotSupportedException();
+			List<string> files = new List<string>();
+			using (PdfDocument document = PdfPages.Open(this, inputFile, this.PasswordRequired))
+			{
+				foreach (string range in pageRange.Split(','))
+				{
+					string[] ends = range.Split('-');
+					int first = int.Parse(ends[0].Trim());
+					int last = int.Parse(ends[ends.Length - 1].Trim());
+					if (first < 1 || last < first || last > document.NumberOfPages)
+					{
+						throw new ArgumentOutOfRangeException("pageRange", "No pages " + range + " in the document.");
+					}
+					string file = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(inputFile) + "_" + first + "-" + last + "_" + Guid.NewGuid().ToString("N") + ".pdf");
+					PdfPages.Write(file, PdfPages.Range(document, first, last), 0, this.OptimizeSplittedDocuments);
+					files.Add(file);
+				}
+			}
+			return files.ToArray();
 		}
 
 		public void Dispose()

@@ -130,12 +130,19 @@ internal sealed class Dialogs : IDisposable
 		{
 			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && this.seen.Add(f)).ToArray())
 			{
+				form.VisibleChanged += this.Hidden; // a dialog shown again is answered again
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				this.Shown.Add(form.Text + ": " + (message != null ? message.GetValue(form) : string.Join(" ", Controls(form).OfType<Label>().Select(l => l.Text))));
 				(this.answers.Count > 0 ? this.answers.Dequeue() : Accept)(form);
 			}
 		};
 		this.timer.Start();
+	}
+
+	private void Hidden(object sender, EventArgs e)
+	{
+		this.seen.Remove((Form)sender);
+		((Form)sender).VisibleChanged -= this.Hidden;
 	}
 
 	public static void Accept(Form form)

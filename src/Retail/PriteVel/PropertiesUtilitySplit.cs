@@ -406,7 +406,7 @@ namespace PriteVel
 
                             try
                             {
-                                string tempFileName = string.Format("~tmp_{0}_at_{1}.dat",
+                                string tempFileName = string.Format("{0}-{1}",
                                     ExportDefaults.HtmlColumnCount, ExportDefaults.HtmlRowCount);
                                 string[] splittedFile =
                                     splitter.Split(ExportDefaults.HtmlOutputFolder, tempFileName);
