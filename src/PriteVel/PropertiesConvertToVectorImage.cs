@@ -129,7 +129,7 @@ namespace PriteVel
                                 {
                                     var saver = new IniFile();
                                     saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, Convert.ToString(vectorRenderer.Password));
-                                    saver.Save(outputFileName + Resources.FileType_METADATA_INI);
+                                    saver.Save(outfilename + Resources.FileType_METADATA_INI);
                                 }
                             }
                         }

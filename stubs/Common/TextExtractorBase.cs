@@ -22,6 +22,8 @@ namespace Bytescout
 
 		public float FontSize;
 
+		public string FontName;
+
 		/// <summary>The width of a space in this word's font size.</summary>
 		public float SpaceWidth
 		{
@@ -106,7 +108,7 @@ namespace Bytescout
 			List<TextWord> words = new List<TextWord>();
 			foreach (Word word in page.GetWords())
 			{
-				TextWord textWord = new TextWord { Text = word.Text, Bounds = ToTopLeft(word.BoundingBox, page), FontSize = (float)word.Letters.Average(l => l.PointSize) };
+				TextWord textWord = new TextWord { Text = word.Text, Bounds = ToTopLeft(word.BoundingBox, page), FontSize = (float)word.Letters.Average(l => l.PointSize), FontName = word.FontName };
 				if (!string.IsNullOrWhiteSpace(textWord.Text) && this.InArea(textWord.Bounds))
 				{
 					words.Add(textWord);
@@ -236,6 +238,24 @@ namespace Bytescout
 					text.Append(' ', spaces);
 				}
 				text.Append(cell[i].Text);
+			}
+			return this.Trim(text.ToString());
+		}
+
+		/// <summary>The cells joined by tabs, or with PreserveFormattingOnTextExtraction each word where it stands from the
+		/// page's leftmost word, a column half a font size wide.</summary>
+		internal string LineText(TextRow row, float left)
+		{
+			if (!this.PreserveFormattingOnTextExtraction)
+			{
+				return string.Join("\t", row.Cells.Select(this.CellText));
+			}
+			StringBuilder text = new StringBuilder();
+			foreach (TextWord word in row.Words)
+			{
+				int column = (int)Math.Round((word.Bounds.Left - left) / (0.5f * word.FontSize));
+				text.Append(' ', Math.Max(text.Length > 0 ? 1 : 0, column - text.Length));
+				text.Append(word.Text);
 			}
 			return this.Trim(text.ToString());
 		}

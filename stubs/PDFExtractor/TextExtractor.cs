@@ -91,24 +91,6 @@ namespace Bytescout.PDFExtractor
 			}
 		}
 
-		/// <summary>The cells joined by tabs, or with PreserveFormattingOnTextExtraction each word where it stands from the
-		/// page's leftmost word, a column half a font size wide.</summary>
-		private string LineText(TextRow row, float left)
-		{
-			if (!this.PreserveFormattingOnTextExtraction)
-			{
-				return string.Join("\t", row.Cells.Select(this.CellText));
-			}
-			StringBuilder text = new StringBuilder();
-			foreach (TextWord word in row.Words)
-			{
-				int column = (int)Math.Round((word.Bounds.Left - left) / (0.5f * word.FontSize));
-				text.Append(' ', Math.Max(text.Length > 0 ? 1 : 0, column - text.Length));
-				text.Append(word.Text);
-			}
-			return this.Trim(text.ToString());
-		}
-
 		/// <summary>A word broken by a hyphen at the end of a line is joined with its rest from the next line of the paragraph.</summary>
 		private static void RemoveHyphens(List<TextRow> paragraph)
 		{

@@ -8,6 +8,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using SixLabors.ImageSharp.Formats.Tiff;
+using SixLabors.ImageSharp.Formats.Tiff.Constants;
+using SixLabors.ImageSharp.PixelFormats;
 using UglyToad.PdfPig.Content;
 
 namespace Bytescout.PDFRenderer
@@ -81,11 +84,54 @@ namespace Bytescout.PDFRenderer
 			}
 		}
 
-		/// <summary>One TIFF frame a page from first to last (0-based, -1 meaning the last page).</summary>
+		/// <summary>One TIFF frame a page from first to last (0-based, -1 meaning the last page), written with ImageSharp
+		/// (Mono's imaging writes neither several frames nor any TIFF compression); CCITT compressions make the pages black and white.</summary>
 		public void RenderPageRangeToMultipageTIFFFile(int startPageIndex, int endPageIndex, TIFFCompression compression, string fileName)
 		{
-			throw new NotSupportedException();
+			int last = endPageIndex == -1 ? this.GetPageCount() - 1 : endPageIndex;
+			SixLabors.ImageSharp.Image<Rgba32> tiff = null;
+			try
+			{
+				for (int pageIndex = startPageIndex; pageIndex <= last; pageIndex++)
+				{
+					using (Image page = this.RenderPageToImage(pageIndex))
+					using (MemoryStream png = new MemoryStream())
+					{
+						page.Save(png, ImageFormat.Png);
+						SixLabors.ImageSharp.Image<Rgba32> frame = SixLabors.ImageSharp.Image.Load<Rgba32>(png.ToArray());
+						if (tiff == null)
+						{
+							tiff = frame;
+						}
+						else
+						{
+							using (frame)
+							{
+								tiff.Frames.AddFrame(frame.Frames.RootFrame);
+							}
+						}
+					}
+				}
+				TiffEncoder encoder = new TiffEncoder { Compression = TiffCompressions[(int)compression] };
+				if (compression == TIFFCompression.CCITT3 || compression == TIFFCompression.CCITT4)
+				{
+					encoder.BitsPerPixel = TiffBitsPerPixel.Bit1;
+				}
+				using (FileStream file = File.Create(fileName))
+				{
+					tiff.Save(file, encoder);
+				}
+			}
+			finally
+			{
+				if (tiff != null)
+				{
+					tiff.Dispose();
+				}
+			}
 		}
+
+		private static readonly TiffCompression[] TiffCompressions = { TiffCompression.None, TiffCompression.Lzw, TiffCompression.CcittGroup3Fax, TiffCompression.CcittGroup4Fax, TiffCompression.Jpeg, TiffCompression.PackBits };
 
 		/// <summary>Draws each letter of the page at its base line, in points from the page's top left corner.</summary>
 		internal static void DrawText(Graphics graphics, Page page)

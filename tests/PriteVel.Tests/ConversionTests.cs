@@ -1,0 +1,131 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Bytescout.PDF2HTML;
+using Bytescout.PDFRenderer;
+using PriteVel;
+using UglyToad.PdfPig.Core;
+using Xunit;
+
+public class ConversionTests
+{
+	/// <summary>Two pages of text, an image on the first.</summary>
+	private static string TwoPages(string name)
+	{
+		return TestPdf.Save(TestPdf.Build((builder, page, index) =>
+		{
+			if (index == 0)
+			{
+				page.AddPng(TestPdf.Png(40, 30, Color.Red), new PdfRectangle(300, 500, 340, 530));
+			}
+		}, "first page words", "second page words"), name);
+	}
+
+	private static void Convert<T>(string pdf, string node, string button, System.Action<T> setUp) where T : UserControl
+	{
+		Ui.Run(() =>
+		{
+			T panel = Ui.Panel<T>(Ui.OpenMain(pdf), node);
+			setUp(panel);
+			using (new Dialogs())
+			{
+				Ui.Click(panel, button);
+			}
+		});
+	}
+
+	[Fact]
+	public void RasterImagesAreThePagesSizeAt72DpiOneFileAPage()
+	{
+		string pdf = TwoPages("doc.pdf");
+		string folder = Path.GetDirectoryName(pdf);
+		System.Action<PropertiesConvertToRasterImage> png72 = panel =>
+		{
+			Ui.Field<ComboBox>(panel, "comboResolution").Text = "72";
+			Ui.Field<ComboBox>(panel, "comboOutputFormat").SelectedIndex = 0;
+		};
+		Convert<PropertiesConvertToRasterImage>(pdf, "ConvertToRasterImage", "btnConvert", panel => { png72(panel); Ui.Click(panel, "radSingleFile"); });
+		using (Image page = Image.FromFile(Path.Combine(folder, "doc_p1.png")))
+		{
+			Assert.Equal(new Size(612, 792), page.Size);
+		}
+		File.Delete(Path.Combine(folder, "doc_p1.png"));
+		Convert<PropertiesConvertToRasterImage>(pdf, "ConvertToRasterImage", "btnConvert", panel => { png72(panel); Ui.Click(panel, "radMultipleFiles"); });
+		Assert.Equal(new[] { "doc_p1.png", "doc_p2.png" }, Directory.GetFiles(folder, "*.png").Select(Path.GetFileName).OrderBy(f => f));
+	}
+
+	[Fact]
+	public void MultipageTiffHasAFrameAPage()
+	{
+		string pdf = TwoPages("doc.pdf");
+		Convert<PropertiesConvertToMutipageTIFF>(pdf, "ConvertToMutipageTIFF", "buttonRender", panel => Ui.Field<ComboBox>(panel, "comboBoxResolution").Text = "72");
+		using (SixLabors.ImageSharp.Image tiff = SixLabors.ImageSharp.Image.Load(Path.ChangeExtension(pdf, ".tif")))
+		{
+			Assert.Equal(2, tiff.Frames.Count);
+		}
+	}
+
+	[Fact]
+	public void SvgHoldsThePagesWords()
+	{
+		string pdf = TwoPages("doc.pdf");
+		Convert<PropertiesConvertToVectorImage>(pdf, "ConvertToVectorImage", "btnClear", panel => Ui.Click(panel, "rbSinglePageToSvg"));
+		string svg = File.ReadAllText(Path.Combine(Path.GetDirectoryName(pdf), "doc_p1.svg"));
+		Assert.Contains(">first</text>", svg);
+		Assert.Contains(">words</text>", svg);
+	}
+
+	[Fact]
+	public void HtmlOfTheWholeDocumentHoldsBothPagesAndItsImage()
+	{
+		string pdf = TwoPages("doc.pdf");
+		Convert<PropertiesConvertToHTML>(pdf, "ConvertToHTML", "btnConvert", panel =>
+		{
+			Ui.Click(panel, "rbStructuredHTMLExtraction");
+			Ui.Click(panel, "rbConvertWholeDocument");
+		});
+		string html = File.ReadAllText(Path.ChangeExtension(pdf, ".html"));
+		Assert.Contains("first page words", html);
+		Assert.Contains("second page words", html);
+		Assert.Contains("<img src=\"doc_p1_1.png\"", html);
+		Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(pdf), "doc_p1_1.png")));
+	}
+
+	[Fact]
+	public void ConversionRules()
+	{
+		string pdf = TwoPages("doc.pdf");
+		string folder = Path.GetDirectoryName(pdf);
+		using (RasterRenderer renderer = new RasterRenderer("demo", "demo"))
+		{
+			renderer.LoadDocumentFromFile(pdf);
+			// an extraction area crops the image to it, at the resolution
+			renderer.Resolution = 144;
+			renderer.SetExtractionArea(new RectangleF(72, 72, 100, 50));
+			using (Image area = renderer.RenderPageToImage(0))
+			{
+				Assert.Equal(new Size(200, 100), area.Size);
+			}
+			// -1 is the last page
+			renderer.RenderPageRangeToMultipageTIFFFile(1, -1, TIFFCompression.LZW, Path.Combine(folder, "last.tif"));
+			using (SixLabors.ImageSharp.Image tiff = SixLabors.ImageSharp.Image.Load(Path.Combine(folder, "last.tif")))
+			{
+				Assert.Equal(1, tiff.Frames.Count);
+			}
+		}
+		foreach (HTMLExtractionMode mode in new[] { HTMLExtractionMode.PlainHTML, HTMLExtractionMode.HTMLWithCSS })
+		{
+			using (HTMLExtractor extractor = new HTMLExtractor("demo", "demo"))
+			{
+				extractor.ExtractionMode = mode;
+				extractor.LoadDocumentFromFile(pdf);
+				extractor.SaveHtmlPageToFile(0, Path.Combine(folder, mode + ".html"));
+			}
+			string html = File.ReadAllText(Path.Combine(folder, mode + ".html"));
+			Assert.Contains("first page words", html);
+			Assert.Equal(mode == HTMLExtractionMode.PlainHTML, html.Contains("<pre>"));
+			Assert.Equal(mode == HTMLExtractionMode.HTMLWithCSS, html.Contains("<img") && html.Contains("position:absolute;left:72pt"));
+		}
+	}
+}
