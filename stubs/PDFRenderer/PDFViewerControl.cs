@@ -13,7 +13,6 @@ namespace Bytescout.PDFRenderer
 {
 	public enum MouseMode
 	{
-		None,
 		Selection,
 	}
 
