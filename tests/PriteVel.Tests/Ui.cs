@@ -35,14 +35,39 @@ internal static class Ui
 		Pump = pump;
 	}
 
+	/// <summary>Runs the action on the UI thread; a modal dialog nobody answers within five seconds is closed and fails the test.</summary>
 	public static void Run(Action action)
 	{
 		Exception error = null;
 		Pump.Invoke((MethodInvoker)delegate
 		{
+			Dictionary<Form, DateTime> shown = new Dictionary<Form, DateTime>();
+			List<string> unanswered = new List<string>();
+			System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer { Interval = 500 };
+			watchdog.Tick += (sender, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+				{
+					if (!shown.ContainsKey(form))
+					{
+						shown[form] = DateTime.Now;
+						form.VisibleChanged += delegate { shown.Remove(form); };
+					}
+					else if (DateTime.Now - shown[form] > TimeSpan.FromSeconds(5))
+					{
+						unanswered.Add(form.Text);
+						form.Close();
+					}
+				}
+			};
+			watchdog.Start();
 			try
 			{
 				action();
+				if (unanswered.Count > 0)
+				{
+					throw new InvalidOperationException("Unanswered dialogs: " + string.Join(", ", unanswered));
+				}
 			}
 			catch (Exception e)
 			{
@@ -50,6 +75,7 @@ internal static class Ui
 			}
 			finally
 			{
+				watchdog.Dispose();
 				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Pump).ToArray())
 				{
 					form.Close();
