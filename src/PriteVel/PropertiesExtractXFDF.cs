@@ -148,6 +148,7 @@ namespace PriteVel
                 using (Bytescout.PDFExtractor.XFDFExtractor extractor = new Bytescout.PDFExtractor.XFDFExtractor(Strings.NET_VERSION_STRING, Strings.EncodedRegistrationKey))
                 {
                     if (mainWindow.SelectionInPoints.Length > 0) { extractor.SetExtractionArea(mainWindow.SelectionInPoints[0]); }
+                    extractor.Password = mainWindow.Password;
                     extractor.LoadDocumentFromFile(mainWindow.PDFFile);
                     if (ExportDefaults.XmlKeepFormatting)
                         extractor.SaveXFDFToFile(mainWindow.CurrentPageIndex, mainWindow.CurrentPageIndex, sfd.FileName);

@@ -7,6 +7,7 @@ using Bytescout.PDFExtractor;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Exceptions;
+using UglyToad.PdfPig.Tokens;
 using UglyToad.PdfPig.Writer;
 
 namespace Bytescout
@@ -35,7 +36,8 @@ namespace Bytescout
 		/// the document information of the first page's document is kept unless it is left out.</summary>
 		public static void Write(string fileName, IEnumerable<KeyValuePair<PdfDocument, int>> pages, int degrees = 0, bool leaveOutUnused = true)
 		{
-			using (PdfDocumentBuilder builder = new PdfDocumentBuilder())
+			using (MemoryStream output = new MemoryStream())
+			using (PdfDocumentBuilder builder = new PdfDocumentBuilder(output, false, PdfWriterType.Default, 1.7, new StreamLengthWriter()))
 			{
 				foreach (KeyValuePair<PdfDocument, int> page in pages)
 				{
@@ -54,7 +56,17 @@ namespace Bytescout
 						added.SetRotation(new PageRotationDegrees((page.Key.GetPage(page.Value).Rotation.Value + degrees) % 360));
 					}
 				}
-				File.WriteAllBytes(fileName, builder.Build());
+				builder.Build();
+				File.WriteAllBytes(fileName, output.ToArray());
+			}
+		}
+
+		/// <summary>Writes each stream with the length of the bytes it holds: one read from an encrypted input holds them decrypted.</summary>
+		private sealed class StreamLengthWriter : TokenWriter
+		{
+			protected override void WriteStream(StreamToken streamToken, Stream outputStream)
+			{
+				base.WriteStream(new StreamToken(streamToken.StreamDictionary.With(NameToken.Length, new NumericToken(streamToken.Data.Length)), streamToken.Data), outputStream);
 			}
 		}
 

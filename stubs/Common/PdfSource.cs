@@ -1,10 +1,13 @@
 // Stand-in for the Bytescout PDF SDK: what its extractors, renderers and converters share (registration, password,
-// loading a document, the extraction area), written from their callers in src/ and reading the PDF with PdfPig.
+// loading a document, the extraction area, the pages of the form fields), written from their callers in src/ and reading the PDF with PdfPig.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.IO;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.AcroForms;
+using UglyToad.PdfPig.AcroForms.Fields;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Parser.Parts;
@@ -68,6 +71,29 @@ namespace Bytescout
 		internal bool InArea(RectangleF bounds)
 		{
 			return this.Area.IsEmpty || this.Area.Contains(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+		}
+
+		/// <summary>The form's fields that hold values, each with the 0-based index of its page: from the field's /P entry,
+		/// else the page whose /Annots holds its widget; -1 for none.</summary>
+		internal List<KeyValuePair<AcroFieldBase, int>> GetFormFields()
+		{
+			List<KeyValuePair<AcroFieldBase, int>> fields = new List<KeyValuePair<AcroFieldBase, int>>();
+			List<ArrayToken> annotations = null;
+			AcroForm form;
+			if (this.Document.TryGetForm(out form))
+			{
+				foreach (AcroFieldBase field in form.GetFields().Where(f => !(f is AcroNonTerminalField)))
+				{
+					int pageIndex = field.PageNumber.GetValueOrDefault() - 1;
+					if (!field.PageNumber.HasValue)
+					{
+						annotations = annotations ?? Enumerable.Range(0, this.GetPageCount()).Select(i => this.Resolve<ArrayToken>(Get(this.GetPage(i).Dictionary, "Annots"))).ToList();
+						pageIndex = annotations.FindIndex(a => a != null && a.Data.Any(t => field.Dictionary.Equals(this.Resolve<DictionaryToken>(t))));
+					}
+					fields.Add(new KeyValuePair<AcroFieldBase, int>(field, pageIndex));
+				}
+			}
+			return fields;
 		}
 
 		/// <summary>The object a token stands for, following an indirect reference; null when it is of another kind.</summary>

@@ -10,6 +10,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Bytescout.PDFExtractor;
 using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
 
 namespace Bytescout
 {
@@ -19,6 +20,9 @@ namespace Bytescout
 		public string Text;
 
 		public RectangleF Bounds;
+
+		/// <summary>The base line's distance from the page's top.</summary>
+		public float Baseline;
 
 		public float FontSize;
 
@@ -49,6 +53,11 @@ namespace Bytescout
 		public float FontSize
 		{
 			get { return this.Words.Average(w => w.FontSize); }
+		}
+
+		public float Baseline
+		{
+			get { return this.Words.Max(w => w.Baseline); }
 		}
 
 		public static RectangleF Union(IEnumerable<TextWord> words)
@@ -108,7 +117,7 @@ namespace Bytescout
 			List<TextWord> words = new List<TextWord>();
 			foreach (Word word in page.GetWords())
 			{
-				TextWord textWord = new TextWord { Text = word.Text, Bounds = ToTopLeft(word.BoundingBox, page), FontSize = (float)word.Letters.Average(l => l.PointSize), FontName = word.FontName };
+				TextWord textWord = new TextWord { Text = word.Text, Bounds = ToTopLeft(word.BoundingBox, page), Baseline = ToTopLeft(new PdfRectangle(word.Letters[0].StartBaseLine, word.Letters[0].StartBaseLine), page).Y, FontSize = (float)word.Letters.Average(l => l.PointSize), FontName = word.FontName };
 				if (!string.IsNullOrWhiteSpace(textWord.Text) && this.InArea(textWord.Bounds))
 				{
 					words.Add(textWord);
@@ -162,14 +171,14 @@ namespace Bytescout
 			return this.DetectLinesInsteadOfParagraphs ? lines : Paragraphs(lines).Select(Join).ToList();
 		}
 
-		/// <summary>Consecutive lines of as many cells, at most one and a half font sizes apart.</summary>
+		/// <summary>Consecutive lines of as many cells, their base lines at most one and a half font sizes apart (give or take half a point).</summary>
 		internal static List<List<TextRow>> Paragraphs(List<TextRow> lines)
 		{
 			List<List<TextRow>> paragraphs = new List<List<TextRow>>();
 			TextRow previous = null;
 			foreach (TextRow line in lines)
 			{
-				if (previous == null || line.Cells.Count != previous.Cells.Count || line.Bounds.Top - previous.Bounds.Top > 1.5f * previous.FontSize)
+				if (previous == null || line.Cells.Count != previous.Cells.Count || line.Baseline - previous.Baseline > 1.5f * previous.FontSize + 0.5f)
 				{
 					paragraphs.Add(new List<TextRow>());
 				}

@@ -78,15 +78,14 @@ namespace Bytescout.PDF2HTML
 						}
 					}
 				}
-				foreach (List<TextWord> cell in this.GetRows(pageIndex).SelectMany(r => r.Cells))
+				foreach (List<TextWord> cell in this.GetLines(pageIndex).SelectMany(r => r.Cells))
 				{
 					RectangleF bounds = TextRow.Union(cell);
 					html.AppendLine("<div style=\"" + this.Place(bounds, area) + ";font-size:" + this.Number(cell[0].FontSize) + "pt;white-space:pre\">" + this.CellHtml(cell) + "</div>");
 				}
-				AcroForm form;
-				if (this.ControlsAsText && this.Document.TryGetForm(out form))
+				if (this.ControlsAsText)
 				{
-					foreach (AcroFieldBase field in form.GetFieldsForPage(pageIndex + 1).Where(f => f.Bounds.HasValue))
+					foreach (AcroFieldBase field in this.GetFormFields().Where(f => f.Value == pageIndex && f.Key.Bounds.HasValue).Select(f => f.Key))
 					{
 						RectangleF bounds = ToTopLeft(field.Bounds.Value, page);
 						if (this.InArea(bounds))

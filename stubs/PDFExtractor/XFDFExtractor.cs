@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml;
 using UglyToad.PdfPig.AcroForms;
 using UglyToad.PdfPig.AcroForms.Fields;
-using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Tokens;
 
 namespace Bytescout.PDFExtractor
@@ -25,19 +24,15 @@ namespace Bytescout.PDFExtractor
 			{
 				writer.WriteStartElement("xfdf", Namespace);
 				writer.WriteStartElement("fields", Namespace);
-				AcroForm form;
-				if (this.Document.TryGetForm(out form))
+				foreach (KeyValuePair<AcroFieldBase, int> field in this.GetFormFields())
 				{
-					foreach (AcroFieldBase field in form.GetFields())
+					if (field.Value >= startPageIndex && field.Value <= endPageIndex
+						&& (!field.Key.Bounds.HasValue || this.InArea(ToTopLeft(field.Key.Bounds.Value, this.GetPage(field.Value)))))
 					{
-						if (!(field is AcroNonTerminalField) && field.PageNumber.HasValue && field.PageNumber.Value - 1 >= startPageIndex && field.PageNumber.Value - 1 <= endPageIndex
-							&& (!field.Bounds.HasValue || this.InArea(ToTopLeft(field.Bounds.Value, this.GetPage(field.PageNumber.Value - 1)))))
-						{
-							writer.WriteStartElement("field", Namespace);
-							writer.WriteAttributeString("name", this.FullName(field.Dictionary));
-							writer.WriteElementString("value", Namespace, field.GetFieldValue().Value ?? string.Empty);
-							writer.WriteEndElement();
-						}
+						writer.WriteStartElement("field", Namespace);
+						writer.WriteAttributeString("name", this.FullName(field.Key.Dictionary));
+						writer.WriteElementString("value", Namespace, field.Key.GetFieldValue().Value ?? string.Empty);
+						writer.WriteEndElement();
 					}
 				}
 				writer.WriteEndElement();

@@ -6,11 +6,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.IO;
 using System.Linq;
-using SixLabors.ImageSharp.Formats.Tiff;
-using SixLabors.ImageSharp.Formats.Tiff.Constants;
-using SixLabors.ImageSharp.PixelFormats;
+using BitMiracle.LibTiff.Classic;
 using UglyToad.PdfPig.Content;
 
 namespace Bytescout.PDFRenderer
@@ -84,54 +81,68 @@ namespace Bytescout.PDFRenderer
 			}
 		}
 
-		/// <summary>One TIFF frame a page from first to last (0-based, -1 meaning the last page), written with ImageSharp
-		/// (Mono's imaging writes neither several frames nor any TIFF compression); CCITT compressions make the pages black and white.</summary>
+		/// <summary>One TIFF directory a page from first to last (0-based, -1 meaning the last page), each of its page's size,
+		/// written with LibTiff.NET (Mono's imaging writes neither several pages nor any TIFF compression); CCITT compressions
+		/// make the pages black and white, JPEG takes JPEGQuality.</summary>
 		public void RenderPageRangeToMultipageTIFFFile(int startPageIndex, int endPageIndex, TIFFCompression compression, string fileName)
 		{
 			int last = endPageIndex == -1 ? this.GetPageCount() - 1 : endPageIndex;
-			SixLabors.ImageSharp.Image<Rgba32> tiff = null;
-			try
+			bool blackAndWhite = compression == TIFFCompression.CCITT3 || compression == TIFFCompression.CCITT4;
+			using (Tiff tiff = Tiff.Open(fileName, "w"))
 			{
 				for (int pageIndex = startPageIndex; pageIndex <= last; pageIndex++)
 				{
-					using (Image page = this.RenderPageToImage(pageIndex))
-					using (MemoryStream png = new MemoryStream())
+					using (Bitmap page = (Bitmap)this.RenderPageToImage(pageIndex))
 					{
-						page.Save(png, ImageFormat.Png);
-						SixLabors.ImageSharp.Image<Rgba32> frame = SixLabors.ImageSharp.Image.Load<Rgba32>(png.ToArray());
-						if (tiff == null)
+						tiff.SetField(TiffTag.IMAGEWIDTH, page.Width);
+						tiff.SetField(TiffTag.IMAGELENGTH, page.Height);
+						tiff.SetField(TiffTag.COMPRESSION, TiffCompressions[(int)compression]);
+						tiff.SetField(TiffTag.PHOTOMETRIC, blackAndWhite ? Photometric.MINISWHITE : Photometric.RGB);
+						tiff.SetField(TiffTag.SAMPLESPERPIXEL, blackAndWhite ? 1 : 3);
+						tiff.SetField(TiffTag.BITSPERSAMPLE, blackAndWhite ? 1 : 8);
+						tiff.SetField(TiffTag.ROWSPERSTRIP, page.Height);
+						tiff.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+						tiff.SetField(TiffTag.SUBFILETYPE, FileType.PAGE);
+						tiff.SetField(TiffTag.PAGENUMBER, pageIndex - startPageIndex, last - startPageIndex + 1);
+						if (compression == TIFFCompression.JPEG)
 						{
-							tiff = frame;
+							tiff.SetField(TiffTag.JPEGQUALITY, this.JPEGQuality);
 						}
-						else
+						BitmapData data = page.LockBits(new Rectangle(0, 0, page.Width, page.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
+						try
 						{
-							using (frame)
+							byte[] bgr = new byte[page.Width * 3];
+							for (int y = 0; y < page.Height; y++)
 							{
-								tiff.Frames.AddFrame(frame.Frames.RootFrame);
+								System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, bgr, 0, bgr.Length);
+								byte[] row = new byte[blackAndWhite ? (page.Width + 7) / 8 : bgr.Length];
+								for (int x = 0; x < page.Width; x++)
+								{
+									if (!blackAndWhite)
+									{
+										row[3 * x] = bgr[3 * x + 2];
+										row[3 * x + 1] = bgr[3 * x + 1];
+										row[3 * x + 2] = bgr[3 * x];
+									}
+									else if (bgr[3 * x] + bgr[3 * x + 1] + bgr[3 * x + 2] < 384)
+									{
+										row[x / 8] |= (byte)(0x80 >> (x % 8));
+									}
+								}
+								tiff.WriteScanline(row, y);
 							}
 						}
+						finally
+						{
+							page.UnlockBits(data);
+						}
+						tiff.WriteDirectory();
 					}
-				}
-				TiffEncoder encoder = new TiffEncoder { Compression = TiffCompressions[(int)compression] };
-				if (compression == TIFFCompression.CCITT3 || compression == TIFFCompression.CCITT4)
-				{
-					encoder.BitsPerPixel = TiffBitsPerPixel.Bit1;
-				}
-				using (FileStream file = File.Create(fileName))
-				{
-					tiff.Save(file, encoder);
-				}
-			}
-			finally
-			{
-				if (tiff != null)
-				{
-					tiff.Dispose();
 				}
 			}
 		}
 
-		private static readonly TiffCompression[] TiffCompressions = { TiffCompression.None, TiffCompression.Lzw, TiffCompression.CcittGroup3Fax, TiffCompression.CcittGroup4Fax, TiffCompression.Jpeg, TiffCompression.PackBits };
+		private static readonly Compression[] TiffCompressions = { Compression.NONE, Compression.LZW, Compression.CCITTFAX3, Compression.CCITTFAX4, Compression.JPEG, Compression.PACKBITS };
 
 		/// <summary>Draws each letter of the page at its base line, in points from the page's top left corner.</summary>
 		internal static void DrawText(Graphics graphics, Page page)

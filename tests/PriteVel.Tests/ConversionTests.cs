@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BitMiracle.LibTiff.Classic;
 using Bytescout.PDF2HTML;
 using Bytescout.PDFRenderer;
 using PriteVel;
@@ -55,15 +57,39 @@ public class ConversionTests
 		Assert.Equal(new[] { "doc_p1.png", "doc_p2.png" }, Directory.GetFiles(folder, "*.png").Select(Path.GetFileName).OrderBy(f => f));
 	}
 
-	[Fact]
-	public void MultipageTiffHasAFrameAPage()
+	/// <summary>Each page's width, height and compression.</summary>
+	private static string[] TiffPages(string file)
 	{
-		string pdf = TwoPages("doc.pdf");
-		Convert<PropertiesConvertToMutipageTIFF>(pdf, "ConvertToMutipageTIFF", "buttonRender", panel => Ui.Field<ComboBox>(panel, "comboBoxResolution").Text = "72");
-		using (SixLabors.ImageSharp.Image tiff = SixLabors.ImageSharp.Image.Load(Path.ChangeExtension(pdf, ".tif")))
+		List<string> pages = new List<string>();
+		using (Tiff tiff = Tiff.Open(file, "r"))
 		{
-			Assert.Equal(2, tiff.Frames.Count);
+			do
+			{
+				pages.Add(tiff.GetField(TiffTag.IMAGEWIDTH)[0].ToInt() + "x" + tiff.GetField(TiffTag.IMAGELENGTH)[0].ToInt() + " " + (Compression)tiff.GetField(TiffTag.COMPRESSION)[0].ToInt());
+			}
+			while (tiff.ReadDirectory());
 		}
+		return pages.ToArray();
+	}
+
+	[Fact]
+	public void MultipageTiffHasAPageOfEachPagesSizeInTheChosenCompressionAndQuality()
+	{
+		string pdf = TestPdf.Save(TestPdf.Sized(new Size(420, 595), new Size(400, 200)), "doc.pdf");
+		string tiff = Path.ChangeExtension(pdf, ".tif");
+		System.Func<int, long> jpegOfQuality = quality =>
+		{
+			File.Delete(tiff);
+			Convert<PropertiesConvertToMutipageTIFF>(pdf, "ConvertToMutipageTIFF", "buttonRender", panel =>
+			{
+				Ui.Field<ComboBox>(panel, "comboBoxResolution").Text = "72";
+				Ui.Field<ComboBox>(panel, "comboBoxCompression").SelectedIndex = 4;
+				Ui.Field<NumericUpDown>(panel, "numericUpDownJPEGQuality").Value = quality;
+			});
+			return new FileInfo(tiff).Length;
+		};
+		Assert.True(jpegOfQuality(5) < jpegOfQuality(95));
+		Assert.Equal(new[] { "420x595 JPEG", "400x200 JPEG" }, TiffPages(tiff));
 	}
 
 	[Fact]
@@ -93,6 +119,30 @@ public class ConversionTests
 	}
 
 	[Fact]
+	public void HtmlWithCssPlacesEachLineOneAndAHalfFontSizesApart()
+	{
+		string pdf = TestPdf.Save(TestPdf.Lines(18, "Bosc", "fig"), "lines.pdf");
+		Convert<PropertiesConvertToHTML>(pdf, "ConvertToHTML", "btnConvert", panel => Ui.Click(panel, "rbStructuredHTMLExtraction"));
+		string html = File.ReadAllText(Path.ChangeExtension(pdf, ".html"));
+		Assert.Contains(">Bosc</div>", html);
+		Assert.Contains(">fig</div>", html);
+	}
+
+	[Fact]
+	public void HtmlWithControlsAsTextHoldsTheFormFieldsValues()
+	{
+		string pdf = TestPdf.Save(TestPdf.WithForm(), "form.pdf");
+		Convert<PropertiesConvertToHTML>(pdf, "ConvertToHTML", "btnConvert", panel =>
+		{
+			Ui.Click(panel, "rbStructuredHTMLExtraction");
+			Ui.Field<CheckBox>(panel, "chkExtractControlsAsText").Checked = true;
+		});
+		string html = File.ReadAllText(Path.ChangeExtension(pdf, ".html"));
+		Assert.Contains(">Ada</div>", html);
+		Assert.Contains(">Oslo</div>", html);
+	}
+
+	[Fact]
 	public void ConversionRules()
 	{
 		string pdf = TwoPages("doc.pdf");
@@ -109,10 +159,7 @@ public class ConversionTests
 			}
 			// -1 is the last page
 			renderer.RenderPageRangeToMultipageTIFFFile(1, -1, TIFFCompression.LZW, Path.Combine(folder, "last.tif"));
-			using (SixLabors.ImageSharp.Image tiff = SixLabors.ImageSharp.Image.Load(Path.Combine(folder, "last.tif")))
-			{
-				Assert.Equal(1, tiff.Frames.Count);
-			}
+			Assert.Single(TiffPages(Path.Combine(folder, "last.tif")));
 		}
 		foreach (HTMLExtractionMode mode in new[] { HTMLExtractionMode.PlainHTML, HTMLExtractionMode.HTMLWithCSS })
 		{

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PriteVel;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Tokens;
 using Xunit;
 
 public class DocumentUtilityTests
@@ -96,6 +97,29 @@ public class DocumentUtilityTests
 		using (PdfDocument rotated = PdfDocument.Open(Path.Combine(Path.GetDirectoryName(pdf), "turn_Rotated.pdf")))
 		{
 			Assert.Equal(new[] { 90, 90 }, rotated.GetPages().Select(p => p.Rotation.Value));
+		}
+	}
+
+	[Fact]
+	public void RotatingAnEncryptedInputWritesEachStreamWithTheLengthOfItsData()
+	{
+		string pdf = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"), "secret.pdf");
+		Ui.Run(() =>
+		{
+			PropertiesUtilityRotate panel = Ui.Panel<PropertiesUtilityRotate>(Ui.OpenMain(pdf, "pass"), "UtilityRotate");
+			Ui.Click(panel, "btnAdd");
+			Ui.Field<ComboBox>(panel, "comboBoxRotateAngle").SelectedIndex = 0;
+			using (new Dialogs(Dialogs.Accept, Dialogs.Type("pass")))
+			{
+				Ui.Click(panel, "buttonConvert");
+			}
+		});
+		using (PdfDocument rotated = PdfDocument.Open(Path.Combine(Path.GetDirectoryName(pdf), "secret_Rotated.pdf")))
+		{
+			StreamToken[] streams = rotated.Structure.CrossReferenceTable.ObjectOffsets.Keys.Select(r => rotated.Structure.GetObject(r).Data).OfType<StreamToken>().ToArray();
+			Assert.NotEmpty(streams);
+			Assert.All(streams, stream => Assert.Equal(stream.Data.Length, ((NumericToken)stream.StreamDictionary.Data["Length"]).Int));
+			Assert.Equal("Secret text", rotated.GetPage(1).Text);
 		}
 	}
 

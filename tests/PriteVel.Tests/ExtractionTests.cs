@@ -12,12 +12,12 @@ using Xunit;
 public class ExtractionTests
 {
 	/// <summary>Opens the PDF, sets up the tree node's panel, clicks its button with the dialogs answered, and returns their texts.</summary>
-	private static string[] Run<T>(string pdf, string node, string button, System.Action<T> setUp = null) where T : UserControl
+	private static string[] Run<T>(string pdf, string node, string button, System.Action<T> setUp = null, string password = null) where T : UserControl
 	{
 		string[] shown = null;
 		Ui.Run(() =>
 		{
-			MainForm main = Ui.OpenMain(pdf);
+			MainForm main = Ui.OpenMain(pdf, password);
 			T panel = Ui.Panel<T>(main, node);
 			if (setUp != null)
 			{
@@ -99,6 +99,14 @@ public class ExtractionTests
 		XNamespace xfdf = "http://ns.adobe.com/xfdf/";
 		XElement[] fields = XDocument.Load(Path.ChangeExtension(pdf, ".xfdf")).Root.Element(xfdf + "fields").Elements(xfdf + "field").ToArray();
 		Assert.Equal(new[] { "name=Ada", "address.city=Oslo" }, fields.Select(f => f.Attribute("name").Value + "=" + f.Element(xfdf + "value").Value));
+	}
+
+	[Fact]
+	public void XfdfOfAnEncryptedDocumentIsReadWithThePasswordItWasOpenedWith()
+	{
+		string pdf = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"));
+		Run<PropertiesExtractXFDF>(pdf, "ExtractXFDF", "btnExtract", null, "pass");
+		Assert.True(File.Exists(Path.ChangeExtension(pdf, ".xfdf")));
 	}
 
 	[Fact]

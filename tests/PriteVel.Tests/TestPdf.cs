@@ -47,6 +47,31 @@ internal static class TestPdf
 		return builder.Build();
 	}
 
+	/// <summary>One Letter page of 12 pt lines from y = 720, their base lines the distance apart.</summary>
+	public static byte[] Lines(double distance, params string[] lines)
+	{
+		return Build((builder, page, index) =>
+		{
+			PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
+			for (int i = 0; i < lines.Length; i++)
+			{
+				page.AddText(lines[i], 12, new PdfPoint(72, 720 - distance * i), font);
+			}
+		}, string.Empty);
+	}
+
+	/// <summary>Pages of the sizes in points, a word on each.</summary>
+	public static byte[] Sized(params System.Drawing.Size[] sizes)
+	{
+		PdfDocumentBuilder builder = new PdfDocumentBuilder();
+		PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
+		foreach (System.Drawing.Size size in sizes)
+		{
+			builder.AddPage(size.Width, size.Height).AddText("page", 12, new PdfPoint(20, 20), font);
+		}
+		return builder.Build();
+	}
+
 	public static string Save(byte[] pdf, string name = "test.pdf")
 	{
 		string file = Path.Combine(Ui.TempFolder(), name);
@@ -92,13 +117,13 @@ internal static class TestPdf
 		return pdf.Save("A page with attachments");
 	}
 
-	/// <summary>A one-page PDF with two text fields, one of them a child field, and an XFA form of two packets.</summary>
+	/// <summary>A one-page PDF with two text fields, one of them a child field whose widget names no page (/P), and an XFA form of two packets.</summary>
 	public static byte[] WithForm()
 	{
 		Raw pdf = new Raw();
 		int name = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /T (name) /V (Ada) /Rect [72 600 200 620] /P " + Raw.Page + " >>");
 		int address = pdf.Add("<< /T (address) /Kids [" + (name + 2) + " 0 R] >>");
-		int city = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /Parent " + address + " 0 R /T (city) /V (Oslo) /Rect [72 500 200 520] /P " + Raw.Page + " >>");
+		int city = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /Parent " + address + " 0 R /T (city) /V (Oslo) /Rect [72 500 200 520] >>");
 		int template = pdf.AddStream(string.Empty, Encoding.ASCII.GetBytes("<template xmlns=\"http://www.xfa.org/schema/xfa-template/3.3/\"><subform name=\"form1\"/></template>"));
 		int datasets = pdf.AddStream(string.Empty, Encoding.ASCII.GetBytes("<xfa:datasets xmlns:xfa=\"http://www.xfa.org/schema/xfa-data/1.0/\"><xfa:data><form1/></xfa:data></xfa:datasets>"));
 		pdf.PageEntries = "/Annots [" + name + " 0 R " + city + " 0 R]";
@@ -126,21 +151,30 @@ internal static class TestPdf
 		public int AddStream(string dictionary, byte[] data)
 		{
 			int number = this.objects.Count + 1;
-			byte[] stored = this.key == null ? data : Rc4(ObjectKey(number), data);
+			byte[] stored = this.key == null ? data : Aes(ObjectKey(number), data);
 			this.objects.Add(Encoding.GetEncoding(28591).GetBytes("<< " + dictionary + " /Length " + stored.Length + " >>\nstream\n").Concat(stored).Concat(Encoding.ASCII.GetBytes("\nendstream")).ToArray());
 			return number;
 		}
 
-		/// <summary>The whole file; with a user password, its streams are encrypted (standard security handler, RC4 40-bit).</summary>
+		/// <summary>The whole file; with a user password, its streams are encrypted (standard security handler, AES 128-bit).</summary>
 		public byte[] Save(string text, string userPassword = null)
 		{
 			string trailer = string.Empty;
 			byte[] id = Encoding.ASCII.GetBytes("0123456789abcdef");
 			if (userPassword != null)
 			{
-				byte[] owner = Rc4(Md5(Pad("owner")).Take(5).ToArray(), Pad(userPassword));
-				this.key = Md5(Pad(userPassword).Concat(owner).Concat(BitConverter.GetBytes(-4)).Concat(id).ToArray()).Take(5).ToArray();
-				int encrypt = this.Add("<< /Filter /Standard /V 1 /R 2 /O <" + Hex(owner) + "> /U <" + Hex(Rc4(this.key, Pad(string.Empty))) + "> /P -4 >>");
+				byte[] owner = Md5(Pad("owner")).Concat(Md5(Pad("owner"))).ToArray(); // any 32 bytes: the user password opens the file
+				this.key = Md5(Pad(userPassword).Concat(owner).Concat(BitConverter.GetBytes(-4)).Concat(id).ToArray());
+				for (int i = 0; i < 50; i++)
+				{
+					this.key = Md5(this.key);
+				}
+				byte[] user = Md5(Pad(string.Empty).Concat(id).ToArray());
+				for (int i = 0; i < 20; i++)
+				{
+					user = Rc4(this.key.Select(b => (byte)(b ^ i)).ToArray(), user);
+				}
+				int encrypt = this.Add("<< /Filter /Standard /V 4 /R 4 /Length 128 /CF << /StdCF << /CFM /AESV2 /Length 16 >> >> /StmF /StdCF /O <" + Hex(owner) + "> /U <" + Hex(user.Concat(new byte[16]).ToArray()) + "> /P -4 >>");
 				trailer = " /Encrypt " + encrypt + " 0 R /ID [<" + Hex(id) + "> <" + Hex(id) + ">]";
 			}
 			int font = this.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
@@ -170,7 +204,7 @@ internal static class TestPdf
 
 		private byte[] ObjectKey(int number)
 		{
-			return Md5(this.key.Concat(new[] { (byte)number, (byte)(number >> 8), (byte)(number >> 16), (byte)0, (byte)0 }).ToArray()).Take(10).ToArray();
+			return Md5(this.key.Concat(new[] { (byte)number, (byte)(number >> 8), (byte)(number >> 16), (byte)0, (byte)0 }).Concat(Encoding.ASCII.GetBytes("sAlT")).ToArray());
 		}
 
 		private static void Write(Stream stream, string text)
@@ -210,6 +244,16 @@ internal static class TestPdf
 				output[n] = (byte)(data[n] ^ s[(s[i] + s[j]) & 255]);
 			}
 			return output;
+		}
+
+		/// <summary>A zero IV, then the data encrypted with AES-128 CBC.</summary>
+		private static byte[] Aes(byte[] key, byte[] data)
+		{
+			using (System.Security.Cryptography.Aes aes = System.Security.Cryptography.Aes.Create())
+			using (ICryptoTransform encryptor = aes.CreateEncryptor(key, new byte[16]))
+			{
+				return new byte[16].Concat(encryptor.TransformFinalBlock(data, 0, data.Length)).ToArray();
+			}
 		}
 
 		private static string Hex(byte[] bytes)

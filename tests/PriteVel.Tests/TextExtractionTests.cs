@@ -82,6 +82,14 @@ public class TextExtractionTests
 		}
 	}
 
+	[Fact]
+	public void TxtJoinsAWordBrokenAcrossLinesOneAndAHalfFontSizesApart()
+	{
+		string pdf = TestPdf.Save(TestPdf.Lines(18, "The cooperative shipped the fruit by refrig-", "erated truck on Tuesday."));
+		string file = Save<PropertiesExtractTextAsTXT>(pdf, "ExtractTextAsTXT", "btnSave", ".txt", panel => { });
+		Assert.Equal(new[] { "The cooperative shipped the fruit by refrigerated", "truck on Tuesday." }, File.ReadAllLines(file).Select(l => l.Trim()));
+	}
+
 	private static string[] Extract(string pdf, System.Action<TextExtractor> setUp)
 	{
 		string file = Path.Combine(Path.GetDirectoryName(pdf), "out.txt");
