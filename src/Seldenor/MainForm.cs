@@ -426,7 +426,7 @@ namespace PriteVel
 			PrintDocument printDocument = new PrintDocument();
 			printDocument.DefaultPageSettings.Margins = new Margins(39, 39, 39, 39);
 			printDocument.PrintPage += new PrintPageEventHandler(this.printDocument_PrintPage);
-			printDocument.BeginPrint += delegate { this.printPageIndex = 0; };
+			printDocument.BeginPrint += new PrintEventHandler(this.printDocument_BeginPrint);
 			using (PrintPreviewForm printPreviewForm = new PrintPreviewForm())
 			{
 				printPreviewForm.auq = printDocument;
@@ -435,6 +435,11 @@ namespace PriteVel
 				printPreviewForm.Height = 600;
 				printPreviewForm.ShowDialog(this);
 			}
+		}
+
+		private void printDocument_BeginPrint(object sender, PrintEventArgs e)
+		{
+			this.printPageIndex = 0;
 		}
 
 		private void printDocument_PrintPage(object sender, PrintPageEventArgs e)

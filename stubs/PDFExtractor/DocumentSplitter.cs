@@ -1,7 +1,6 @@
 // Stand-in for the Bytescout PDFExtractor SDK's document splitter, written from its callers in src/, reading and
 // writing the PDFs with PdfPig.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using UglyToad.PdfPig;
 
@@ -43,28 +42,22 @@ namespace Bytescout.PDFExtractor
 			}
 		}
 
-		/// <summary>Writes each range of 1-based pages ("3-7", "2", several joined by commas) into a new file in the temp
-		/// folder, and returns the files' paths.</summary>
+		/// <summary>Writes the 1-based pages "first-last" into a new file in the temp folder, and returns its path.</summary>
 		public string[] Split(string inputFile, string pageRange)
 		{
-			List<string> files = new List<string>();
 			using (PdfDocument document = PdfPages.Open(this, inputFile, this.PasswordRequired))
 			{
-				foreach (string range in pageRange.Split(','))
+				string[] ends = pageRange.Split('-');
+				int first = int.Parse(ends[0]);
+				int last = int.Parse(ends[1]);
+				if (first < 1 || last < first || last > document.NumberOfPages)
 				{
-					string[] ends = range.Split('-');
-					int first = int.Parse(ends[0].Trim());
-					int last = int.Parse(ends[ends.Length - 1].Trim());
-					if (first < 1 || last < first || last > document.NumberOfPages)
-					{
-						throw new ArgumentOutOfRangeException("pageRange", "No pages " + range + " in the document.");
-					}
-					string file = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(inputFile) + "_" + first + "-" + last + "_" + Guid.NewGuid().ToString("N") + ".pdf");
-					PdfPages.Write(file, PdfPages.Range(document, first, last), 0, this.OptimizeSplittedDocuments);
-					files.Add(file);
+					throw new ArgumentOutOfRangeException("pageRange", "No pages " + pageRange + " in the document.");
 				}
+				string file = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(inputFile) + "_" + first + "-" + last + "_" + Guid.NewGuid().ToString("N") + ".pdf");
+				PdfPages.Write(file, PdfPages.Range(document, first, last), 0, this.OptimizeSplittedDocuments);
+				return new[] { file };
 			}
-			return files.ToArray();
 		}
 
 		public void Dispose()

@@ -1,11 +1,10 @@
 // Stand-in for the enums of the Bytescout PDFExtractor SDK, written from their callers in src/.
 namespace Bytescout.PDFExtractor
 {
-	/// <summary>OCR modes; no OCR engine is had here, so every mode reads the text layer only.</summary>
+	/// <summary>OCR modes; no OCR engine is had here, so the text layer is read only.</summary>
 	public enum OCRMode
 	{
 		Off = 0,
-		Auto = 1,
 	}
 
 	/// <summary>How a search text is matched, in the order of the Find panel's combo.</summary>

@@ -68,9 +68,6 @@ namespace Bytescout.PDFRenderer
 				case RasterOutputFormat.GIF:
 					image.Save(fileName, ImageFormat.Gif);
 					break;
-				case RasterOutputFormat.TIFF:
-					image.Save(fileName, ImageFormat.Tiff);
-					break;
 				case RasterOutputFormat.BMP:
 					image.Save(fileName, ImageFormat.Bmp);
 					break;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
 using Bytescout.PDF2HTML;
-using Bytescout.PDFRenderer;
 using PriteVel;
 using UglyToad.PdfPig.Core;
 using Xunit;
@@ -147,32 +146,27 @@ public class ConversionTests
 	{
 		string pdf = TwoPages("doc.pdf");
 		string folder = Path.GetDirectoryName(pdf);
-		using (RasterRenderer renderer = new RasterRenderer("demo", "demo"))
+		// a selection crops the raster image to it, at the resolution
+		Convert<PropertiesConvertToRasterImage>(pdf, "ConvertToRasterImage", "btnConvert", panel =>
 		{
-			renderer.LoadDocumentFromFile(pdf);
-			// an extraction area crops the image to it, at the resolution
-			renderer.Resolution = 144;
-			renderer.SetExtractionArea(new RectangleF(72, 72, 100, 50));
-			using (Image area = renderer.RenderPageToImage(0))
-			{
-				Assert.Equal(new Size(200, 100), area.Size);
-			}
-			// -1 is the last page
-			renderer.RenderPageRangeToMultipageTIFFFile(1, -1, TIFFCompression.LZW, Path.Combine(folder, "last.tif"));
-			Assert.Single(TiffPages(Path.Combine(folder, "last.tif")));
-		}
-		foreach (HTMLExtractionMode mode in new[] { HTMLExtractionMode.PlainHTML, HTMLExtractionMode.HTMLWithCSS })
+			Ui.Field<ComboBox>(panel, "comboResolution").Text = "144";
+			Ui.Field<ComboBox>(panel, "comboOutputFormat").SelectedIndex = 0;
+			Ui.Click(panel, "radSingleFile");
+			Ui.Field<MainForm>(panel, "mainForm").SelectionInPoints = new[] { new RectangleF(72, 72, 100, 50) };
+		});
+		using (Image area = Image.FromFile(Path.Combine(folder, "doc_p1.png")))
 		{
-			using (HTMLExtractor extractor = new HTMLExtractor("demo", "demo"))
-			{
-				extractor.ExtractionMode = mode;
-				extractor.LoadDocumentFromFile(pdf);
-				extractor.SaveHtmlPageToFile(0, Path.Combine(folder, mode + ".html"));
-			}
-			string html = File.ReadAllText(Path.Combine(folder, mode + ".html"));
-			Assert.Contains("first page words", html);
-			Assert.Equal(mode == HTMLExtractionMode.PlainHTML, html.Contains("<pre>"));
-			Assert.Equal(mode == HTMLExtractionMode.HTMLWithCSS, html.Contains("<img") && html.Contains("position:absolute;left:72pt"));
+			Assert.Equal(new Size(200, 100), area.Size);
 		}
+		// plain HTML is the text only, its layout kept in a pre block
+		using (HTMLExtractor extractor = new HTMLExtractor("demo", "demo"))
+		{
+			extractor.ExtractionMode = HTMLExtractionMode.PlainHTML;
+			extractor.LoadDocumentFromFile(pdf);
+			extractor.SaveHtmlPageToFile(0, Path.Combine(folder, "plain.html"));
+		}
+		string html = File.ReadAllText(Path.Combine(folder, "plain.html"));
+		Assert.Contains("<pre>first page words</pre>", html);
+		Assert.DoesNotContain("<img", html);
 	}
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PriteVel;
 using UglyToad.PdfPig;
+using UglyToad.PdfPig.Exceptions;
 using UglyToad.PdfPig.Tokens;
 using Xunit;
 
@@ -168,7 +169,7 @@ public class DocumentUtilityTests
 		string output = Path.Combine(Path.GetDirectoryName(secret), "merged.pdf");
 		using (Bytescout.PDFExtractor.DocumentMerger merger = new Bytescout.PDFExtractor.DocumentMerger("demo", "demo"))
 		{
-			Assert.ThrowsAny<Exception>(() => merger.Merge(new[] { secret, secret }, output));
+			Assert.Throws<PdfDocumentEncryptedException>(() => merger.Merge(new[] { secret, secret }, output));
 			merger.PasswordRequired += (object sender, string file, ref string password) => password = "pass";
 			merger.Merge(new[] { secret, secret }, output);
 		}

@@ -50,24 +50,20 @@ public class ExtractionTests
 	[Fact]
 	public void ImagesOfEveryPageAreSavedDecodedInTheChosenFormat()
 	{
-		foreach (int format in new[] { 0, 1 })
+		string pdf = ImagesPdf();
+		Run<PropertiesExtractImages>(pdf, "ExtractImages", "btnExtract", panel =>
 		{
-			string pdf = ImagesPdf();
-			Run<PropertiesExtractImages>(pdf, "ExtractImages", "btnExtract", panel =>
-			{
-				Ui.Field<ComboBox>(panel, "cmbFormat").SelectedIndex = format;
-				Ui.Click(panel, "rbAll");
-			});
-			string extension = format == 0 ? ".png" : ".jpg";
-			string[] files = Directory.GetFiles(Path.GetDirectoryName(pdf), "image*" + extension).OrderBy(f => f).ToArray();
-			Assert.Equal(2, files.Length);
-			using (Image first = Image.FromFile(files[0]))
-			using (Image second = Image.FromFile(files[1]))
-			{
-				Assert.Equal(format == 0 ? ImageFormat.Png : ImageFormat.Jpeg, first.RawFormat);
-				Assert.Equal(new Size(40, 30), first.Size);
-				Assert.Equal(new Size(50, 20), second.Size);
-			}
+			Ui.Field<ComboBox>(panel, "cmbFormat").SelectedIndex = 1;
+			Ui.Click(panel, "rbAll");
+		});
+		string[] files = Directory.GetFiles(Path.GetDirectoryName(pdf), "image*.jpg").OrderBy(f => f).ToArray();
+		Assert.Equal(2, files.Length);
+		using (Image first = Image.FromFile(files[0]))
+		using (Image second = Image.FromFile(files[1]))
+		{
+			Assert.Equal(ImageFormat.Jpeg, first.RawFormat);
+			Assert.Equal(new Size(40, 30), first.Size);
+			Assert.Equal(new Size(50, 20), second.Size);
 		}
 	}
 

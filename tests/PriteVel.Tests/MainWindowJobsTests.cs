@@ -41,6 +41,27 @@ public class MainWindowJobsTests
 	}
 
 	[Fact]
+	public void PrintOpensThePreviewOfEveryPage()
+	{
+		string pdf = TestPdf.Save(TestPdf.Text("first", "second"));
+		Ui.Run(() =>
+		{
+			MainForm main = Ui.OpenMain(pdf);
+			string shown = null;
+			using (new Dialogs(form =>
+			{
+				Ui.Field<ToolStripButton>(form, "buttonNext").PerformClick();
+				shown = Ui.Field<ToolStripLabel>(form, "labelPage").Text;
+				form.Close();
+			}))
+			{
+				Invoke(main, "tsbPrint_Click");
+			}
+			Assert.Equal("Page 2 of 2", shown);
+		});
+	}
+
+	[Fact]
 	public void PreferencesKeepTheChangesOnOKAndDropThemOnCancel()
 	{
 		Ui.Run(() =>

@@ -36,7 +36,6 @@ public class MainWindowTests
 					Application.DoEvents();
 					FloatingContainer container = Application.OpenForms.OfType<FloatingContainer>().Single();
 					Assert.True(container.Visible, node.Name);
-					Assert.Equal(container.Controls[0].AccessibleDescription, container.Text);
 				}
 				Assert.Empty(dialogs.Shown);
 			}

@@ -56,21 +56,23 @@ public class UtilityTests
 	}
 
 	[Fact]
-	public void FindNextTableSelectsEachTableThenReportsNotFound()
+	public void FindNextTableSelectsTheTableAndAHigherLimitFindsNone()
 	{
 		string pdf = TestPdf.Save(TestPdf.Text("Prices\nName\tQty\tPrice\nApple\t3\t1.20\nPear\t5\t0.80\nThat is all."));
 		Ui.Run(() =>
 		{
 			MainForm main = Ui.OpenMain(pdf);
 			PropertiesUtilityDetectTables panel = Ui.Panel<PropertiesUtilityDetectTables>(main, "UtilityDetectTables");
+			NumericUpDown minRows = Ui.Field<NumericUpDown>(panel, "numMinRows");
 			Ui.Field<NumericUpDown>(panel, "numMinColumns").Value = 3;
-			Ui.Field<NumericUpDown>(panel, "numMinRows").Value = 3;
-			ExportDefaults.HtmlHeadingLevels = ExportDefaults.HtmlListDepth = 3;
+			minRows.Value = 3;
+			panel.ValidateChildren(); // as when the focus leaves the boxes
 			Ui.Click(panel, "btnFind");
-			RectangleF table = main.SelectionInPoints.Single();
-			Assert.Equal(new RectangleF(72, 79.4f, 327.4f, 40.6f), table, new Near());
-			Ui.Click(panel, "btnFind");
+			Assert.Equal(new RectangleF(72, 79.4f, 327.4f, 40.6f), main.SelectionInPoints.Single(), new Near());
+			minRows.Value = 4;
 			Assert.Empty(main.SelectionInPoints);
+			panel.ValidateChildren();
+			Ui.Click(panel, "btnFind");
 			Assert.Equal("not found", Ui.Field<Label>(panel, "lblFoundTableRectText").Text);
 		});
 	}

@@ -8,10 +8,6 @@ namespace PriteVel
 		private static readonly string[,] Languages = new string[,]
 		{
 			{ "eng", "English" },
-			{ "deu", "German" },
-			{ "fra", "French" },
-			{ "spa", "Spanish" },
-			{ "ita", "Italian" },
 		};
 
 		public static List<string> GetAvailableLanguages()
