@@ -52,6 +52,7 @@ namespace Bytescout.PDF2HTML
 		private void Save(int startPageIndex, int endPageIndex, string fileName)
 		{
 			StringBuilder html = new StringBuilder("<!DOCTYPE html>\n<html>\n<head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(Path.GetFileNameWithoutExtension(fileName)) + "</title></head>\n<body>\n");
+			List<KeyValuePair<AcroFieldBase, int>> fields = this.ControlsAsText && this.ExtractionMode != HTMLExtractionMode.PlainHTML ? this.GetFormFields() : new List<KeyValuePair<AcroFieldBase, int>>();
 			for (int pageIndex = startPageIndex; pageIndex <= endPageIndex; pageIndex++)
 			{
 				if (this.ExtractionMode == HTMLExtractionMode.PlainHTML)
@@ -83,15 +84,12 @@ namespace Bytescout.PDF2HTML
 					RectangleF bounds = TextRow.Union(cell);
 					html.AppendLine("<div style=\"" + this.Place(bounds, area) + ";font-size:" + this.Number(cell[0].FontSize) + "pt;white-space:pre\">" + this.CellHtml(cell) + "</div>");
 				}
-				if (this.ControlsAsText)
+				foreach (AcroFieldBase field in fields.Where(f => f.Value == pageIndex && f.Key.Bounds.HasValue).Select(f => f.Key))
 				{
-					foreach (AcroFieldBase field in this.GetFormFields().Where(f => f.Value == pageIndex && f.Key.Bounds.HasValue).Select(f => f.Key))
+					RectangleF bounds = ToTopLeft(field.Bounds.Value, page);
+					if (this.InArea(bounds))
 					{
-						RectangleF bounds = ToTopLeft(field.Bounds.Value, page);
-						if (this.InArea(bounds))
-						{
-							html.AppendLine("<div style=\"" + this.Place(bounds, area) + "\">" + WebUtility.HtmlEncode(field.GetFieldValue().Value ?? string.Empty) + "</div>");
-						}
+						html.AppendLine("<div style=\"" + this.Place(bounds, area) + "\">" + WebUtility.HtmlEncode(field.GetFieldValue().Value ?? string.Empty) + "</div>");
 					}
 				}
 				html.AppendLine("</div>");
