@@ -246,7 +246,7 @@ namespace Bytescout
 					int spaces = this.PreserveFormattingOnTextExtraction ? Math.Max(1, (int)Math.Round(gap / cell[i].SpaceWidth)) : 1;
 					text.Append(' ', spaces);
 				}
-				text.Append(cell[i].Text);
+				text.Append(this.WordText(cell[i]));
 			}
 			return this.Trim(text.ToString());
 		}
@@ -260,16 +260,24 @@ namespace Bytescout
 				return string.Join("\t", row.Cells.Select(this.CellText));
 			}
 			StringBuilder text = new StringBuilder();
+			int length = 0;
 			foreach (TextWord word in row.Words)
 			{
 				int column = (int)Math.Round((word.Bounds.Left - left) / (0.5f * word.FontSize));
-				text.Append(' ', Math.Max(text.Length > 0 ? 1 : 0, column - text.Length));
-				text.Append(word.Text);
+				int spaces = Math.Max(length > 0 ? 1 : 0, column - length);
+				text.Append(' ', spaces).Append(this.WordText(word));
+				length += spaces + word.Text.Length;
 			}
 			return this.Trim(text.ToString());
 		}
 
-		internal string Trim(string text)
+		/// <summary>A word as it is written into a line or a cell.</summary>
+		internal virtual string WordText(TextWord word)
+		{
+			return word.Text;
+		}
+
+		internal virtual string Trim(string text)
 		{
 			return this.TrimSpaces ? Regex.Replace(text.Trim(), " {2,}", " ") : text;
 		}

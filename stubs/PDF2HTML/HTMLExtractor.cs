@@ -59,7 +59,7 @@ namespace Bytescout.PDF2HTML
 				{
 					List<TextRow> rows = this.GetRows(pageIndex);
 					float left = rows.SelectMany(r => r.Words).Select(w => w.Bounds.Left).DefaultIfEmpty().Min();
-					html.AppendLine("<pre>" + string.Join("\n", rows.Select(r => WebUtility.HtmlEncode(this.LineText(r, left)))) + "</pre>");
+					html.AppendLine("<pre>" + string.Join("\n", rows.Select(r => this.LineText(r, left))) + "</pre>");
 					continue;
 				}
 				Page page = this.GetPage(pageIndex);
@@ -82,7 +82,7 @@ namespace Bytescout.PDF2HTML
 				foreach (List<TextWord> cell in this.GetLines(pageIndex).SelectMany(r => r.Cells))
 				{
 					RectangleF bounds = TextRow.Union(cell);
-					html.AppendLine("<div style=\"" + this.Place(bounds, area) + ";font-size:" + this.Number(cell[0].FontSize) + "pt;white-space:pre\">" + this.CellHtml(cell) + "</div>");
+					html.AppendLine("<div style=\"" + this.Place(bounds, area) + ";font-size:" + this.Number(cell[0].FontSize) + "pt;white-space:pre\">" + this.CellText(cell) + "</div>");
 				}
 				foreach (AcroFieldBase field in fields.Where(f => f.Value == pageIndex && f.Key.Bounds.HasValue).Select(f => f.Key))
 				{
@@ -97,19 +97,23 @@ namespace Bytescout.PDF2HTML
 			File.WriteAllText(fileName, html.Append("</body>\n</html>\n").ToString());
 		}
 
-		private string CellHtml(List<TextWord> cell)
+		/// <summary>The word HTML-encoded; in plain HTML with AddFontStyleHTMLTagsToText, in b tags if bold and i tags if slanted.</summary>
+		internal override string WordText(TextWord word)
 		{
-			if (!this.AddFontStyleHTMLTagsToText)
+			string text = WebUtility.HtmlEncode(word.Text);
+			if (this.ExtractionMode != HTMLExtractionMode.PlainHTML || !this.AddFontStyleHTMLTagsToText)
 			{
-				return WebUtility.HtmlEncode(this.CellText(cell));
+				return text;
 			}
-			return string.Join(" ", cell.Select(w =>
-			{
-				string text = WebUtility.HtmlEncode(w.Text);
-				string font = w.FontName ?? string.Empty;
-				text = font.IndexOf("Bold", StringComparison.OrdinalIgnoreCase) >= 0 ? "<b>" + text + "</b>" : text;
-				return font.IndexOf("Italic", StringComparison.OrdinalIgnoreCase) >= 0 || font.IndexOf("Oblique", StringComparison.OrdinalIgnoreCase) >= 0 ? "<i>" + text + "</i>" : text;
-			}));
+			string font = word.FontName ?? string.Empty;
+			text = font.IndexOf("Bold", StringComparison.OrdinalIgnoreCase) >= 0 ? "<b>" + text + "</b>" : text;
+			return font.IndexOf("Italic", StringComparison.OrdinalIgnoreCase) >= 0 || font.IndexOf("Oblique", StringComparison.OrdinalIgnoreCase) >= 0 ? "<i>" + text + "</i>" : text;
+		}
+
+		/// <summary>The spaces at the two ends only: the layout kept with spaces stays.</summary>
+		internal override string Trim(string text)
+		{
+			return this.TrimSpaces ? text.Trim() : text;
 		}
 
 		private string Place(RectangleF bounds, RectangleF area)

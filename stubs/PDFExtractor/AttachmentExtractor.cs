@@ -59,7 +59,7 @@ namespace Bytescout.PDFExtractor
 							StreamToken stream = streams == null ? null : this.Resolve<StreamToken>(Get(streams, "UF") ?? Get(streams, "F"));
 							if (stream != null)
 							{
-								StringToken name = this.Resolve<StringToken>(Get(specification, "UF") ?? Get(specification, "F"));
+								IDataToken<string> name = this.Resolve<IDataToken<string>>(Get(specification, "UF") ?? Get(specification, "F"));
 								this.files.Add(new KeyValuePair<string, byte[]>(name != null ? name.Data : "attachment" + this.files.Count, this.Decode(stream)));
 							}
 						}

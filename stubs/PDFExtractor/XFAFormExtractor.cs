@@ -6,6 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.CrossReference;
+using UglyToad.PdfPig.Tokenization.Scanner;
 using UglyToad.PdfPig.Tokens;
 
 namespace Bytescout.PDFExtractor
@@ -42,7 +45,7 @@ namespace Bytescout.PDFExtractor
 				if (this.packets == null)
 				{
 					this.packets = new List<KeyValuePair<XFAFormContentType, byte[]>>();
-					DictionaryToken form = this.Resolve<DictionaryToken>(Get(this.Document.Structure.Catalog.CatalogDictionary, "AcroForm"));
+					DictionaryToken form = this.Resolve<DictionaryToken>(Get(this.Catalog, "AcroForm"));
 					IToken xfa = Get(form, "XFA");
 					ArrayToken array = this.Resolve<ArrayToken>(xfa);
 					StreamToken stream = this.Resolve<StreamToken>(xfa);
@@ -50,7 +53,7 @@ namespace Bytescout.PDFExtractor
 					{
 						for (int i = 0; i + 1 < array.Length; i += 2)
 						{
-							StringToken name = this.Resolve<StringToken>(array[i]);
+							IDataToken<string> name = this.Resolve<IDataToken<string>>(array[i]);
 							StreamToken packet = this.Resolve<StreamToken>(array[i + 1]);
 							if (name != null && packet != null)
 							{
@@ -69,6 +72,25 @@ namespace Bytescout.PDFExtractor
 					}
 				}
 				return this.packets;
+			}
+		}
+
+		/// <summary>The catalog as it stands in the file: PdfPig reads it before it sets up decryption, so the strings of an
+		/// encrypted file's catalog are read again with the scanner that decrypts them.</summary>
+		private DictionaryToken Catalog
+		{
+			get
+			{
+				CrossReferenceTable table = this.Document.Structure.CrossReferenceTable;
+				XrefLocation location;
+				if (table.ObjectOffsets.TryGetValue(table.Trailer.Root, out location) && location.Type == XrefEntryType.File)
+				{
+					IPdfTokenScanner scanner = this.Document.Structure.TokenScanner;
+					scanner.Seek(location.Value1);
+					scanner.MoveNext();
+					return (DictionaryToken)((ObjectToken)scanner.CurrentToken).Data;
+				}
+				return this.Document.Structure.Catalog.CatalogDictionary;
 			}
 		}
 

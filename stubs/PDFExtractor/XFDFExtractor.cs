@@ -46,7 +46,7 @@ namespace Bytescout.PDFExtractor
 			List<string> names = new List<string>();
 			for (int depth = 0; field != null && depth < 32; depth++, field = this.Resolve<DictionaryToken>(Get(field, "Parent")))
 			{
-				StringToken name = this.Resolve<StringToken>(Get(field, "T"));
+				IDataToken<string> name = this.Resolve<IDataToken<string>>(Get(field, "T"));
 				if (name != null)
 				{
 					names.Insert(0, name.Data);

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using BitMiracle.LibTiff.Classic;
 using UglyToad.PdfPig.Content;
@@ -85,7 +86,7 @@ namespace Bytescout.PDFRenderer
 		{
 			int last = endPageIndex == -1 ? this.GetPageCount() - 1 : endPageIndex;
 			bool blackAndWhite = compression == TIFFCompression.CCITT3 || compression == TIFFCompression.CCITT4;
-			using (Tiff tiff = Tiff.Open(fileName, "w"))
+			using (Tiff tiff = Tiff.Open(fileName, "w") ?? throw new IOException("Could not create the file " + fileName + "."))
 			{
 				for (int pageIndex = startPageIndex; pageIndex <= last; pageIndex++)
 				{

@@ -142,6 +142,25 @@ public class ConversionTests
 	}
 
 	[Fact]
+	public void PlainHtmlKeepsTheColumnsPlacesAndTagsBoldAndSlantedWordsWhichHtmlWithCssDoesNot()
+	{
+		string pdf = TestPdf.Save(TestPdf.Styled(), "styled.pdf");
+		string file = Path.ChangeExtension(pdf, ".html");
+		Convert<PropertiesConvertToHTML>(pdf, "ConvertToHTML", "btnConvert", panel =>
+		{
+			Ui.Click(panel, "rbRawTextExtraction");
+			Ui.Field<CheckBox>(panel, "chkPreserveFormatting").Checked = true;
+			Ui.Field<CheckBox>(panel, "chkTrimLeadingRightSpaces").Checked = true;
+			Ui.Field<CheckBox>(panel, "chkAddFontStyleHTMLTags").Checked = true;
+		});
+		string html = File.ReadAllText(file);
+		Assert.Contains("<pre>Variety" + new string(' ', 18) + "Crates" + new string(' ', 19) + "Price\nPlain <b>bold</b> <i>slanted</i> end</pre>", html);
+		File.Delete(file);
+		Convert<PropertiesConvertToHTML>(pdf, "ConvertToHTML", "btnConvert", panel => Ui.Click(panel, "rbStructuredHTMLExtraction"));
+		Assert.Contains(">Plain bold slanted end</div>", File.ReadAllText(file));
+	}
+
+	[Fact]
 	public void ConversionRules()
 	{
 		string pdf = TwoPages("doc.pdf");

@@ -104,7 +104,7 @@ public class DocumentUtilityTests
 	[Fact]
 	public void RotatingAnEncryptedInputWritesEachStreamWithTheLengthOfItsData()
 	{
-		string pdf = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"), "secret.pdf");
+		string pdf = TestPdf.Save(new TestPdf.Raw("pass").Save("Secret text"), "secret.pdf");
 		Ui.Run(() =>
 		{
 			PropertiesUtilityRotate panel = Ui.Panel<PropertiesUtilityRotate>(Ui.OpenMain(pdf, "pass"), "UtilityRotate");
@@ -165,7 +165,7 @@ public class DocumentUtilityTests
 	[Fact]
 	public void AnEncryptedInputIsOpenedWithThePasswordTheHandlerGives()
 	{
-		string secret = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"));
+		string secret = TestPdf.Save(new TestPdf.Raw("pass").Save("Secret text"));
 		string output = Path.Combine(Path.GetDirectoryName(secret), "merged.pdf");
 		using (Bytescout.PDFExtractor.DocumentMerger merger = new Bytescout.PDFExtractor.DocumentMerger("demo", "demo"))
 		{

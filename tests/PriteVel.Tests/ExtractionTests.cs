@@ -98,11 +98,27 @@ public class ExtractionTests
 	}
 
 	[Fact]
-	public void XfdfOfAnEncryptedDocumentIsReadWithThePasswordItWasOpenedWith()
+	public void AnEncryptedFormIsReadWithThePasswordItWasOpenedWith()
 	{
-		string pdf = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"));
+		string pdf = TestPdf.Save(TestPdf.WithForm("pass"));
 		Run<PropertiesExtractXFDF>(pdf, "ExtractXFDF", "btnExtract", null, "pass");
-		Assert.True(File.Exists(Path.ChangeExtension(pdf, ".xfdf")));
+		Assert.Contains("address.city", File.ReadAllText(Path.ChangeExtension(pdf, ".xfdf")));
+		Run<PropertiesExtractXFAForm>(pdf, "ExtractXFAForm", "btnSaveXFA", null, "pass");
+		Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(pdf), "Template0.xml")));
+	}
+
+	[Fact]
+	public void NamesWrittenAsHexStringsAreRead()
+	{
+		string pdf = TestPdf.Save(TestPdf.WithHexNames());
+		string folder = Path.GetDirectoryName(pdf);
+		Run<PropertiesExtractXFDF>(pdf, "ExtractXFDF", "btnExtract");
+		XNamespace xfdf = "http://ns.adobe.com/xfdf/";
+		Assert.Equal("name", XDocument.Load(Path.ChangeExtension(pdf, ".xfdf")).Root.Element(xfdf + "fields").Element(xfdf + "field").Attribute("name").Value);
+		Run<PropertiesExtractXFAForm>(pdf, "ExtractXFAForm", "btnSaveXFA");
+		Assert.True(File.Exists(Path.Combine(folder, "Template0.xml")));
+		Run<PropertiesExtractAttachments>(pdf, "Attachments", "btnSaveAttachments");
+		Assert.Equal(new byte[] { 7 }, File.ReadAllBytes(Path.Combine(folder, "annot.bin")));
 	}
 
 	[Fact]

@@ -17,7 +17,7 @@ public class MainWindowJobsTests
 	[Fact]
 	public void PasswordIsAskedAndHandedOnAndAWrongOneIsReported()
 	{
-		string pdf = TestPdf.Save(new TestPdf.Raw().Save("Secret text", "pass"));
+		string pdf = TestPdf.Save(new TestPdf.Raw("pass").Save("Secret text"));
 		Ui.Run(() =>
 		{
 			Ui.NewConfig();

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
@@ -118,9 +119,9 @@ internal static class TestPdf
 	}
 
 	/// <summary>A one-page PDF with two text fields, one of them a child field whose widget names no page (/P), and an XFA form of two packets.</summary>
-	public static byte[] WithForm()
+	public static byte[] WithForm(string userPassword = null)
 	{
-		Raw pdf = new Raw();
+		Raw pdf = new Raw(userPassword);
 		int name = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /T (name) /V (Ada) /Rect [72 600 200 620] /P " + Raw.Page + " >>");
 		int address = pdf.Add("<< /T (address) /Kids [" + (name + 2) + " 0 R] >>");
 		int city = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /Parent " + address + " 0 R /T (city) /V (Oslo) /Rect [72 500 200 520] >>");
@@ -131,21 +132,75 @@ internal static class TestPdf
 		return pdf.Save("A form");
 	}
 
+	/// <summary>A one-page PDF whose field name, XFA packet name and attachment file name are hex strings: name, template, annot.bin.</summary>
+	public static byte[] WithHexNames()
+	{
+		Func<string, string> hex = text => "<" + Raw.Hex(Encoding.ASCII.GetBytes(text)) + ">";
+		Raw pdf = new Raw();
+		int field = pdf.Add("<< /Type /Annot /Subtype /Widget /FT /Tx /T " + hex("name") + " /V (Ada) /Rect [72 600 200 620] /P " + Raw.Page + " >>");
+		int template = pdf.AddStream(string.Empty, Encoding.ASCII.GetBytes("<template xmlns=\"http://www.xfa.org/schema/xfa-template/3.3/\"/>"));
+		int file = pdf.AddStream("/Type /EmbeddedFile", new byte[] { 7 });
+		pdf.PageEntries = "/Annots [" + field + " 0 R << /Type /Annot /Subtype /FileAttachment /Rect [72 500 90 518] /FS << /Type /Filespec /F " + hex("annot.bin") + " /EF << /F " + file + " 0 R >> >> >>]";
+		pdf.CatalogEntries = "/AcroForm << /Fields [" + field + " 0 R] /XFA [" + hex("template") + " " + template + " 0 R] >>";
+		return pdf.Save("Hex names");
+	}
+
+	/// <summary>A table line, then "Plain bold slanted end" in Helvetica, Helvetica-Bold, Helvetica-Oblique and Helvetica.</summary>
+	public static byte[] Styled()
+	{
+		Standard14Font[] fonts = { Standard14Font.Helvetica, Standard14Font.HelveticaBold, Standard14Font.HelveticaOblique, Standard14Font.Helvetica };
+		string[] words = "Plain bold slanted end".Split(' ');
+		return Build((builder, page, index) =>
+		{
+			double x = 72;
+			for (int i = 0; i < words.Length; i++)
+			{
+				x = page.AddText(words[i] + " ", 12, new PdfPoint(x, 680), builder.AddStandard14Font(fonts[i])).Last().EndBaseLine.X;
+			}
+		}, "Variety\tCrates\tPrice");
+	}
+
 	/// <summary>A one-page PDF written by hand: the page (object 1) shows the text; more objects, catalog entries and page entries may be added.</summary>
 	internal sealed class Raw
 	{
 		public const string Page = "1 0 R";
 
+		private static readonly byte[] Id = Encoding.ASCII.GetBytes("0123456789abcdef");
+
 		private readonly List<byte[]> objects = new List<byte[]> { null };
-		private byte[] key;
+		private readonly byte[] key;
+		private readonly string encryption;
 
 		public string CatalogEntries = string.Empty;
 		public string PageEntries = string.Empty;
 
+		/// <summary>With a user password, the streams and the literal strings of the objects added are encrypted (standard
+		/// security handler, AES 128-bit), the strings written as hex strings.</summary>
+		public Raw(string userPassword = null)
+		{
+			if (userPassword != null)
+			{
+				byte[] owner = Md5(Pad("owner")).Concat(Md5(Pad("owner"))).ToArray(); // any 32 bytes: the user password opens the file
+				this.key = Md5(Pad(userPassword).Concat(owner).Concat(BitConverter.GetBytes(-4)).Concat(Id).ToArray());
+				for (int i = 0; i < 50; i++)
+				{
+					this.key = Md5(this.key);
+				}
+				byte[] user = Md5(Pad(string.Empty).Concat(Id).ToArray());
+				for (int i = 0; i < 20; i++)
+				{
+					user = Rc4(this.key.Select(b => (byte)(b ^ i)).ToArray(), user);
+				}
+				this.encryption = "<< /Filter /Standard /V 4 /R 4 /Length 128 /CF << /StdCF << /CFM /AESV2 /Length 16 >> >> /StmF /StdCF /StrF /StdCF /O <" + Hex(owner) + "> /U <" + Hex(user.Concat(new byte[16]).ToArray()) + "> /P -4 >>";
+			}
+		}
+
 		public int Add(string body)
 		{
+			int number = this.objects.Count + 1;
+			body = this.key == null ? body : Regex.Replace(body, @"\((\w*)\)", m => "<" + Hex(Aes(this.ObjectKey(number), Encoding.ASCII.GetBytes(m.Groups[1].Value))) + ">");
 			this.objects.Add(Encoding.GetEncoding(28591).GetBytes(body));
-			return this.objects.Count;
+			return number;
 		}
 
 		public int AddStream(string dictionary, byte[] data)
@@ -156,27 +211,10 @@ internal static class TestPdf
 			return number;
 		}
 
-		/// <summary>The whole file; with a user password, its streams are encrypted (standard security handler, AES 128-bit).</summary>
-		public byte[] Save(string text, string userPassword = null)
+		/// <summary>The whole file.</summary>
+		public byte[] Save(string text)
 		{
-			string trailer = string.Empty;
-			byte[] id = Encoding.ASCII.GetBytes("0123456789abcdef");
-			if (userPassword != null)
-			{
-				byte[] owner = Md5(Pad("owner")).Concat(Md5(Pad("owner"))).ToArray(); // any 32 bytes: the user password opens the file
-				this.key = Md5(Pad(userPassword).Concat(owner).Concat(BitConverter.GetBytes(-4)).Concat(id).ToArray());
-				for (int i = 0; i < 50; i++)
-				{
-					this.key = Md5(this.key);
-				}
-				byte[] user = Md5(Pad(string.Empty).Concat(id).ToArray());
-				for (int i = 0; i < 20; i++)
-				{
-					user = Rc4(this.key.Select(b => (byte)(b ^ i)).ToArray(), user);
-				}
-				int encrypt = this.Add("<< /Filter /Standard /V 4 /R 4 /Length 128 /CF << /StdCF << /CFM /AESV2 /Length 16 >> >> /StmF /StdCF /O <" + Hex(owner) + "> /U <" + Hex(user.Concat(new byte[16]).ToArray()) + "> /P -4 >>");
-				trailer = " /Encrypt " + encrypt + " 0 R /ID [<" + Hex(id) + "> <" + Hex(id) + ">]";
-			}
+			string trailer = this.key == null ? string.Empty : " /Encrypt " + this.Add(this.encryption) + " 0 R /ID [<" + Hex(Id) + "> <" + Hex(Id) + ">]";
 			int font = this.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
 			int content = this.AddStream(string.Empty, Encoding.ASCII.GetBytes("BT /F1 12 Tf 72 720 Td (" + text + ") Tj ET"));
 			int pages = this.Add("<< /Type /Pages /Kids [" + Page + "] /Count 1 >>");
@@ -256,7 +294,7 @@ internal static class TestPdf
 			}
 		}
 
-		private static string Hex(byte[] bytes)
+		internal static string Hex(byte[] bytes)
 		{
 			return string.Concat(bytes.Select(b => b.ToString("X2")));
 		}
