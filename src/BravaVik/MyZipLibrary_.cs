@@ -173,7 +173,7 @@ internal sealed partial class DeflateCodec
             this.encoder.WriteBlockEnd(false, true);
         }
 
-        void IDisposable.Dispose()
+        protected override void Dispose(bool disposing)
         {
             if (this.isOpen)
             {
@@ -187,7 +187,7 @@ internal sealed partial class DeflateCodec
                 }
                 this.isOpen = false;
             }
-            base.Close();
+            base.Dispose(disposing);
         }
     }
 

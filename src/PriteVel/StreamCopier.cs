@@ -414,7 +414,12 @@ internal sealed class StreamCopier
 			{
 				throw new InvalidOperationException();
 			}
-			int num = this.stream.Read(buffer, offset, count);
+			int num = 0;
+			int read;
+			while (num < count && (read = this.stream.Read(buffer, offset + num, count - num)) > 0)
+			{
+				num += read;
+			}
 			this.BitPosition += (long)(num << 3);
 			if (num != count)
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -90,6 +91,13 @@ public class DeflateTests
 				Assert.Equal(data, InflateWithDeflateStream(compressed));
 			}
 		}
+		// closed, not disposed, the stream still writes its last block and closes the stream under it
+		MemoryStream output = new MemoryStream();
+		DeflateCodec.CompressionStream stream = new DeflateCodec.CompressionStream(output);
+		stream.Write(Text(), 0, 5000);
+		stream.Close();
+		Assert.False(output.CanWrite);
+		Assert.Equal(Text().Take(5000), InflateWithDeflateStream(output.ToArray()));
 	}
 
 	[Fact]
@@ -103,6 +111,22 @@ public class DeflateTests
 				stream.Write(data, 0, data.Length);
 			}
 			Assert.Equal(data, InflateWithStreamCopier(compressed.ToArray()));
+			// a stream that hands out fewer bytes a read than asked, as a network stream may
+			MemoryStream output = new MemoryStream();
+			StreamCopier.DecompressTo(new Trickle(compressed.ToArray()), output);
+			Assert.Equal(data, output.ToArray());
+		}
+	}
+
+	private sealed class Trickle : MemoryStream
+	{
+		public Trickle(byte[] data) : base(data)
+		{
+		}
+
+		public override int Read(byte[] buffer, int offset, int count)
+		{
+			return base.Read(buffer, offset, Math.Min(count, 100));
 		}
 	}
 }
