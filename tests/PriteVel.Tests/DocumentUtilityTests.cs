@@ -46,10 +46,30 @@ public class DocumentUtilityTests
 			{
 				Ui.Click(panel, "splitSelectButton");
 			}
+			Assert.Equal(new[] { "page2", "page3", "page4" }, Texts(Path.Combine(folder, "five_after_2_p.pdf")));
+			// opened again, the panel shows the range's end; the range saved over the earlier file replaces it
+			Ui.Panel<PropertiesUtilityMerge>(main, "UtilityMerge");
+			panel = Ui.Panel<PropertiesUtilitySplit>(main, "UtilitySplit");
+			Assert.Equal(4, Ui.Field<TrackBar>(panel, "splitEndPageTrackBar").Value);
+			Assert.Equal(4, Ui.Field<NumericUpDown>(panel, "splitAllPagesToNumeric").Value);
+			Ui.Field<NumericUpDown>(panel, "splitAllPagesToNumeric").Value = 5;
+			Dialogs prompt = null;
+			using (Dialogs dialogs = new Dialogs(form =>
+			{
+				using (prompt = new Dialogs(f => { }, Dialogs.Accept)) // the save dialog asks whether to replace the file
+				{
+					Dialogs.Accept(form);
+				}
+			}))
+			{
+				Ui.Click(panel, "splitSelectButton");
+				Assert.Single(dialogs.Shown);
+			}
+			Assert.Contains("already exists", prompt.Shown.Last());
 		});
 		Assert.Equal(new[] { "page1", "page2" }, Texts(Directory.GetFiles(folder, "five_1_*").Single()));
 		Assert.Equal(new[] { "page3", "page4", "page5" }, Texts(Directory.GetFiles(folder, "five_2_*").Single()));
-		Assert.Equal(new[] { "page2", "page3", "page4" }, Texts(Path.Combine(folder, "five_after_2_p.pdf")));
+		Assert.Equal(new[] { "page2", "page3", "page4", "page5" }, Texts(Path.Combine(folder, "five_after_2_p.pdf")));
 	}
 
 	[Fact]
@@ -149,6 +169,15 @@ public class DocumentUtilityTests
 			}
 			split = Ui.Panel<PropertiesUtilitySplit>(main, "UtilitySplit");
 			Ui.Click(split, "splitLoadButton");
+			// a file that is no PDF is reported, and the loaded one stays the source
+			string damaged = Path.Combine(Path.GetDirectoryName(pdf), "damaged.pdf");
+			File.WriteAllText(damaged, "no PDF");
+			using (Dialogs dialogs = new Dialogs(Dialogs.Type(damaged)))
+			{
+				Ui.Click(split, "splitFileBrowseButton");
+				Assert.Equal(2, dialogs.Shown.Count);
+			}
+			Assert.Equal(pdf, Ui.Field<TextBox>(split, "splitFileTextBox").Text);
 			Ui.Click(split, "splitPagesRangeRadio");
 			Assert.Contains("Start Page = 1 is impossible", message(split, "splitSelectButton"));
 			Ui.Click(split, "splitAllPagesRadio");

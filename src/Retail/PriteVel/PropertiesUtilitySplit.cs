@@ -63,7 +63,9 @@ namespace PriteVel
             splitAllPagesFromNumeric.Maximum = ExportDefaults.HtmlStartPage;
             splitAllPagesFromNumeric.Value = ExportDefaults.HtmlColumnCount;
             splitEndPageTrackBar.Maximum = ExportDefaults.HtmlStartPage;
+            splitEndPageTrackBar.Value = ExportDefaults.HtmlRowCount;
             splitAllPagesToNumeric.Maximum = ExportDefaults.HtmlStartPage;
+            splitAllPagesToNumeric.Value = ExportDefaults.HtmlRowCount;
 
             optimizeDocumentCheckBox.Checked = ExportDefaults.HtmlShowProgress;
 
@@ -99,16 +101,25 @@ namespace PriteVel
             fileDialog.InitialDirectory = Startup.ViewerConfig.LastOpenFolder;
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                ExportDefaults.HtmlOutputFolder = fileDialog.FileName;
                 Startup.ViewerConfig.LastOpenFolder = Path.GetDirectoryName(fileDialog.FileName);
-
-                splitFileTextBox.Text = fileDialog.FileName;
 
                 using (var splitter = new DocumentSplitter(Strings.DemoProductName, Strings.DemoRegistrationCode))
                 {
                     splitter.PasswordRequired += OnPasswordRequired;
 
-                    int pageCount = splitter.GetPageCount(fileDialog.FileName);
+                    int pageCount;
+                    try
+                    {
+                        pageCount = splitter.GetPageCount(fileDialog.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        _password = null;
+                        MessageBox.Show(ex.Message, AccessibleDescription);
+                        return;
+                    }
+                    ExportDefaults.HtmlOutputFolder = fileDialog.FileName;
+                    splitFileTextBox.Text = fileDialog.FileName;
 
                     splitStartPageTrackBar.Maximum = pageCount;
                     splitStartPageTrackBar.Value = 1;
@@ -411,6 +422,7 @@ namespace PriteVel
                                 string[] splittedFile =
                                     splitter.Split(ExportDefaults.HtmlOutputFolder, tempFileName);
 
+                                File.Delete(outputFile);
                                 File.Move(splittedFile[0], outputFile);
 
                                 if (Startup.ViewerConfig.OpenOutputFolder)
