@@ -74,7 +74,15 @@ namespace PriteVel
             using (var extractor = new Bytescout.PDFExtractor.AttachmentExtractor(Resources.Const_ComponentsRegKey, Resources.LicenseString))
             {
                 extractor.Password = _mainForm.Password;
-                extractor.LoadDocumentFromFile(_mainForm.PDFFile);
+                try
+                {
+                    extractor.LoadDocumentFromFile(_mainForm.PDFFile);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, AccessibleDescription);
+                    return;
+                }
                 if (extractor.Count > 0)
                 {
                     var dialog = new FolderBrowserDialog();

@@ -41,10 +41,12 @@ namespace PriteVel
 			this.rbCurrentPageOnly.Checked = ExportDefaults.TextOcrDeskew;
 			this.rbRange.Checked = !ExportDefaults.TextOcrDeskew;
 			this.nudPageEnd.Maximum = (decimal)( mainForm.IsDocumentLoaded ? mainForm.PageCount : 1 );
+			ExportDefaults.TextPageStart = Math.Min( ExportDefaults.TextPageStart, (int)this.nudPageEnd.Maximum - 1 );
 			this.nudPageEnd.Value = (decimal)( ExportDefaults.TextPageStart + 1 );
 			this.nudPageEnd.Enabled = this.rbRange.Checked;
 
 			this.nudPageStart.Maximum = (decimal)( mainForm.IsDocumentLoaded ? mainForm.PageCount : 1 );
+			ExportDefaults.TextPageEnd = Math.Min( ExportDefaults.TextPageEnd, (int)this.nudPageStart.Maximum - 1 );
 			this.nudPageStart.Value = (decimal)( ExportDefaults.TextPageEnd + 1 );
 			this.nudPageStart.Enabled = this.rbRange.Checked;
 

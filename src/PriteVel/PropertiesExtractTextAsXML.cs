@@ -49,9 +49,11 @@ namespace PriteVel
             this.rbPageRangeButton.Checked = ExportDefaults.XmlOcrDeskew;
             this.rbAllPagesButton.Checked = !this.rbPageRangeButton.Checked;
             this.nudPageRangeStart.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            ExportDefaults.XmlPageStart = Math.Min(ExportDefaults.XmlPageStart, (int)this.nudPageRangeStart.Maximum - 1);
             this.nudPageRangeStart.Value = ExportDefaults.XmlPageStart + 1;
             this.nudPageRangeStart.Enabled = this.rbAllPagesButton.Checked;
             this.nudPageRangeEnd.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            ExportDefaults.XmlPageEnd = Math.Min(ExportDefaults.XmlPageEnd, (int)this.nudPageRangeEnd.Maximum - 1);
             this.nudPageRangeEnd.Value = ExportDefaults.XmlPageEnd + 1;
             this.nudPageRangeEnd.Enabled = this.rbAllPagesButton.Checked;
                         

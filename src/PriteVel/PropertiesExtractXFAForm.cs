@@ -101,7 +101,15 @@ namespace PriteVel
 				{
 					extractor.Password = mainForm.Password;
 						
-					extractor.LoadDocumentFromFile( mainForm.PDFFile );
+					try
+					{
+						extractor.LoadDocumentFromFile( mainForm.PDFFile );
+					}
+					catch( Exception ex )
+					{
+						MessageBox.Show( ex.Message, AccessibleDescription );
+						return;
+					}
 
 					if(extractor.GetCount()>0)
 					{

@@ -48,9 +48,11 @@ namespace PriteVel
             rbCurrentPage.Checked = ExportDefaults.XmlKeepFormatting;
             rbPageRange.Checked = !ExportDefaults.XmlKeepFormatting;
             nudFromPage.Maximum = mainWindow.IsDocumentLoaded ? mainWindow.PageCount : 1;
+            ExportDefaults.XmlFontSizeMin = Math.Min(ExportDefaults.XmlFontSizeMin, (int)nudFromPage.Maximum - 1);
             nudFromPage.Value = ExportDefaults.XmlFontSizeMin + 1;
             nudFromPage.Enabled = rbPageRange.Checked;
             nudToPage.Maximum = mainWindow.IsDocumentLoaded ? mainWindow.PageCount : 1;
+            ExportDefaults.XmlFontSizeMax = Math.Min(ExportDefaults.XmlFontSizeMax, (int)nudToPage.Maximum - 1);
             nudToPage.Value = ExportDefaults.XmlFontSizeMax + 1;
             nudToPage.Enabled = rbPageRange.Checked;
 

@@ -128,6 +128,10 @@ public class ExtractionTests
 		Assert.Contains(StringTable.ExtractImagesNothingQuery, Run<PropertiesExtractImages>(pdf, "ExtractImages", "btnExtract", panel => Ui.Click(panel, "rbAll")).Last());
 		Assert.Contains(Resources.Msg_NothingToSave, Run<PropertiesExtractAttachments>(pdf, "Attachments", "btnSaveAttachments").Single());
 		Assert.Contains(Resources.NO_EMBEDDED_XML, Run<PropertiesExtractXFAForm>(pdf, "ExtractXFAForm", "btnSaveXFA").Single());
+		// a file that can no longer be read is reported
+		string[] damaged = { TestPdf.Save(TestPdf.Text("one")), TestPdf.Save(TestPdf.Text("two")) };
+		Assert.Single(Run<PropertiesExtractAttachments>(damaged[0], "Attachments", "btnSaveAttachments", panel => File.WriteAllText(damaged[0], "no PDF")));
+		Assert.Single(Run<PropertiesExtractXFAForm>(damaged[1], "ExtractXFAForm", "btnSaveXFA", panel => File.WriteAllText(damaged[1], "no PDF")));
 		using (ImageExtractor extractor = new ImageExtractor("demo", "demo"))
 		{
 			// an area away from the image holds none

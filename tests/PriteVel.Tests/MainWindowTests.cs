@@ -26,6 +26,9 @@ public class MainWindowTests
 		Ui.Run(() =>
 		{
 			MainForm main = Ui.OpenMain(pdf);
+			// page ranges kept from a longer document
+			ExportDefaults.TextPageStart = ExportDefaults.TextPageEnd = ExportDefaults.CsvPageStart = ExportDefaults.CsvPageEnd = ExportDefaults.XmlPageStart = ExportDefaults.XmlPageEnd = 4;
+			ExportDefaults.ImagePageStart = ExportDefaults.ImagePageEnd = ExportDefaults.ImageRotation = ExportDefaults.ImageMarginTop = ExportDefaults.XmlFontSizeMin = ExportDefaults.XmlFontSizeMax = 4;
 			using (Dialogs dialogs = new Dialogs())
 			{
 				foreach (TreeNode node in main.treeMenu.Nodes.Find("Extraction", true)[0].Nodes.Cast<TreeNode>().Concat(main.treeMenu.Nodes.Find("Text Extraction", true)[0].Nodes.Cast<TreeNode>())
@@ -39,6 +42,9 @@ public class MainWindowTests
 				}
 				Assert.Empty(dialogs.Shown);
 			}
+			// are cut to this one's page
+			Assert.All(new[] { ExportDefaults.TextPageStart, ExportDefaults.TextPageEnd, ExportDefaults.CsvPageStart, ExportDefaults.CsvPageEnd, ExportDefaults.XmlPageStart, ExportDefaults.XmlPageEnd,
+				ExportDefaults.ImagePageStart, ExportDefaults.ImagePageEnd, ExportDefaults.ImageRotation, ExportDefaults.ImageMarginTop, ExportDefaults.XmlFontSizeMin, ExportDefaults.XmlFontSizeMax }, page => Assert.Equal(0, page));
 		});
 	}
 }

@@ -37,9 +37,11 @@ namespace PriteVel
 			rbAll.Checked = ExportDefaults.ImageAutoCrop;
 			rbRange.Checked = !ExportDefaults.ImageAutoCrop;
 			numFrom.Maximum = (_mainForm.IsDocumentLoaded) ? _mainForm.PageCount : 1;
+			ExportDefaults.ImageRotation = Math.Min(ExportDefaults.ImageRotation, (int)numFrom.Maximum - 1);
 			numFrom.Value = ExportDefaults.ImageRotation + 1;
 			numFrom.Enabled = rbRange.Checked;
 			numTo.Maximum = (_mainForm.IsDocumentLoaded) ? _mainForm.PageCount : 1;
+			ExportDefaults.ImageMarginTop = Math.Min(ExportDefaults.ImageMarginTop, (int)numTo.Maximum - 1);
 			numTo.Value = ExportDefaults.ImageMarginTop + 1;
 			numTo.Enabled = rbRange.Checked;
             panelStatus.BackColor = _mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;

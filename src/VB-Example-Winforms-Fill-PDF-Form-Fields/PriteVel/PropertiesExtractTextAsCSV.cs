@@ -51,9 +51,11 @@ namespace PriteVel
             this.rbPageRangeButton.Checked = ExportDefaults.CsvOcrDeskew;
             this.rbAllPagesButton.Checked = !this.rbPageRangeButton.Checked;
             this.nudPageRangeStart.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            ExportDefaults.CsvPageStart = Math.Min(ExportDefaults.CsvPageStart, (int)this.nudPageRangeStart.Maximum - 1);
             this.nudPageRangeStart.Value = ExportDefaults.CsvPageStart + 1;
             this.nudPageRangeStart.Enabled = this.rbAllPagesButton.Checked;
             this.nudPageRangeEnd.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            ExportDefaults.CsvPageEnd = Math.Min(ExportDefaults.CsvPageEnd, (int)this.nudPageRangeEnd.Maximum - 1);
             this.nudPageRangeEnd.Value = ExportDefaults.CsvPageEnd + 1;
             this.nudPageRangeEnd.Enabled = this.rbAllPagesButton.Checked;
                         

@@ -52,9 +52,11 @@ namespace PriteVel
 			rbXLSPage.Checked = !rbXLSAllPages.Checked;
 
 			nudLastPageToSaveInXLS.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
+			ExportDefaults.ImagePageEnd = Math.Min(ExportDefaults.ImagePageEnd, (int)nudLastPageToSaveInXLS.Maximum - 1);
 			nudLastPageToSaveInXLS.Value = ExportDefaults.ImagePageEnd + 1;
 			nudLastPageToSaveInXLS.Enabled = rbXLSPage.Checked;
 			nudFirstPageToSaveInXLS.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
+			ExportDefaults.ImagePageStart = Math.Min(ExportDefaults.ImagePageStart, (int)nudFirstPageToSaveInXLS.Maximum - 1);
 			nudFirstPageToSaveInXLS.Value = ExportDefaults.ImagePageStart + 1;
 			nudFirstPageToSaveInXLS.Enabled = rbXLSPage.Checked;
 
