@@ -111,7 +111,7 @@ namespace PriteVel
                             if (bHasMetaData)
                             {
                                 var saver = new IniFile();
-                                saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, Convert.ToString(vectorRenderer.Password));
+                                saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, IniFile.Protect(vectorRenderer.Password));
                                 saver.Save(outputFileName + Resources.FileType_METADATA_INI);
                             }
                         }
@@ -128,7 +128,7 @@ namespace PriteVel
                                 if (bHasMetaData)
                                 {
                                     var saver = new IniFile();
-                                    saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, Convert.ToString(vectorRenderer.Password));
+                                    saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, IniFile.Protect(vectorRenderer.Password));
                                     saver.Save(outfilename + Resources.FileType_METADATA_INI);
                                 }
                             }

@@ -242,7 +242,9 @@ namespace PriteVel
 						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "TrimSpaces", Convert.ToString( ex.TrimSpaces ) );
 						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "DetectLinesInsteadOfParagraphs", Convert.ToString( ex.DetectLinesInsteadOfParagraphs ) );
 						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "AutoAlignColumnsToHeader", Convert.ToString( ex.AutoAlignColumnsToHeader ) );
-						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "Password", ex.Password );
+						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "Unwrap", Convert.ToString( ex.Unwrap ) );
+						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "RemoveHyphenation", Convert.ToString( ex.RemoveHyphenation ) );
+						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "Password", IniFile.Protect( ex.Password ) );
 						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "OCRMode", Convert.ToString( ex.OCRMode ) );
 						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "OCRLanguage", Convert.ToString( ex.OCRLanguage ) );
 						properties.SetKeyValue( "PropertiesExtractTextAsTXT", "OCRResolution", Convert.ToString( ex.OCRResolution ) );

@@ -232,7 +232,7 @@ namespace PriteVel
                                 ini.SetKeyValue("XMLWithOCRSettings", "TrimSpaces", Convert.ToString(extr.TrimSpaces));
                                 ini.SetKeyValue("XMLWithOCRSettings", "DetectLinesInsteadOfParagraphs", Convert.ToString(extr.DetectLinesInsteadOfParagraphs));
                                 ini.SetKeyValue("XMLWithOCRSettings", "AutoAlignColumnsToHeader", Convert.ToString(extr.AutoAlignColumnsToHeader));
-                                ini.SetKeyValue("XMLWithOCRSettings", "Password", Convert.ToString(extr.Password));
+                                ini.SetKeyValue("XMLWithOCRSettings", "Password", IniFile.Protect(extr.Password));
                                 ini.SetKeyValue("XMLWithOCRSettings", "OCRMode", Convert.ToString(extr.OCRMode));
                                 ini.SetKeyValue("XMLWithOCRSettings", "OCRLanguage", Convert.ToString(extr.OCRLanguage));
                                 ini.SetKeyValue("XMLWithOCRSettings", "OCRResolution", Convert.ToString(extr.OCRResolution));

@@ -165,7 +165,7 @@ namespace PriteVel
                         ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyTrimSpaces, Convert.ToString(extractor.TrimSpaces));
                         ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyDetectLinesInsteadOfParagraphs, Convert.ToString(extractor.DetectLinesInsteadOfParagraphs));
                         ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyAutoAlignColumnsToHeader, Convert.ToString(extractor.AutoAlignColumnsToHeader));
-                        ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyPassword, Convert.ToString(extractor.Password));
+                        ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyPassword, IniFile.Protect(extractor.Password));
                         ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyOCRMode, Convert.ToString(extractor.OCRMode));
                         ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyOCRLanguage, Convert.ToString(extractor.OCRLanguage));
                         ini.SetKeyValue(Strings.SectionTextOptions, Strings.KeyOCRResolution, Convert.ToString(extractor.OCRResolution));

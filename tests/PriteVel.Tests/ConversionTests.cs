@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
 using Bytescout.PDF2HTML;
@@ -177,6 +178,21 @@ public class ConversionTests
 		{
 			Assert.Equal(new Size(200, 100), area.Size);
 		}
+		// with Ctrl held the settings are saved beside the image, the document's password encrypted for this user
+		string secret = TestPdf.Save(new TestPdf.Raw("pass").Save("Secret text"));
+		Ui.Run(() =>
+		{
+			PropertiesConvertToRasterImage panel = Ui.Panel<PropertiesConvertToRasterImage>(Ui.OpenMain(secret, "pass"), "ConvertToRasterImage");
+			Ui.Click(panel, "radSingleFile");
+			using (new Dialogs())
+			{
+				Ui.Holding(Keys.ControlKey, () => Ui.Click(panel, "btnConvert"));
+			}
+		});
+		string[] ini = File.ReadAllLines(Directory.GetFiles(Path.GetDirectoryName(secret), "*.ini").Single());
+		Assert.Contains("Resolution=144", ini);
+		string password = ini.Single(line => line.StartsWith("Password=")).Substring(9);
+		Assert.Equal("pass", System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(System.Convert.FromBase64String(password), null, DataProtectionScope.CurrentUser)));
 		// plain HTML is the text only, its layout kept in a pre block
 		using (HTMLExtractor extractor = new HTMLExtractor("demo", "demo"))
 		{

@@ -130,6 +130,22 @@ internal static class Ui
 		Application.DoEvents();
 	}
 
+	/// <summary>Runs the action with the key (ShiftKey, ControlKey) held, as Control.ModifierKeys reads it from Mono's X11 keyboard.</summary>
+	public static void Holding(Keys key, Action action)
+	{
+		object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+		byte[] state = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+		state[(int)key] = 0x80;
+		try
+		{
+			action();
+		}
+		finally
+		{
+			state[(int)key] = 0;
+		}
+	}
+
 	/// <summary>The panel the main window shows for a tree node, created as a click on the node creates it.</summary>
 	public static T Panel<T>(MainForm main, string node) where T : UserControl
 	{

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 
 namespace PriteVel
@@ -18,6 +20,12 @@ namespace PriteVel
 				this.sections.Add(section, keys);
 			}
 			keys[key] = value;
+		}
+
+		/// <summary>A secret such as a document password, encrypted for the current user (DPAPI) as Base64: no file holds it in plain text.</summary>
+		public static string Protect(string secret)
+		{
+			return string.IsNullOrEmpty(secret) ? string.Empty : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(secret), null, DataProtectionScope.CurrentUser));
 		}
 
 		public void Save(string path)

@@ -254,7 +254,7 @@ namespace PriteVel
                                 ini.SetKeyValue("CSVWithOCRSettings", "TrimSpaces", Convert.ToString(extr.TrimSpaces));
                                 ini.SetKeyValue("CSVWithOCRSettings", "DetectLinesInsteadOfParagraphs", Convert.ToString(extr.DetectLinesInsteadOfParagraphs));
                                 ini.SetKeyValue("CSVWithOCRSettings", "AutoAlignColumnsToHeader", Convert.ToString(extr.AutoAlignColumnsToHeader));
-                                ini.SetKeyValue("CSVWithOCRSettings", "Password", Convert.ToString(extr.Password));
+                                ini.SetKeyValue("CSVWithOCRSettings", "Password", IniFile.Protect(extr.Password));
                                 ini.SetKeyValue("CSVWithOCRSettings", "OCRMode", Convert.ToString(extr.OCRMode));
                                 ini.SetKeyValue("CSVWithOCRSettings", "OCRLanguage", Convert.ToString(extr.OCRLanguage));
                                 ini.SetKeyValue("CSVWithOCRSettings", "OCRResolution", Convert.ToString(extr.OCRResolution));

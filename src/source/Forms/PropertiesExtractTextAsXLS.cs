@@ -227,7 +227,7 @@ namespace PriteVel
 						ini.SetKeyValue("XLS", "EachLineAsCell", Convert.ToString(converter.DetectLinesInsteadOfParagraphs));
 						ini.SetKeyValue("XLS", "AutoAlignColumnsToHeader", Convert.ToString(converter.AutoAlignColumnsToHeader));
 						ini.SetKeyValue("XLS", "OutputFormat", Convert.ToString(converter.OutputFormat));
-						ini.SetKeyValue("XLS", "Password", Convert.ToString(converter.Password));
+						ini.SetKeyValue("XLS", "Password", IniFile.Protect(converter.Password));
 						ini.SetKeyValue("XLS", "OCRMode", Convert.ToString(converter.OCRMode));
 						ini.SetKeyValue("XLS", "OCRLanguage", Convert.ToString(converter.OCRLanguage));
 						ini.SetKeyValue("XLS", "OCRResolution", Convert.ToString(converter.OCRResolution));

@@ -152,7 +152,7 @@ namespace PriteVel
 						ini.SetKeyValue("Render PDF to Formats", "JPEG Compression Quality", Convert.ToString(renderer.JPEGQuality));
 						ini.SetKeyValue("Render PDF to Formats", "TIFF Compression", Convert.ToString(ExportDefaults.RasterTiffCompression));
 						// Specifies user password for the PDF document if the PDF document is protected.
-						ini.SetKeyValue("Render PDF to Formats", "Password", Convert.ToString(renderer.Password));
+						ini.SetKeyValue("Render PDF to Formats", "Password", IniFile.Protect(renderer.Password));
 						ini.Save(outputFileName + ".ini");
 					}
 

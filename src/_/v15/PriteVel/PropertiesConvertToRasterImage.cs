@@ -263,7 +263,7 @@ namespace PriteVel
 							iniFile.SetKeyValue("Settings", StringTable.Get(4466), Convert.ToString(rasterRenderer.Resolution));
 							iniFile.SetKeyValue("Settings", "JpegCompression", Convert.ToString(rasterRenderer.JPEGQuality));
 							iniFile.SetKeyValue("Settings", "TiffCompressionFormat", Convert.ToString(ExportDefaults.RasterTiffCompression));
-							iniFile.SetKeyValue("Settings", "Password", Convert.ToString(rasterRenderer.Password));
+							iniFile.SetKeyValue("Settings", "Password", IniFile.Protect(rasterRenderer.Password));
 							iniFile.Save(filenameToOpen + ".ini");
 						}
 					}
@@ -292,7 +292,7 @@ namespace PriteVel
 								iniFile.SetKeyValue("Settings", StringTable.Get(4466), Convert.ToString(rasterRenderer.Resolution));
 								iniFile.SetKeyValue("Settings", "JpegCompression", Convert.ToString(rasterRenderer.JPEGQuality));
 								iniFile.SetKeyValue("Settings", "TiffCompressionFormat", Convert.ToString(ExportDefaults.RasterTiffCompression));
-								iniFile.SetKeyValue("Settings", "Password", Convert.ToString(rasterRenderer.Password));
+								iniFile.SetKeyValue("Settings", "Password", IniFile.Protect(rasterRenderer.Password));
 								iniFile.Save(path + ".ini");
 							}
 						}
