@@ -205,16 +205,16 @@ namespace PriteVel
                   selection[0].Height.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture));
                 tsmiSelectionInfo2.Text = string.Format(
                   Strings.FormatPropertiesSelectionInInches_S4,
-                  selection[0].Left.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-                  selection[0].Top.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-                  selection[0].Width.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-                  selection[0].Height.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture));
+                  (selection[0].Left / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+                  (selection[0].Top / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+                  (selection[0].Width / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+                  (selection[0].Height / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture));
                 tsmiSelectionInfo3.Text = string.Format(
                   Strings.FormatPropertiesSelectionInPixels_S4,
-                  selection[0].Left.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-                  selection[0].Top.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-                  selection[0].Width.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-                  selection[0].Height.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture));
+                  (selection[0].Left * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+                  (selection[0].Top * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+                  (selection[0].Width * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+                  (selection[0].Height * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture));
             }
             else
             {
@@ -239,10 +239,10 @@ namespace PriteVel
             RectangleF[] selection = mainWindow.SelectionInPoints;
             Clipboard.SetText(string.Format(
               Strings.FormatClipboardPropertiesSelectionInInches_S4,
-              selection[0].Left.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-              selection[0].Top.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-              selection[0].Width.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-              selection[0].Height.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture)));
+              (selection[0].Left / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+              (selection[0].Top / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+              (selection[0].Width / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+              (selection[0].Height / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture)));
             SystemSounds.Beep.Play();
         }
 
@@ -251,10 +251,10 @@ namespace PriteVel
             RectangleF[] selection = mainWindow.SelectionInPoints;
             Clipboard.SetText(string.Format(
               Strings.FormatClipboardPropertiesSelectionInPixels_S4,
-              selection[0].Left.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-              selection[0].Top.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-              selection[0].Width.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
-              selection[0].Height.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture)));
+              (selection[0].Left * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+              (selection[0].Top * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+              (selection[0].Width * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
+              (selection[0].Height * 96f / 72f).ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture)));
             SystemSounds.Beep.Play();
         }
 

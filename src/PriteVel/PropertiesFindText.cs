@@ -95,7 +95,7 @@ namespace PriteVel
         private void comboBoxOCRResolution_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             int resolution;
-            if (int.TryParse(this.comboBoxOCRResolution.Text, out resolution))
+            if (int.TryParse(this.comboBoxOCRResolution.Text.Replace("dpi", string.Empty), out resolution))
             {
                 ExportDefaults.OcrFallbackDpi = resolution;
             }
@@ -104,7 +104,7 @@ namespace PriteVel
         private void comboBoxOCRResolution_TextChanged(object sender, System.EventArgs e)
         {
             int resolution;
-            if (int.TryParse(this.comboBoxOCRResolution.Text, out resolution))
+            if (int.TryParse(this.comboBoxOCRResolution.Text.Replace("dpi", string.Empty), out resolution))
             {
                 ExportDefaults.OcrFallbackDpi = resolution;
             }

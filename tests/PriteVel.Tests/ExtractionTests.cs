@@ -95,6 +95,17 @@ public class ExtractionTests
 		XNamespace xfdf = "http://ns.adobe.com/xfdf/";
 		XElement[] fields = XDocument.Load(Path.ChangeExtension(pdf, ".xfdf")).Root.Element(xfdf + "fields").Elements(xfdf + "field").ToArray();
 		Assert.Equal(new[] { "name=Ada", "address.city=Oslo" }, fields.Select(f => f.Attribute("name").Value + "=" + f.Element(xfdf + "value").Value));
+		// the selection's menu gives the area in points, inches and pixels, 96 an inch
+		Ui.Run(() =>
+		{
+			MainForm main = Ui.OpenMain(pdf);
+			PropertiesExtractXFDF panel = Ui.Panel<PropertiesExtractXFDF>(main, "ExtractXFDF");
+			main.SelectionInPoints = new[] { new RectangleF(72, 144, 144, 36) };
+			panel.GetType().GetMethod("cmsSelection_Opening", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(panel, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+			Assert.Equal("In points: 72.0, 144.0, 144.0, 36.0", Ui.Field<ToolStripMenuItem>(panel, "tsmiSelectionInfo1").Text);
+			Assert.Equal("In inches: 1.0, 2.0, 2.0, 0.5", Ui.Field<ToolStripMenuItem>(panel, "tsmiSelectionInfo2").Text);
+			Assert.Equal("In pixels: 96.0, 192.0, 192.0, 48.0", Ui.Field<ToolStripMenuItem>(panel, "tsmiSelectionInfo3").Text);
+		});
 	}
 
 	[Fact]

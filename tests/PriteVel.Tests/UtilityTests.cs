@@ -33,6 +33,9 @@ public class UtilityTests
 			}
 			Ui.Click(panel, "buttonFind");
 			Assert.Equal(372, main.SelectionInPoints.Single().Left, 0);
+			// a resolution picked from the list is taken without its unit
+			Ui.Field<ComboBox>(panel, "comboBoxOCRResolution").SelectedIndex = 0;
+			Assert.Equal(72, ExportDefaults.OcrFallbackDpi);
 		});
 	}
 
@@ -59,6 +62,7 @@ public class UtilityTests
 	public void FindNextTableSelectsTheTableAndAHigherLimitFindsNone()
 	{
 		string pdf = TestPdf.Save(TestPdf.Text("Prices\nName\tQty\tPrice\nApple\t3\t1.20\nPear\t5\t0.80\nThat is all."));
+		string other = TestPdf.Save(TestPdf.Text("Name\tQty\tPrice\nFig\t7\t2.10\nPlum\t9\t0.40"));
 		Ui.Run(() =>
 		{
 			MainForm main = Ui.OpenMain(pdf);
@@ -69,6 +73,13 @@ public class UtilityTests
 			panel.ValidateChildren(); // as when the focus leaves the boxes
 			Ui.Click(panel, "btnFind");
 			Assert.Equal(new RectangleF(72, 79.4f, 327.4f, 40.6f), main.SelectionInPoints.Single(), new Near());
+			// in another document the search starts again at its first table
+			using (new Dialogs(Dialogs.Type(other)))
+			{
+				main.tsbOpen_Click(main, EventArgs.Empty);
+			}
+			Ui.Click(panel, "btnFind");
+			Assert.Equal(new RectangleF(72, 63.4f, 327.4f, 40.6f), main.SelectionInPoints.Single(), new Near());
 			minRows.Value = 4;
 			Assert.Empty(main.SelectionInPoints);
 			panel.ValidateChildren();

@@ -39,6 +39,7 @@ namespace PriteVel
         void MainForm_DocumentChanged(object sender, EventArgs e)
         {
             panelDocumentStatus.BackColor = mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
+            findFirstTable = true;
 
             if (detector != null)
             {
