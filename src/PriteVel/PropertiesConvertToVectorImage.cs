@@ -64,7 +64,7 @@ namespace PriteVel
             string outputFileName = "";
             if (rbSinglePageToSvg.Checked)
             {
-                var saveDialog = new SaveFileDialog
+                using var saveDialog = new SaveFileDialog
                 {
                     Title = Resources.Svg_SaveDialogTitle,
                     Filter = Resources.Svg_SaveDialogFilter,
@@ -84,7 +84,7 @@ namespace PriteVel
             }
             else
             {
-                var browserDialog = new FolderBrowserDialog();
+                using var browserDialog = new FolderBrowserDialog();
                 browserDialog.Description = Resources.Msg_SelectOutSvgFolder;
                 browserDialog.SelectedPath = Startup.ViewerConfig.LastSaveFolder;
                 if (browserDialog.ShowDialog() != DialogResult.OK)
@@ -160,6 +160,10 @@ namespace PriteVel
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _mainForm.DocumentChanged -= _mainForm_DocumentChanged;
+            }
             if (disposing && (components != null))
                 components.Dispose();
             base.Dispose(disposing);

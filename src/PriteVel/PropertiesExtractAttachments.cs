@@ -85,7 +85,7 @@ namespace PriteVel
                 }
                 if (extractor.Count > 0)
                 {
-                    var dialog = new FolderBrowserDialog();
+                    using var dialog = new FolderBrowserDialog();
                     dialog.SelectedPath = Startup.ViewerConfig.LastSaveFolder;
                     if(dialog.ShowDialog() != DialogResult.OK)
                         return;
@@ -135,6 +135,8 @@ namespace PriteVel
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+                _mainForm.DocumentChanged -= _mainForm_DocumentChanged;
             if (disposing && (components != null))
                 components.Dispose();
             base.Dispose(disposing);

@@ -194,7 +194,7 @@ namespace PriteVel
 				return;
 			}
 
-			SaveFileDialog saveDlg = new SaveFileDialog();
+			using SaveFileDialog saveDlg = new SaveFileDialog();
 			saveDlg.Title = Lang.SaveAsDialogTitle;
 			saveDlg.Filter = Lang.SaveAsDialogFilterForTXT;
 			saveDlg.DefaultExt = Lang.TXTExtensionWithDot;
@@ -259,7 +259,7 @@ namespace PriteVel
 
 					// Show note for empty page OCR hint
 					if ( ExportDefaults.TextOcrDeskew && ex.OCRMode == Bytescout.PDFExtractor.OCRMode.Off && ex.IsOCRRecommendedForPage( this.mainForm.CurrentPageIndex ) )
-						this.toolTipPropertiesExtractTextAsTXT.Show( Lang.NoteEmptyExtractedForTXT, cbOCRMode, cbOCRMode.Location, 6000 );
+						this.toolTipPropertiesExtractTextAsTXT.Show( Lang.NoteEmptyExtractedForTXT, cbOCRMode, new Point( 0, cbOCRMode.Height ), 6000 );
 				}
 			}
 			catch ( Exception ex )
@@ -328,6 +328,12 @@ namespace PriteVel
 
 		protected override void Dispose( bool disposing )
 		{
+			if ( disposing )
+			{
+				this.mainForm.SelectionChanged -= new System.EventHandler( this.om_SelectionChanged );
+				this.mainForm.DocumentChanged -= new System.EventHandler( this.om_DocumentChanged );
+				this.toolTipPropertiesExtractTextAsTXT.Dispose();
+			}
 			if ( disposing && ( this.components != null ) )
 				this.components.Dispose();
 			base.Dispose( disposing );

@@ -13,6 +13,12 @@ namespace PriteVel
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				_mainForm.SelectionChanged -= tsbViewer_SelectionChanged;
+				_mainForm.DocumentChanged -= _mainForm_DocumentChanged;
+				_ocrHintToolTip.Dispose();
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();

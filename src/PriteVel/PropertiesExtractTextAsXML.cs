@@ -177,7 +177,7 @@ namespace PriteVel
 					break;
 				}
 
-                SaveFileDialog ofd = new SaveFileDialog
+                using SaveFileDialog ofd = new SaveFileDialog
                 {
                     Title = "Save XML File",
                     Filter = "XML Files (*.xml)|*.xml|All files (*.*)|*.*",
@@ -253,7 +253,7 @@ namespace PriteVel
                             {
                                 if (extr.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
                                 {
-                                    _ocrHintToolTip.Show("This page requires OCR for extracting", cmbOCRMode, cmbOCRMode.Location, 6000);
+                                    _ocrHintToolTip.Show("This page requires OCR for extracting", cmbOCRMode, new Point(0, cmbOCRMode.Height), 6000);
                                 }
                             }
                         }

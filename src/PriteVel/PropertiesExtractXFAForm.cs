@@ -113,7 +113,7 @@ namespace PriteVel
 
 					if(extractor.GetCount()>0)
 					{
-						FolderBrowserDialog dlg = new FolderBrowserDialog();
+						using FolderBrowserDialog dlg = new FolderBrowserDialog();
 						dlg.SelectedPath = Startup.ViewerConfig.LastSaveFolder;
 						
 						if( dlg.ShowDialog()==DialogResult.OK )
@@ -177,6 +177,7 @@ namespace PriteVel
 		{
 			if( disposing )
 			{
+				mainForm.DocumentChanged -= new EventHandler( mainForm_DocumentChanged );
 				if( components != null )
 				{
 					components.Dispose();

@@ -135,7 +135,7 @@ namespace PriteVel
                 return;
             }
 
-            SaveFileDialog sfd = new SaveFileDialog();
+            using SaveFileDialog sfd = new SaveFileDialog();
             sfd.Title = Strings.TitleSaveXFDF;
             sfd.Filter = Strings.FilterXFDF;
             sfd.DefaultExt = Strings.ExtensionXFDF;
@@ -265,6 +265,12 @@ namespace PriteVel
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                mainWindow.SelectionChanged -= OnSelectionChanged;
+                mainWindow.DocumentChanged -= OnDocumentChanged;
+                ToolTip1.Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -114,6 +114,10 @@ namespace PriteVel
         {
             this.panelDocumentState.BackColor = this.mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
             this.lastSearchString = string.Empty;
+            if (this.textExtractor != null)
+            {
+                this.textExtractor.Dispose();
+            }
             this.textExtractor = null;
         }
 
@@ -171,7 +175,7 @@ namespace PriteVel
                 if (!found && ExportDefaults.OcrModeDefault == OCRMode.Off && textExtractor.IsOCRRecommendedForPage(pageIndex))
                 {
                     toolTip.Show("This document does not contains embedded text for the selected page. " +
-                            "Try changing OCR Mode for better results.", comboBoxOCRMode, comboBoxOCRMode.Location, 6000);
+                            "Try changing OCR Mode for better results.", comboBoxOCRMode, new Point(0, comboBoxOCRMode.Height), 6000);
                 }
                 while (!found && ++pageIndex < this.mainForm.PageCount)
                 {
@@ -225,6 +229,16 @@ namespace PriteVel
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.mainForm.DocumentChanged -= new System.EventHandler(this.mainForm_DocumentChanged);
+                this.mainForm.CurrentPageIndexChanged -= new System.EventHandler(this.mainForm_CurrentPageIndexChanged);
+                this.toolTip.Dispose();
+                if (this.textExtractor != null)
+                {
+                    this.textExtractor.Dispose();
+                }
+            }
             if (disposing && components != null)
             {
                 components.Dispose();

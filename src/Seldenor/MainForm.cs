@@ -552,6 +552,10 @@ namespace PriteVel
 				if (this.floatingContainer.Controls.Count == 0 || userControl != this.floatingContainer.Controls[0])
 				{
 					userControl.Dock = DockStyle.Fill;
+					if (this.floatingContainer.Controls.Count > 0)
+					{
+						this.floatingContainer.Controls[0].Dispose();
+					}
 					this.floatingContainer.Controls.Clear();
 					this.floatingContainer.Controls.Add(userControl);
 					this.floatingContainer.MinimumSize = new Size(0, 0);
@@ -570,6 +574,7 @@ namespace PriteVel
 			else if (this.floatingContainer != null)
 			{
 				this.floatingContainer.Hide();
+				this.floatingContainer.Dispose();
 				this.floatingContainer = null;
 			}
 			if (node.Name == "UtilityRotate")

@@ -24,7 +24,7 @@ namespace PriteVel {
         }
 
         private void ButtonBrowse_Click(object sender, EventArgs e) {
-            OpenFileDialog ofd = new OpenFileDialog {
+            using OpenFileDialog ofd = new OpenFileDialog {
                 Title = "Select PDF document to rotate...",
                 Filter = "Adobe PDF (*.pdf)|*.pdf",
                 CheckFileExists = true,
@@ -72,7 +72,7 @@ namespace PriteVel {
 
                 string defaultFilename = Path.GetFileNameWithoutExtension(ExportDefaults.ExportTitle) + "_Rotated";
                 string filename = defaultFilename;
-                SaveFileDialog sfd = new SaveFileDialog();
+                using SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Adobe PDF (*.pdf)|*.pdf";
                 sfd.DefaultExt = ".pdf";
                 sfd.InitialDirectory = Startup.ViewerConfig.LastSaveFolder;

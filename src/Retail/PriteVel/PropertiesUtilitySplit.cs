@@ -93,7 +93,7 @@ namespace PriteVel
 
         private void splitFileBrowseButton_Click(object sender, EventArgs e)
         {
-            var fileDialog = new OpenFileDialog();
+            using var fileDialog = new OpenFileDialog();
             fileDialog.CheckFileExists = true;
             fileDialog.Filter = Strings.PDFFilesFilter;
             fileDialog.Title = Strings.CaptionOpenFile;
@@ -401,7 +401,7 @@ namespace PriteVel
                         string outputFile = Path.GetFileNameWithoutExtension(ExportDefaults.HtmlOutputFolder);
                         outputFile = string.Format("{0}_after_{1}_p.pdf", outputFile, ExportDefaults.HtmlColumnCount, ExportDefaults.HtmlRowCount);
 
-                        SaveFileDialog saveFileDialog = new SaveFileDialog();
+                        using SaveFileDialog saveFileDialog = new SaveFileDialog();
                         saveFileDialog.Filter = Strings.PDFFilesFilter;
                         saveFileDialog.DefaultExt = "pdf";
                         saveFileDialog.InitialDirectory = Startup.ViewerConfig.LastSaveFolder;
@@ -450,7 +450,7 @@ namespace PriteVel
                         string outputFile1 = outputFile + "_1_";
                         string outputFile2 = outputFile + "_2_";
 
-                        SaveFileDialog saveFileDialog = new SaveFileDialog();
+                        using SaveFileDialog saveFileDialog = new SaveFileDialog();
                         saveFileDialog.Filter = Strings.PDFFilesFilter;
                         saveFileDialog.DefaultExt = "pdf";
                         saveFileDialog.InitialDirectory = Startup.ViewerConfig.LastSaveFolder;
@@ -515,6 +515,10 @@ namespace PriteVel
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _mainForm.DocumentChanged -= OnDocumentChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

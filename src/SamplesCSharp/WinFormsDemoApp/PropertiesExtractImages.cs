@@ -24,7 +24,7 @@ namespace PriteVel
 			for (int i = 0; i < cmbFormat.Items.Count; i++)
 			{
 				string fmt = (string)cmbFormat.Items[i];
-				if (string.Compare(fmt, ExportDefaults.ImageFileFormat.ToString(), StringComparison.OrdinalIgnoreCase) == 0)
+				if (fmt.IndexOf(ExportDefaults.ImageFileFormat.ToString(), StringComparison.OrdinalIgnoreCase) >= 0)
 				{
 					cmbFormat.SelectedIndex = i;
 					break;
@@ -140,7 +140,7 @@ namespace PriteVel
 				return;
 			}
 
-			FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+			using FolderBrowserDialog folderDialog = new FolderBrowserDialog();
 			folderDialog.Description = StringTable.ExtractImagesSelectionOfFolder;
 			folderDialog.SelectedPath = Startup.ViewerConfig.LastSaveFolder;
 			if (folderDialog.ShowDialog() != DialogResult.OK)
@@ -282,6 +282,8 @@ namespace PriteVel
 		{
 			if (disposing)
 			{
+				_mainForm.SelectionChanged -= new EventHandler(_mainForm_SelectionChanged);
+				_mainForm.DocumentChanged -= new EventHandler(_mainForm_DocumentChanged);
 				if (components != null)
 				{
 					components.Dispose();

@@ -121,6 +121,10 @@ namespace PriteVel
 		/// <param name="disposing"></param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				this.mainForm.DocumentChanged -= OnDocumentChanged;
+			}
 			if (disposing && components != null)
 				components.Dispose();
 			base.Dispose(disposing);

@@ -76,7 +76,7 @@ namespace PriteVel
 		/// <param name="e"></param>
 		private void OnAddButtonClick(object sender, EventArgs e)
 		{
-			OpenFileDialog openFileDialog = new OpenFileDialog
+			using OpenFileDialog openFileDialog = new OpenFileDialog
 			                                {
 			                                	Filter = Resources.PDFFilesFilter,
 			                                	InitialDirectory = Startup.ViewerConfig.LastOpenFolder,
@@ -205,7 +205,7 @@ namespace PriteVel
 
 				string[] source = ExportDefaults.ExcludedFileNames.ToArray();
 
-				SaveFileDialog saveFileDialog = new SaveFileDialog
+				using SaveFileDialog saveFileDialog = new SaveFileDialog
 				                                {
 				                                	Filter = Resources.PDFFilesFilter,
 				                                	InitialDirectory = Startup.ViewerConfig.LastSaveFolder,

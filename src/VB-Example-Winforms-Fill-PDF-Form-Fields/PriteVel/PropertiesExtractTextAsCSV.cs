@@ -195,7 +195,7 @@ namespace PriteVel
 					break;
 				}
 
-                SaveFileDialog ofd = new SaveFileDialog
+                using SaveFileDialog ofd = new SaveFileDialog
                 {
                     Title = "Save CSV Table File",
                     Filter = "CSV Files (*.csv)|*.csv|All files (*.*)|*.*",
@@ -275,7 +275,7 @@ namespace PriteVel
                             {
                                 if (extr.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
                                 {
-                                    _ocrHintToolTip.Show("This page requires OCR for extracting", cmbOCRMode, cmbOCRMode.Location, 6000);
+                                    _ocrHintToolTip.Show("This page requires OCR for extracting", cmbOCRMode, new Point(0, cmbOCRMode.Height), 6000);
                                 }
                             }
                         }

@@ -9,6 +9,15 @@ namespace PriteVel
     {
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                mainForm.DocumentChanged -= MainForm_DocumentChanged;
+                mainForm.CurrentPageIndexChanged -= MainForm_CurrentPageIndexChanged;
+                if (detector != null)
+                {
+                    detector.Dispose();
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

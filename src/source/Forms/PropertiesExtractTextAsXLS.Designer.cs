@@ -13,6 +13,12 @@ namespace PriteVel
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				_mainForm.SelectionChanged -= MainForm_SelectionChanged;
+				_mainForm.DocumentChanged -= MainForm_DocumentChanged;
+				_ocrTooltip.Dispose();
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();

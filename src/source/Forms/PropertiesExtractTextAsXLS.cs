@@ -184,7 +184,7 @@ namespace PriteVel
 			}
 
 			string resultFileName;
-			var sfd = new SaveFileDialog
+			using var sfd = new SaveFileDialog
 			{
 				Title = @"Save XLS file",
 				Filter = @"Excel files (*.xls, *.xlsx)|*.xls;*.xlsx|All files (*.*)|*.*",
@@ -240,7 +240,7 @@ namespace PriteVel
 						Process.Start(Startup.ViewerConfig.LastSaveFolder);
 					if (ExportDefaults.ImageOcrDeskew && converter.OCRMode == OCRMode.Off &&
 						converter.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
-						_ocrTooltip.Show("This page seems to contain no text objects. Applying OCR might produce better results. You can change OCR mode in extraction settings.", cmbOCRMode, cmbOCRMode.Location, 6000);
+						_ocrTooltip.Show("This page seems to contain no text objects. Applying OCR might produce better results. You can change OCR mode in extraction settings.", cmbOCRMode, new Point(0, cmbOCRMode.Height), 6000);
 				}
 			}
 			catch (Exception ex)

@@ -231,7 +231,7 @@ namespace PriteVel
                 return;
             }
 
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            using SaveFileDialog saveFileDialog = new SaveFileDialog();
 
             saveFileDialog.Title = "Save HTML file as...";
             saveFileDialog.Filter = "HTML Files|*.html";
@@ -367,6 +367,11 @@ namespace PriteVel
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                mainForm.DocumentChanged -= mainForm_DocumentChanged;
+                mainForm.SelectionChanged -= mainForm_SelectionChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

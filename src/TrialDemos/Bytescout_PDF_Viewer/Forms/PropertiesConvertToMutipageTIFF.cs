@@ -107,7 +107,7 @@ namespace PriteVel
 
 				return;
 			}
-			var dlg = new SaveFileDialog();
+			using var dlg = new SaveFileDialog();
 			dlg.Title = Properties.Save_File_Dialog_Convert_to_Multipage_TIFF;
 			dlg.Filter = Properties.All_Files_Wildcard;
 			dlg.FilterIndex = 1;
@@ -240,6 +240,11 @@ namespace PriteVel
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				m_main_form.DocumentChanged -= DocumentChanged;
+				m_main_form.SelectionChanged -= OnDocumentSelectionChanged;
+			}
 			if (disposing && components != null)
 				components.Dispose();
 			base.Dispose(disposing);

@@ -209,7 +209,7 @@ namespace PriteVel
 
             if (radSingleFile.Checked)
 			{
-				SaveFileDialog sfd = new SaveFileDialog();
+				using SaveFileDialog sfd = new SaveFileDialog();
 				sfd.Title = Strings.FormConvertPagesToRasterImage_ConvertWindowTitle;
 				sfd.Filter = RasterFilterFromRasterOutputFormat(ExportDefaults.RasterOutputFormat);
 				sfd.FilterIndex = 1;
@@ -226,7 +226,7 @@ namespace PriteVel
 			}
 			else
 			{
-				FolderBrowserDialog fbd = new FolderBrowserDialog();
+				using FolderBrowserDialog fbd = new FolderBrowserDialog();
 				fbd.Description = Strings.FormConvertPagesToRasterImage_FolderBrowserTip;
 				fbd.SelectedPath = Startup.ViewerConfig.LastSaveFolder;
 				if (fbd.ShowDialog() != DialogResult.OK)
@@ -382,6 +382,11 @@ namespace PriteVel
 		/// <param name="disposing">true if managed resources should be disposed.</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				mainForm.DocumentChanged -= mainForm_DocumentChanged;
+				mainForm.SelectionChanged -= mainForm_SelectionChanged;
+			}
 			if (disposing && components != null)
 				components.Dispose();
 			base.Dispose(disposing);
