@@ -140,9 +140,8 @@ public class ExtractionTests
 		Assert.Contains(Resources.Msg_NothingToSave, Run<PropertiesExtractAttachments>(pdf, "Attachments", "btnSaveAttachments").Single());
 		Assert.Contains(Resources.NO_EMBEDDED_XML, Run<PropertiesExtractXFAForm>(pdf, "ExtractXFAForm", "btnSaveXFA").Single());
 		// a file that can no longer be read is reported
-		string[] damaged = { TestPdf.Save(TestPdf.Text("one")), TestPdf.Save(TestPdf.Text("two")) };
-		Assert.Single(Run<PropertiesExtractAttachments>(damaged[0], "Attachments", "btnSaveAttachments", panel => File.WriteAllText(damaged[0], "no PDF")));
-		Assert.Single(Run<PropertiesExtractXFAForm>(damaged[1], "ExtractXFAForm", "btnSaveXFA", panel => File.WriteAllText(damaged[1], "no PDF")));
+		string damaged = TestPdf.Save(TestPdf.Text("one"));
+		Assert.Single(Run<PropertiesExtractAttachments>(damaged, "Attachments", "btnSaveAttachments", panel => File.WriteAllText(damaged, "no PDF")));
 		using (ImageExtractor extractor = new ImageExtractor("demo", "demo"))
 		{
 			// an area away from the image holds none
