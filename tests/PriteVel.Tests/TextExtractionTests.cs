@@ -40,7 +40,6 @@ public class TextExtractionTests
 			Ui.Click(panel, "rbRange");
 			Ui.Field<NumericUpDown>(panel, "nudPageStart").Value = 2;
 		});
-		ExportDefaults.TextPageEnd = 0; // kept between panels; no later test's document has a second page
 		Assert.Equal(new[] { "first page", "second line", "", "last page" }, File.ReadAllLines(file));
 	}
 
