@@ -243,8 +243,8 @@ internal sealed partial class DeflateCodec
             else
             {
                 this.bitWriter.WriteBits(1, 2);
-                CodeLengthEntry endCode = InflateTables.amz[256];
-                this.bitWriter.WriteCode(endCode.aob, endCode.aoc);
+                CodeLengthEntry endCode = InflateTables.FixedLiteralCodes[256];
+                this.bitWriter.WriteCode(endCode.Code, endCode.Length);
             }
             if (isFinal)
             {
@@ -272,8 +272,8 @@ internal sealed partial class DeflateCodec
             int[] distanceCounts;
             int extraBits;
             this.CountSymbols(symbols, out literalCounts, out distanceCounts, out extraBits);
-            int[] literalLengths = InflateTables.ant(literalCounts);
-            int[] distanceLengths = InflateTables.ant(distanceCounts);
+            int[] literalLengths = InflateTables.HuffmanLengths(literalCounts);
+            int[] distanceLengths = InflateTables.HuffmanLengths(distanceCounts);
             int storedBits = (4 + count) * 8;
             if (this.bitWriter.PendingBits < 3)
             {
@@ -283,8 +283,8 @@ internal sealed partial class DeflateCodec
             {
                 storedBits += this.bitWriter.PendingBits - 3;
             }
-            int dynamicBits = InflateTables.ani(literalLengths, literalCounts) + InflateTables.ani(distanceLengths, distanceCounts) + extraBits;
-            int fixedBits = InflateTables.anj(literalCounts, distanceCounts) + extraBits;
+            int dynamicBits = InflateTables.CodedBits(literalLengths, literalCounts) + InflateTables.CodedBits(distanceLengths, distanceCounts) + extraBits;
+            int fixedBits = InflateTables.FixedCodedBits(literalCounts, distanceCounts) + extraBits;
             bool skipDynamic = fixedBits <= dynamicBits || storedBits <= dynamicBits;
             if (!skipDynamic)
             {
@@ -311,15 +311,15 @@ internal sealed partial class DeflateCodec
                 if (skipDynamic)
                 {
                     this.bitWriter.WriteBits(1, 2);
-                    literalCodes = InflateTables.amz;
-                    distanceCodes = InflateTables.ana;
+                    literalCodes = InflateTables.FixedLiteralCodes;
+                    distanceCodes = InflateTables.FixedDistanceCodes;
                 }
                 else
                 {
                     this.bitWriter.WriteBits(2, 2);
                     this.WriteDynamicHeader(literalLengths, distanceLengths);
-                    literalCodes = InflateTables.ank(literalLengths);
-                    distanceCodes = InflateTables.ank(distanceLengths);
+                    literalCodes = InflateTables.CanonicalCodes(literalLengths);
+                    distanceCodes = InflateTables.CanonicalCodes(distanceLengths);
                 }
                 this.WriteSymbols(symbols, literalCodes, distanceCodes);
             }
@@ -340,12 +340,12 @@ internal sealed partial class DeflateCodec
                 if (symbol <= 256)
                 {
                     code = literalCodes[symbol];
-                    this.bitWriter.WriteCode(code.aob, code.aoc);
+                    this.bitWriter.WriteCode(code.Code, code.Length);
                     index++;
                     continue;
                 }
                 code = literalCodes[symbol];
-                this.bitWriter.WriteCode(code.aob, code.aoc);
+                this.bitWriter.WriteCode(code.Code, code.Length);
                 if ((byte)symbols.extras[extraIndex] > 0)
                 {
                     this.bitWriter.WriteBits((ushort)symbols.literals[index + 1], (byte)symbols.extras[extraIndex]);
@@ -353,7 +353,7 @@ internal sealed partial class DeflateCodec
                 index += 2;
                 extraIndex++;
                 code = distanceCodes[(ushort)symbols.literals[index]];
-                this.bitWriter.WriteCode(code.aob, code.aoc);
+                this.bitWriter.WriteCode(code.Code, code.Length);
                 if ((byte)symbols.extras[extraIndex] > 0)
                 {
                     this.bitWriter.WriteBits((ushort)symbols.literals[index + 1], (byte)symbols.extras[extraIndex]);
@@ -384,7 +384,7 @@ internal sealed partial class DeflateCodec
             int[] combined = new int[literalCount + distanceCount];
             Array.Copy(literalLengths, 0, combined, 0, literalCount);
             Array.Copy(distanceLengths, 0, combined, literalCount, distanceCount);
-            int[] encoded = InflateTables.anv(combined, 0, combined.Length);
+            int[] encoded = InflateTables.RunLengthEncode(combined, 0, combined.Length);
             for (int i = 0; i < encoded.Length; i++)
             {
                 codeLengthCounts[encoded[i]]++;
@@ -393,8 +393,8 @@ internal sealed partial class DeflateCodec
                     i++;
                 }
             }
-            int[] codeLengthLengths = InflateTables.ans(codeLengthCounts, 7);
-            int[] order = InflateTables.anc;
+            int[] codeLengthLengths = InflateTables.HuffmanLengths(codeLengthCounts, 7);
+            int[] order = InflateTables.CodeLengthOrder;
             int codeLengthCount = 19;
             while (codeLengthCount > 4 && codeLengthLengths[order[codeLengthCount - 1]] == 0)
             {
@@ -403,7 +403,7 @@ internal sealed partial class DeflateCodec
             int literalHeader = literalCount - 257;
             int distanceHeader = distanceCount - 1;
             int codeLengthHeader = codeLengthCount - 4;
-            CodeLengthEntry[] codeLengthCodes = InflateTables.ank(codeLengthLengths);
+            CodeLengthEntry[] codeLengthCodes = InflateTables.CanonicalCodes(codeLengthLengths);
             this.bitWriter.WriteBits(literalHeader, 5);
             this.bitWriter.WriteBits(distanceHeader, 5);
             this.bitWriter.WriteBits(codeLengthHeader, 4);
@@ -415,11 +415,11 @@ internal sealed partial class DeflateCodec
             {
                 int symbol = encoded[i];
                 CodeLengthEntry code = codeLengthCodes[symbol];
-                this.bitWriter.WriteCode(code.aob, code.aoc);
+                this.bitWriter.WriteCode(code.Code, code.Length);
                 if (symbol >= 16)
                 {
                     i++;
-                    this.bitWriter.WriteBits(encoded[i], InflateTables.anu(symbol));
+                    this.bitWriter.WriteBits(encoded[i], InflateTables.CodeLengthExtraBits(symbol));
                 }
             }
         }
@@ -433,13 +433,13 @@ internal sealed partial class DeflateCodec
             {
                 literalCount--;
             }
-            int[] encodedLiterals = InflateTables.anv(literalLengths, 0, literalCount);
+            int[] encodedLiterals = InflateTables.RunLengthEncode(literalLengths, 0, literalCount);
             for (int i = 0; i < encodedLiterals.Length; i++)
             {
                 counts[encodedLiterals[i]]++;
                 if (encodedLiterals[i] >= 16)
                 {
-                    extraBits += InflateTables.anu(encodedLiterals[i]);
+                    extraBits += InflateTables.CodeLengthExtraBits(encodedLiterals[i]);
                     i++;
                 }
             }
@@ -448,19 +448,19 @@ internal sealed partial class DeflateCodec
             {
                 distanceCount--;
             }
-            int[] encodedDistances = InflateTables.anv(distanceLengths, 0, distanceCount);
+            int[] encodedDistances = InflateTables.RunLengthEncode(distanceLengths, 0, distanceCount);
             for (int i = 0; i < encodedDistances.Length; i++)
             {
                 counts[encodedDistances[i]]++;
                 if (encodedDistances[i] >= 16)
                 {
-                    extraBits += InflateTables.anu(encodedDistances[i]);
+                    extraBits += InflateTables.CodeLengthExtraBits(encodedDistances[i]);
                     i++;
                 }
             }
-            int[] codeLengthLengths = InflateTables.ant(counts);
-            int codeLengthBits = InflateTables.ani(counts, codeLengthLengths);
-            int[] order = InflateTables.anc;
+            int[] codeLengthLengths = InflateTables.HuffmanLengths(counts);
+            int codeLengthBits = InflateTables.CodedBits(counts, codeLengthLengths);
+            int[] order = InflateTables.CodeLengthOrder;
             int codeLengthCount = 19;
             while (codeLengthCount > 4 && codeLengthLengths[order[codeLengthCount - 1]] == 0)
             {
@@ -569,14 +569,14 @@ internal sealed partial class DeflateCodec
         private SymbolBuffer FindMatches(HashChain chain, byte[] buffer, int start, int count, out int hashedEnd)
         {
             SymbolBuffer symbols = new SymbolBuffer();
-            Match2? pendingMatch = null;
+            Match? pendingMatch = null;
             int pos = 0;
             while (pos < count - 2)
             {
                 HashChain.HashMatch candidates = chain.Find(buffer, start + pos);
                 if (candidates != null)
                 {
-                    Match2 match;
+                    Match match;
                     if (pendingMatch.HasValue)
                     {
                         match = pendingMatch.Value;
@@ -586,14 +586,14 @@ internal sealed partial class DeflateCodec
                     {
                         match = this.FindLongestMatch(buffer, start, count, pos, candidates, 3);
                     }
-                    bool accept = match.Length2 >= 3;
-                    if (accept && pos < count - 3 && match.Length2 < this.config.MaxLazy)
+                    bool accept = match.Length >= 3;
+                    if (accept && pos < count - 3 && match.Length < this.config.MaxLazy)
                     {
                         HashChain.HashMatch nextCandidates = chain.Find(buffer, start + pos + 1);
                         if (nextCandidates != null)
                         {
-                            Match2 nextMatch = this.FindLongestMatch(buffer, start, count, pos + 1, nextCandidates, match.Length2 + 1);
-                            if (nextMatch.Length2 > match.Length2)
+                            Match nextMatch = this.FindLongestMatch(buffer, start, count, pos + 1, nextCandidates, match.Length + 1);
+                            if (nextMatch.Length > match.Length)
                             {
                                 pendingMatch = nextMatch;
                                 accept = false;
@@ -602,10 +602,10 @@ internal sealed partial class DeflateCodec
                     }
                     if (accept)
                     {
-                        symbols.AddMatch(pos - match.Distance, match.Length2);
+                        symbols.AddMatch(pos - match.Distance, match.Length);
                         chain.Insert(buffer, start + pos);
-                        pos += match.Length2;
-                        chain.Skip(match.Length2 - 1);
+                        pos += match.Length;
+                        chain.Skip(match.Length - 1);
                         continue;
                     }
                     symbols.AddLiteral(buffer[start + pos]);
@@ -629,7 +629,7 @@ internal sealed partial class DeflateCodec
             return symbols;
         }
 
-        private Match2 FindLongestMatch(byte[] buffer, int start, int count, int pos, HashChain.HashMatch candidates, int minLength)
+        private Match FindLongestMatch(byte[] buffer, int start, int count, int pos, HashChain.HashMatch candidates, int minLength)
         {
             int chainLimit = this.config.MaxChain;
             int bestLength = 0;
@@ -672,16 +672,16 @@ internal sealed partial class DeflateCodec
                     break;
                 }
             }
-            Match2 result = default(Match2);
-            result.Length2 = bestLength;
+            Match result = default(Match);
+            result.Length = bestLength;
             result.Distance = bestPos;
             return result;
         }
 
-        internal struct Match2
+        internal struct Match
         {
             public int Distance;
-            public int Length2;
+            public int Length;
         }
     }
 
@@ -893,11 +893,11 @@ internal sealed partial class DeflateCodec
             int lengthCode;
             int lengthExtra;
             int lengthExtraBits;
-            InflateTables.anq(length, out lengthCode, out lengthExtra, out lengthExtraBits);
+            InflateTables.EncodeLength(length, out lengthCode, out lengthExtra, out lengthExtraBits);
             int distanceCode;
             int distanceExtra;
             int distanceExtraBits;
-            InflateTables.anr(distance, out distanceCode, out distanceExtra, out distanceExtraBits);
+            InflateTables.EncodeDistance(distance, out distanceCode, out distanceExtra, out distanceExtraBits);
             this.literals.Add((ushort)lengthCode);
             this.literals.Add((ushort)lengthExtra);
             this.extras.Add((byte)lengthExtraBits);

@@ -4,29 +4,29 @@ using System.Collections.Generic;
 /// <summary>A Huffman code of one symbol: its canonical code (most significant bit first) and its length in bits.</summary>
 internal struct CodeLengthEntry
 {
-	public int aob;
+	public int Code;
 
-	public int aoc;
+	public int Length;
 }
 
 /// <summary>A node of a Huffman decoding tree.</summary>
 internal sealed class HuffmanNode
 {
-	public bool aod;
+	public bool IsLeaf;
 
-	public int aoe;
+	public int Symbol;
 
-	public HuffmanNode aof;
+	public HuffmanNode Zero;
 
-	public HuffmanNode aog;
+	public HuffmanNode One;
 }
 
 /// <summary>The literal/length and distance decoding trees of one block.</summary>
 internal sealed class BlockCodes
 {
-	public HuffmanNode aoh;
+	public HuffmanNode LiteralTree;
 
-	public HuffmanNode aoi;
+	public HuffmanNode DistanceTree;
 }
 
 /// <summary>The tables and routines of RFC 1951 shared by DeflateCodec and StreamCopier.</summary>
@@ -36,17 +36,17 @@ internal static class InflateTables
 
 	private static readonly int[] LengthExtra = new int[] { 0, 0, 0, 0, 0, 0, 0, 0, 1, 1, 1, 1, 2, 2, 2, 2, 3, 3, 3, 3, 4, 4, 4, 4, 5, 5, 5, 5, 0 };
 
-	public static readonly CodeLengthEntry[] amz = ank(FixedLiteralLengths());
+	public static readonly CodeLengthEntry[] FixedLiteralCodes = CanonicalCodes(FixedLiteralLengths());
 
-	public static readonly CodeLengthEntry[] ana = ank(Fill(32, 5));
+	public static readonly CodeLengthEntry[] FixedDistanceCodes = CanonicalCodes(Fill(32, 5));
 
-	public static readonly BlockCodes anb = anm(amz, ana);
+	public static readonly BlockCodes FixedBlockCodes = BuildBlockCodes(FixedLiteralCodes, FixedDistanceCodes);
 
-	public static readonly int[] anc = new int[] { 16, 17, 18, 0, 8, 7, 9, 6, 10, 5, 11, 4, 12, 3, 13, 2, 14, 1, 15 };
+	public static readonly int[] CodeLengthOrder = new int[] { 16, 17, 18, 0, 8, 7, 9, 6, 10, 5, 11, 4, 12, 3, 13, 2, 14, 1, 15 };
 
-	public static readonly int[] ang = new int[] { 1, 2, 3, 4, 5, 7, 9, 13, 17, 25, 33, 49, 65, 97, 129, 193, 257, 385, 513, 769, 1025, 1537, 2049, 3073, 4097, 6145, 8193, 12289, 16385, 24577 };
+	public static readonly int[] DistanceBase = new int[] { 1, 2, 3, 4, 5, 7, 9, 13, 17, 25, 33, 49, 65, 97, 129, 193, 257, 385, 513, 769, 1025, 1537, 2049, 3073, 4097, 6145, 8193, 12289, 16385, 24577 };
 
-	public static readonly int[] anh = new int[] { 0, 0, 0, 0, 1, 1, 2, 2, 3, 3, 4, 4, 5, 5, 6, 6, 7, 7, 8, 8, 9, 9, 10, 10, 11, 11, 12, 12, 13, 13 };
+	public static readonly int[] DistanceExtra = new int[] { 0, 0, 0, 0, 1, 1, 2, 2, 3, 3, 4, 4, 5, 5, 6, 6, 7, 7, 8, 8, 9, 9, 10, 10, 11, 11, 12, 12, 13, 13 };
 
 	private static int[] FixedLiteralLengths()
 	{
@@ -69,7 +69,7 @@ internal static class InflateTables
 	}
 
 	/// <summary>The sum of a[i] * b[i]: code lengths times symbol counts.</summary>
-	public static int ani(int[] a, int[] b)
+	public static int CodedBits(int[] a, int[] b)
 	{
 		int sum = 0;
 		for (int i = 0; i < Math.Min(a.Length, b.Length); i++)
@@ -80,12 +80,12 @@ internal static class InflateTables
 	}
 
 	/// <summary>The body size in bits with the fixed codes, extra bits left out.</summary>
-	public static int anj(int[] literalCounts, int[] distanceCounts)
+	public static int FixedCodedBits(int[] literalCounts, int[] distanceCounts)
 	{
 		int sum = 0;
-		for (int i = 0; i < Math.Min(literalCounts.Length, amz.Length); i++)
+		for (int i = 0; i < Math.Min(literalCounts.Length, FixedLiteralCodes.Length); i++)
 		{
-			sum += literalCounts[i] * amz[i].aoc;
+			sum += literalCounts[i] * FixedLiteralCodes[i].Length;
 		}
 		for (int i = 0; i < distanceCounts.Length; i++)
 		{
@@ -95,24 +95,24 @@ internal static class InflateTables
 	}
 
 	/// <summary>The canonical codes of the given code lengths.</summary>
-	public static CodeLengthEntry[] ank(int[] lengths)
+	public static CodeLengthEntry[] CanonicalCodes(int[] lengths)
 	{
 		CodeLengthEntry[] entries = new CodeLengthEntry[lengths.Length];
 		for (int i = 0; i < lengths.Length; i++)
 		{
-			entries[i].aoc = lengths[i];
+			entries[i].Length = lengths[i];
 		}
-		anl(entries);
+		AssignCanonicalCodes(entries);
 		return entries;
 	}
 
 	/// <summary>Assigns the canonical codes in place from the code lengths (RFC 1951, 3.2.2).</summary>
-	public static void anl(CodeLengthEntry[] entries)
+	public static void AssignCanonicalCodes(CodeLengthEntry[] entries)
 	{
 		int[] lengthCounts = new int[16];
 		foreach (CodeLengthEntry entry in entries)
 		{
-			lengthCounts[entry.aoc]++;
+			lengthCounts[entry.Length]++;
 		}
 		lengthCounts[0] = 0;
 		int[] nextCode = new int[16];
@@ -124,39 +124,39 @@ internal static class InflateTables
 		}
 		for (int i = 0; i < entries.Length; i++)
 		{
-			if (entries[i].aoc > 0)
+			if (entries[i].Length > 0)
 			{
-				entries[i].aob = nextCode[entries[i].aoc]++;
+				entries[i].Code = nextCode[entries[i].Length]++;
 			}
 		}
 	}
 
-	public static BlockCodes anm(CodeLengthEntry[] literalCodes, CodeLengthEntry[] distanceCodes)
+	public static BlockCodes BuildBlockCodes(CodeLengthEntry[] literalCodes, CodeLengthEntry[] distanceCodes)
 	{
-		return new BlockCodes { aoh = ann(literalCodes), aoi = ann(distanceCodes) };
+		return new BlockCodes { LiteralTree = BuildTree(literalCodes), DistanceTree = BuildTree(distanceCodes) };
 	}
 
 	/// <summary>Builds the decoding tree of the codes; a set without codes gives an empty root.</summary>
-	public static HuffmanNode ann(CodeLengthEntry[] entries)
+	public static HuffmanNode BuildTree(CodeLengthEntry[] entries)
 	{
 		HuffmanNode root = new HuffmanNode();
 		for (int symbol = 0; symbol < entries.Length; symbol++)
 		{
 			HuffmanNode node = root;
-			for (int bit = entries[symbol].aoc - 1; bit >= 0; bit--)
+			for (int bit = entries[symbol].Length - 1; bit >= 0; bit--)
 			{
-				if (((entries[symbol].aob >> bit) & 1) != 0)
+				if (((entries[symbol].Code >> bit) & 1) != 0)
 				{
-					node = node.aog ?? (node.aog = new HuffmanNode());
+					node = node.One ?? (node.One = new HuffmanNode());
 				}
 				else
 				{
-					node = node.aof ?? (node.aof = new HuffmanNode());
+					node = node.Zero ?? (node.Zero = new HuffmanNode());
 				}
 				if (bit == 0)
 				{
-					node.aod = true;
-					node.aoe = symbol;
+					node.IsLeaf = true;
+					node.Symbol = symbol;
 				}
 			}
 		}
@@ -164,14 +164,14 @@ internal static class InflateTables
 	}
 
 	/// <summary>The base length and extra-bit count of a length symbol (257..285).</summary>
-	public static void anp(int symbol, out int baseLength, out int extraBits)
+	public static void LengthSymbolBase(int symbol, out int baseLength, out int extraBits)
 	{
 		baseLength = LengthBase[symbol - 257];
 		extraBits = LengthExtra[symbol - 257];
 	}
 
 	/// <summary>The length symbol, extra value and extra-bit count of a match length (3..258).</summary>
-	public static void anq(int length, out int code, out int extra, out int extraBits)
+	public static void EncodeLength(int length, out int code, out int extra, out int extraBits)
 	{
 		int i = LengthBase.Length - 1;
 		while (LengthBase[i] > length)
@@ -184,20 +184,20 @@ internal static class InflateTables
 	}
 
 	/// <summary>The distance symbol, extra value and extra-bit count of a distance (1..32768).</summary>
-	public static void anr(int distance, out int code, out int extra, out int extraBits)
+	public static void EncodeDistance(int distance, out int code, out int extra, out int extraBits)
 	{
-		int i = ang.Length - 1;
-		while (ang[i] > distance)
+		int i = DistanceBase.Length - 1;
+		while (DistanceBase[i] > distance)
 		{
 			i--;
 		}
 		code = i;
-		extra = distance - ang[i];
-		extraBits = anh[i];
+		extra = distance - DistanceBase[i];
+		extraBits = DistanceExtra[i];
 	}
 
 	/// <summary>Huffman code lengths of the symbol counts, none longer than maxBits, the code complete.</summary>
-	public static int[] ans(int[] counts, int maxBits)
+	public static int[] HuffmanLengths(int[] counts, int maxBits)
 	{
 		int[] lengths = new int[counts.Length];
 		List<int> used = new List<int>();
@@ -262,13 +262,13 @@ internal static class InflateTables
 		}
 	}
 
-	public static int[] ant(int[] counts)
+	public static int[] HuffmanLengths(int[] counts)
 	{
-		return ans(counts, 15);
+		return HuffmanLengths(counts, 15);
 	}
 
 	/// <summary>The extra-bit count after a code-length symbol.</summary>
-	public static int anu(int symbol)
+	public static int CodeLengthExtraBits(int symbol)
 	{
 		switch (symbol)
 		{
@@ -283,7 +283,7 @@ internal static class InflateTables
 	}
 
 	/// <summary>Run-length encodes code lengths into code-length symbols, each 16, 17 or 18 followed by its extra value.</summary>
-	public static int[] anv(int[] lengths, int offset, int count)
+	public static int[] RunLengthEncode(int[] lengths, int offset, int count)
 	{
 		List<int> result = new List<int>();
 		int end = offset + count;

@@ -114,7 +114,7 @@ internal sealed class StreamCopier
 			}
 			case 1:
 				storedRemaining = 0;
-				codes = InflateTables.anb;
+				codes = InflateTables.FixedBlockCodes;
 				blockDone = false;
 				break;
 			case 2:
@@ -123,7 +123,7 @@ internal sealed class StreamCopier
 				CodeLengthEntry[] distanceLengths;
 				ReadDynamicTables(bits, out literalLengths, out distanceLengths);
 				storedRemaining = 0;
-				codes = InflateTables.anm(literalLengths, distanceLengths);
+				codes = InflateTables.BuildBlockCodes(literalLengths, distanceLengths);
 				blockDone = false;
 				break;
 			}
@@ -159,7 +159,7 @@ internal sealed class StreamCopier
 				{
 					do
 					{
-						int symbol = StreamCopier.Inflater.DecodeSymbol(bits, codes.aoh);
+						int symbol = StreamCopier.Inflater.DecodeSymbol(bits, codes.LiteralTree);
 						blockDone = symbol == 256;
 						if (blockDone)
 						{
@@ -174,7 +174,7 @@ internal sealed class StreamCopier
 						else if (symbol <= 285)
 						{
 							int length = StreamCopier.Inflater.DecodeLength(bits, symbol);
-							int distance = StreamCopier.Inflater.DecodeDistance(bits, codes.aoi);
+							int distance = StreamCopier.Inflater.DecodeDistance(bits, codes.DistanceTree);
 							if (distance > window.BytesWritten)
 							{
 								throw new InvalidOperationException();
@@ -234,22 +234,22 @@ internal sealed class StreamCopier
 
 		private static int DecodeSymbol(StreamCopier.BitReader reader, HuffmanNode node)
 		{
-			while (node != null && !node.aod)
+			while (node != null && !node.IsLeaf)
 			{
-				node = (reader.ReadBits(1) > 0) ? node.aog : node.aof;
+				node = (reader.ReadBits(1) > 0) ? node.One : node.Zero;
 			}
 			if (node == null)
 			{
 				throw new InvalidOperationException();
 			}
-			return node.aoe;
+			return node.Symbol;
 		}
 
 		private static int DecodeLength(StreamCopier.BitReader reader, int symbol)
 		{
 			int baseLength;
 			int extraBits;
-			InflateTables.anp(symbol, out baseLength, out extraBits);
+			InflateTables.LengthSymbolBase(symbol, out baseLength, out extraBits);
 			if (extraBits > 0)
 			{
 				return baseLength + reader.ReadBits(extraBits);
@@ -264,8 +264,8 @@ internal sealed class StreamCopier
 			{
 				throw new InvalidOperationException();
 			}
-			int baseDistance = InflateTables.ang[symbol];
-			int extraBits = InflateTables.anh[symbol];
+			int baseDistance = InflateTables.DistanceBase[symbol];
+			int extraBits = InflateTables.DistanceExtra[symbol];
 			if (extraBits <= 0)
 			{
 				return baseDistance;
@@ -282,27 +282,27 @@ internal sealed class StreamCopier
 			{
 				throw new InvalidOperationException();
 			}
-			int[] order = InflateTables.anc;
+			int[] order = InflateTables.CodeLengthOrder;
 			int[] codeLengths = new int[19];
 			for (int i = 0; i < codeLengthCount; i++)
 			{
 				codeLengths[order[i]] = reader.ReadBits(3);
 			}
-			CodeLengthEntry[] entries = InflateTables.ank(codeLengths);
-			HuffmanNode tree = InflateTables.ann(entries);
+			CodeLengthEntry[] entries = InflateTables.CanonicalCodes(codeLengths);
+			HuffmanNode tree = InflateTables.BuildTree(entries);
 			int[] lengths = StreamCopier.Inflater.ReadCodeLengths(reader, tree, literalCount + distanceCount);
 			literalLengths = new CodeLengthEntry[literalCount];
 			for (int j = 0; j < literalCount; j++)
 			{
-				literalLengths[j].aoc = lengths[j];
+				literalLengths[j].Length = lengths[j];
 			}
-			InflateTables.anl(literalLengths);
+			InflateTables.AssignCanonicalCodes(literalLengths);
 			distanceLengths = new CodeLengthEntry[distanceCount];
 			for (int k = 0; k < distanceCount; k++)
 			{
-				distanceLengths[k].aoc = lengths[k + literalCount];
+				distanceLengths[k].Length = lengths[k + literalCount];
 			}
-			InflateTables.anl(distanceLengths);
+			InflateTables.AssignCanonicalCodes(distanceLengths);
 		}
 
 		private static int[] ReadCodeLengths(StreamCopier.BitReader reader, HuffmanNode tree, int count)
