@@ -391,10 +391,10 @@ namespace PriteVel
 			// 
 			this.btnSave.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.btnSave.Location = new System.Drawing.Point( 2, 2 );
-			this.btnSave.Name = StringTable.amd( 2467 );
+			this.btnSave.Name = StringTable.Get( 2467 );
 			this.btnSave.Size = new System.Drawing.Size( 75, 23 );
 			this.btnSave.TabIndex = 0;
-			this.btnSave.Text = StringTable.amd( 2473 );
+			this.btnSave.Text = StringTable.Get( 2473 );
 			this.btnSave.UseVisualStyleBackColor = true;
 			this.btnSave.Click += new System.EventHandler( this.btnSave_Click );
 			// 
@@ -402,14 +402,14 @@ namespace PriteVel
 			// 
 			this.labelSelection.ContextMenuStrip = this.cmsText;
 			this.labelSelection.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.labelSelection.Font = new System.Drawing.Font( StringTable.amd( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
+			this.labelSelection.Font = new System.Drawing.Font( StringTable.Get( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
 			this.labelSelection.ForeColor = System.Drawing.SystemColors.GrayText;
 			this.labelSelection.Location = new System.Drawing.Point( 6, 17 );
-			this.labelSelection.Name = StringTable.amd( 2476 );
+			this.labelSelection.Name = StringTable.Get( 2476 );
 			this.labelSelection.Size = new System.Drawing.Size( 431, 34 );
 			this.labelSelection.TabIndex = 14;
 			this.labelSelection.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.toolTipSelection.SetToolTip( this.labelSelection, StringTable.amd( 4711 ) );
+			this.toolTipSelection.SetToolTip( this.labelSelection, StringTable.Get( 4711 ) );
 			this.labelSelection.Click += new System.EventHandler( this.labelSelection_Click );
 			// 
 			// cmsText
@@ -420,55 +420,55 @@ namespace PriteVel
 				this.copyAreaC_ToolStripMenuItem,
 				this.copyAreaPascal_ToolStripMenuItem,
 				this.copyAreaPython_ToolStripMenuItem } );
-			this.cmsText.Name = StringTable.amd( 2539 );
+			this.cmsText.Name = StringTable.Get( 2539 );
 			this.cmsText.Size = new System.Drawing.Size( 175, 98 );
 			this.cmsText.Opening += new System.ComponentModel.CancelEventHandler( this.cmsText_Opening );
 			// 
 			// copyAreaTitle_ToolStripMenuItem
 			// 
 			this.copyAreaTitle_ToolStripMenuItem.Enabled = false;
-			this.copyAreaTitle_ToolStripMenuItem.Name = StringTable.amd( 2557 );
+			this.copyAreaTitle_ToolStripMenuItem.Name = StringTable.Get( 2557 );
 			this.copyAreaTitle_ToolStripMenuItem.Size = new System.Drawing.Size( 174, 22 );
-			this.copyAreaTitle_ToolStripMenuItem.Text = StringTable.amd( 2590 );
+			this.copyAreaTitle_ToolStripMenuItem.Text = StringTable.Get( 2590 );
 			// 
 			// toolStripSeparator1
 			// 
-			this.toolStripSeparator1.Name = StringTable.amd( 2609 );
+			this.toolStripSeparator1.Name = StringTable.Get( 2609 );
 			this.toolStripSeparator1.Size = new System.Drawing.Size( 171, 6 );
 			// 
 			// copyAreaC_ToolStripMenuItem
 			// 
-			this.copyAreaC_ToolStripMenuItem.Name = StringTable.amd( 2629 );
+			this.copyAreaC_ToolStripMenuItem.Name = StringTable.Get( 2629 );
 			this.copyAreaC_ToolStripMenuItem.Size = new System.Drawing.Size( 174, 22 );
-			this.copyAreaC_ToolStripMenuItem.Text = StringTable.amd( 2639 );
+			this.copyAreaC_ToolStripMenuItem.Text = StringTable.Get( 2639 );
 			this.copyAreaC_ToolStripMenuItem.Click += new System.EventHandler( this.copyAreaC_ToolStripMenuItem_Click );
 			// 
 			// copyAreaPascal_ToolStripMenuItem
 			// 
-			this.copyAreaPascal_ToolStripMenuItem.Name = StringTable.amd( 2645 );
+			this.copyAreaPascal_ToolStripMenuItem.Name = StringTable.Get( 2645 );
 			this.copyAreaPascal_ToolStripMenuItem.Size = new System.Drawing.Size( 174, 22 );
-			this.copyAreaPascal_ToolStripMenuItem.Text = StringTable.amd( 2656 );
+			this.copyAreaPascal_ToolStripMenuItem.Text = StringTable.Get( 2656 );
 			this.copyAreaPascal_ToolStripMenuItem.Click += new System.EventHandler( this.copyAreaPascal_ToolStripMenuItem_Click );
 			// 
 			// copyAreaPython_ToolStripMenuItem
 			// 
-			this.copyAreaPython_ToolStripMenuItem.Name = StringTable.amd( 2659 );
+			this.copyAreaPython_ToolStripMenuItem.Name = StringTable.Get( 2659 );
 			this.copyAreaPython_ToolStripMenuItem.Size = new System.Drawing.Size( 174, 22 );
-			this.copyAreaPython_ToolStripMenuItem.Text = StringTable.amd( 2669 );
+			this.copyAreaPython_ToolStripMenuItem.Text = StringTable.Get( 2669 );
 			this.copyAreaPython_ToolStripMenuItem.Click += new System.EventHandler( this.copyAreaPython_ToolStripMenuItem_Click );
 			// 
 			// gbSelection
 			// 
 			this.gbSelection.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left ) | System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.gbSelection.Controls.Add( this.labelSelection );
-			this.gbSelection.Font = new System.Drawing.Font( StringTable.amd( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
+			this.gbSelection.Font = new System.Drawing.Font( StringTable.Get( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
 			this.gbSelection.Location = new System.Drawing.Point( 8, 340 );
-			this.gbSelection.Name = StringTable.amd( 2676 );
+			this.gbSelection.Name = StringTable.Get( 2676 );
 			this.gbSelection.Padding = new System.Windows.Forms.Padding( 6, 3, 6, 6 );
 			this.gbSelection.Size = new System.Drawing.Size( 443, 57 );
 			this.gbSelection.TabIndex = 9;
 			this.gbSelection.TabStop = false;
-			this.gbSelection.Text = StringTable.amd( 2686 );
+			this.gbSelection.Text = StringTable.Get( 2686 );
 			// 
 			// panelExtractTextAsTXT
 			// 
@@ -476,7 +476,7 @@ namespace PriteVel
 			this.panelExtractTextAsTXT.BackColor = System.Drawing.Color.LimeGreen;
 			this.panelExtractTextAsTXT.Controls.Add( this.btnSave );
 			this.panelExtractTextAsTXT.Location = new System.Drawing.Point( 291, 470 );
-			this.panelExtractTextAsTXT.Name = StringTable.amd( 2736 );
+			this.panelExtractTextAsTXT.Name = StringTable.Get( 2736 );
 			this.panelExtractTextAsTXT.Padding = new System.Windows.Forms.Padding( 2 );
 			this.panelExtractTextAsTXT.Size = new System.Drawing.Size( 79, 27 );
 			this.panelExtractTextAsTXT.TabIndex = 14;
@@ -485,10 +485,10 @@ namespace PriteVel
 			// 
 			this.btnPropertiesExtractTextAsTXTClose.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.btnPropertiesExtractTextAsTXTClose.Location = new System.Drawing.Point( 376, 472 );
-			this.btnPropertiesExtractTextAsTXTClose.Name = StringTable.amd( 2742 );
+			this.btnPropertiesExtractTextAsTXTClose.Name = StringTable.Get( 2742 );
 			this.btnPropertiesExtractTextAsTXTClose.Size = new System.Drawing.Size( 75, 23 );
 			this.btnPropertiesExtractTextAsTXTClose.TabIndex = 15;
-			this.btnPropertiesExtractTextAsTXTClose.Text = StringTable.amd( 608 );
+			this.btnPropertiesExtractTextAsTXTClose.Text = StringTable.Get( 608 );
 			this.btnPropertiesExtractTextAsTXTClose.UseVisualStyleBackColor = true;
 			this.btnPropertiesExtractTextAsTXTClose.Click += new System.EventHandler( this.btnPropertiesExtractTextAsTXTClose_Click );
 			// 
@@ -497,11 +497,11 @@ namespace PriteVel
 			this.rbColumnByColumn.AutoCheck = false;
 			this.rbColumnByColumn.AutoSize = true;
 			this.rbColumnByColumn.Location = new System.Drawing.Point( 8, 31 );
-			this.rbColumnByColumn.Name = StringTable.amd( 6439 );
+			this.rbColumnByColumn.Name = StringTable.Get( 6439 );
 			this.rbColumnByColumn.Size = new System.Drawing.Size( 166, 17 );
 			this.rbColumnByColumn.TabIndex = 1;
 			this.rbColumnByColumn.TabStop = true;
-			this.rbColumnByColumn.Text = StringTable.amd( 6456 );
+			this.rbColumnByColumn.Text = StringTable.Get( 6456 );
 			this.rbColumnByColumn.UseVisualStyleBackColor = true;
 			this.rbColumnByColumn.Click += new System.EventHandler( this.rbColumnByColumn_Click );
 			// 
@@ -511,11 +511,11 @@ namespace PriteVel
 			this.rbLineByLine.AutoSize = true;
 			this.rbLineByLine.Checked = true;
 			this.rbLineByLine.Location = new System.Drawing.Point( 8, 8 );
-			this.rbLineByLine.Name = StringTable.amd( 6486 );
+			this.rbLineByLine.Name = StringTable.Get( 6486 );
 			this.rbLineByLine.Size = new System.Drawing.Size( 130, 17 );
 			this.rbLineByLine.TabIndex = 0;
 			this.rbLineByLine.TabStop = true;
-			this.rbLineByLine.Text = StringTable.amd( 6499 );
+			this.rbLineByLine.Text = StringTable.Get( 6499 );
 			this.rbLineByLine.UseVisualStyleBackColor = true;
 			this.rbLineByLine.Click += new System.EventHandler( this.rbLineByLine_Click );
 			// 
@@ -524,10 +524,10 @@ namespace PriteVel
 			this.cbDetectLinesInsteadOfParagraphs.AutoSize = true;
 			this.cbDetectLinesInsteadOfParagraphs.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbDetectLinesInsteadOfParagraphs.Location = new System.Drawing.Point( 8, 158 );
-			this.cbDetectLinesInsteadOfParagraphs.Name = StringTable.amd( 6525 );
+			this.cbDetectLinesInsteadOfParagraphs.Name = StringTable.Get( 6525 );
 			this.cbDetectLinesInsteadOfParagraphs.Size = new System.Drawing.Size( 442, 17 );
 			this.cbDetectLinesInsteadOfParagraphs.TabIndex = 7;
-			this.cbDetectLinesInsteadOfParagraphs.Text = StringTable.amd( 6558 );
+			this.cbDetectLinesInsteadOfParagraphs.Text = StringTable.Get( 6558 );
 			this.cbDetectLinesInsteadOfParagraphs.TextAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbDetectLinesInsteadOfParagraphs.UseVisualStyleBackColor = true;
 			this.cbDetectLinesInsteadOfParagraphs.CheckedChanged += new System.EventHandler( this.cbDetectLinesInsteadOfParagraphs_CheckedChanged );
@@ -537,10 +537,10 @@ namespace PriteVel
 			this.cbTrimSpaces.AutoSize = true;
 			this.cbTrimSpaces.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbTrimSpaces.Location = new System.Drawing.Point( 8, 112 );
-			this.cbTrimSpaces.Name = StringTable.amd( 5919 );
+			this.cbTrimSpaces.Name = StringTable.Get( 5919 );
 			this.cbTrimSpaces.Size = new System.Drawing.Size( 364, 17 );
 			this.cbTrimSpaces.TabIndex = 5;
-			this.cbTrimSpaces.Text = StringTable.amd( 6647 );
+			this.cbTrimSpaces.Text = StringTable.Get( 6647 );
 			this.cbTrimSpaces.TextAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbTrimSpaces.UseVisualStyleBackColor = true;
 			this.cbTrimSpaces.CheckedChanged += new System.EventHandler( this.cbTrimSpaces_CheckedChanged );
@@ -550,7 +550,7 @@ namespace PriteVel
 			this.nudSpaceRatioBetweenWords.DecimalPlaces = 2;
 			this.nudSpaceRatioBetweenWords.Increment = new decimal( new int[] { 1, 0, 0, 65536 } );
 			this.nudSpaceRatioBetweenWords.Location = new System.Drawing.Point( 8, 61 );
-			this.nudSpaceRatioBetweenWords.Name = StringTable.amd( 6719 );
+			this.nudSpaceRatioBetweenWords.Name = StringTable.Get( 6719 );
 			this.nudSpaceRatioBetweenWords.Size = new System.Drawing.Size( 50, 20 );
 			this.nudSpaceRatioBetweenWords.TabIndex = 2;
 			this.nudSpaceRatioBetweenWords.ValueChanged += new System.EventHandler( this.nudSpaceRatioBetweenWords_ValueChanged );
@@ -560,10 +560,10 @@ namespace PriteVel
 			this.cbPreserveFormatting.AutoSize = true;
 			this.cbPreserveFormatting.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbPreserveFormatting.Location = new System.Drawing.Point( 8, 89 );
-			this.cbPreserveFormatting.Name = StringTable.amd( 5122 );
+			this.cbPreserveFormatting.Name = StringTable.Get( 5122 );
 			this.cbPreserveFormatting.Size = new System.Drawing.Size( 343, 17 );
 			this.cbPreserveFormatting.TabIndex = 4;
-			this.cbPreserveFormatting.Text = StringTable.amd( 5143 );
+			this.cbPreserveFormatting.Text = StringTable.Get( 5143 );
 			this.cbPreserveFormatting.TextAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbPreserveFormatting.UseVisualStyleBackColor = true;
 			this.cbPreserveFormatting.CheckedChanged += new System.EventHandler( this.cbPreserveFormatting_CheckedChanged );
@@ -573,26 +573,26 @@ namespace PriteVel
 			this.label1.AutoSize = true;
 			this.label1.Location = new System.Drawing.Point( 64, 57 );
 			this.label1.Margin = new System.Windows.Forms.Padding( 3, 0, 3, 6 );
-			this.label1.Name = StringTable.amd( 329 );
+			this.label1.Name = StringTable.Get( 329 );
 			this.label1.Size = new System.Drawing.Size( 348, 26 );
 			this.label1.TabIndex = 3;
-			this.label1.Text = StringTable.amd( 6745 );
+			this.label1.Text = StringTable.Get( 6745 );
 			// 
 			// labelPageRangeSeparator
 			// 
 			this.labelPageRangeSeparator.AutoSize = true;
 			this.labelPageRangeSeparator.Location = new System.Drawing.Point( 200, 433 );
-			this.labelPageRangeSeparator.Name = StringTable.amd( 430 );
+			this.labelPageRangeSeparator.Name = StringTable.Get( 430 );
 			this.labelPageRangeSeparator.Size = new System.Drawing.Size( 16, 13 );
 			this.labelPageRangeSeparator.TabIndex = 13;
-			this.labelPageRangeSeparator.Text = StringTable.amd( 2751 );
+			this.labelPageRangeSeparator.Text = StringTable.Get( 2751 );
 			// 
 			// nudPageStart
 			// 
 			this.nudPageStart.Location = new System.Drawing.Point( 222, 431 );
 			this.nudPageStart.Maximum = new decimal( new int[] { 1, 0, 0, 0 } );
 			this.nudPageStart.Minimum = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageStart.Name = StringTable.amd( 2754 );
+			this.nudPageStart.Name = StringTable.Get( 2754 );
 			this.nudPageStart.Size = new System.Drawing.Size( 44, 20 );
 			this.nudPageStart.TabIndex = 14;
 			this.nudPageStart.Value = new decimal( new int[] { 1, 0, 0, 0 } );
@@ -603,7 +603,7 @@ namespace PriteVel
 			this.nudPageEnd.Location = new System.Drawing.Point( 150, 431 );
 			this.nudPageEnd.Maximum = new decimal( new int[] { 1, 0, 0, 0 } );
 			this.nudPageEnd.Minimum = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageEnd.Name = StringTable.amd( 2765 );
+			this.nudPageEnd.Name = StringTable.Get( 2765 );
 			this.nudPageEnd.Size = new System.Drawing.Size( 44, 20 );
 			this.nudPageEnd.TabIndex = 12;
 			this.nudPageEnd.Value = new decimal( new int[] { 1, 0, 0, 0 } );
@@ -614,11 +614,11 @@ namespace PriteVel
 			this.rbRange.AutoCheck = false;
 			this.rbRange.AutoSize = true;
 			this.rbRange.Location = new System.Drawing.Point( 6, 431 );
-			this.rbRange.Name = StringTable.amd( 2778 );
+			this.rbRange.Name = StringTable.Get( 2778 );
 			this.rbRange.Size = new System.Drawing.Size( 138, 17 );
 			this.rbRange.TabIndex = 11;
 			this.rbRange.TabStop = true;
-			this.rbRange.Text = StringTable.amd( 2790 );
+			this.rbRange.Text = StringTable.Get( 2790 );
 			this.rbRange.UseVisualStyleBackColor = true;
 			this.rbRange.Click += new System.EventHandler( this.rbRange_Click );
 			// 
@@ -627,11 +627,11 @@ namespace PriteVel
 			this.rbCurrentPageOnly.AutoCheck = false;
 			this.rbCurrentPageOnly.AutoSize = true;
 			this.rbCurrentPageOnly.Location = new System.Drawing.Point( 6, 408 );
-			this.rbCurrentPageOnly.Name = StringTable.amd( 2814 );
+			this.rbCurrentPageOnly.Name = StringTable.Get( 2814 );
 			this.rbCurrentPageOnly.Size = new System.Drawing.Size( 121, 17 );
 			this.rbCurrentPageOnly.TabIndex = 10;
 			this.rbCurrentPageOnly.TabStop = true;
-			this.rbCurrentPageOnly.Text = StringTable.amd( 2828 );
+			this.rbCurrentPageOnly.Text = StringTable.Get( 2828 );
 			this.rbCurrentPageOnly.UseVisualStyleBackColor = true;
 			this.rbCurrentPageOnly.Click += new System.EventHandler( this.rbCurrentPage_Click );
 			// 
@@ -640,10 +640,10 @@ namespace PriteVel
 			this.cbAutoAlignColumnsToHeader.AutoSize = true;
 			this.cbAutoAlignColumnsToHeader.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbAutoAlignColumnsToHeader.Location = new System.Drawing.Point( 8, 135 );
-			this.cbAutoAlignColumnsToHeader.Name = StringTable.amd( 5470 );
+			this.cbAutoAlignColumnsToHeader.Name = StringTable.Get( 5470 );
 			this.cbAutoAlignColumnsToHeader.Size = new System.Drawing.Size( 369, 17 );
 			this.cbAutoAlignColumnsToHeader.TabIndex = 6;
-			this.cbAutoAlignColumnsToHeader.Text = StringTable.amd( 5497 );
+			this.cbAutoAlignColumnsToHeader.Text = StringTable.Get( 5497 );
 			this.cbAutoAlignColumnsToHeader.TextAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbAutoAlignColumnsToHeader.UseVisualStyleBackColor = true;
 			this.cbAutoAlignColumnsToHeader.CheckedChanged += new System.EventHandler( this.cbAutoAlignColumnsToHeader_CheckedChanged );
@@ -657,31 +657,31 @@ namespace PriteVel
 			this.gbOCR.Controls.Add( this.nudOCRResolution );
 			this.gbOCR.Controls.Add( this.labelOCRLanguage );
 			this.gbOCR.Controls.Add( this.cbOCRLanguage );
-			this.gbOCR.Font = new System.Drawing.Font( StringTable.amd( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
+			this.gbOCR.Font = new System.Drawing.Font( StringTable.Get( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
 			this.gbOCR.Location = new System.Drawing.Point( 8, 230 );
-			this.gbOCR.Name = StringTable.amd( 5568 );
+			this.gbOCR.Name = StringTable.Get( 5568 );
 			this.gbOCR.Size = new System.Drawing.Size( 443, 104 );
 			this.gbOCR.TabIndex = 8;
 			this.gbOCR.TabStop = false;
-			this.gbOCR.Text = StringTable.amd( 5578 );
+			this.gbOCR.Text = StringTable.Get( 5578 );
 			// 
 			// labelOCRMode
 			// 
 			this.labelOCRMode.AutoSize = true;
-			this.labelOCRMode.Font = new System.Drawing.Font( StringTable.amd( 5614 ), 8.25F );
+			this.labelOCRMode.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
 			this.labelOCRMode.Location = new System.Drawing.Point( 6, 23 );
-			this.labelOCRMode.Name = StringTable.amd( 5635 );
+			this.labelOCRMode.Name = StringTable.Get( 5635 );
 			this.labelOCRMode.Size = new System.Drawing.Size( 60, 13 );
 			this.labelOCRMode.TabIndex = 7;
-			this.labelOCRMode.Text = StringTable.amd( 5989 );
+			this.labelOCRMode.Text = StringTable.Get( 5989 );
 			// 
 			// cbOCRMode
 			// 
 			this.cbOCRMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbOCRMode.Font = new System.Drawing.Font( StringTable.amd( 5614 ), 8.25F );
+			this.cbOCRMode.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
 			this.cbOCRMode.FormattingEnabled = true;
 			this.cbOCRMode.Location = new System.Drawing.Point( 69, 20 );
-			this.cbOCRMode.Name = StringTable.amd( 5650 );
+			this.cbOCRMode.Name = StringTable.Get( 5650 );
 			this.cbOCRMode.Size = new System.Drawing.Size( 358, 21 );
 			this.cbOCRMode.TabIndex = 0;
 			this.cbOCRMode.SelectedIndexChanged += new System.EventHandler( this.cbOCRMode_SelectedIndexChanged );
@@ -689,28 +689,28 @@ namespace PriteVel
 			// labelOCRResolution
 			// 
 			this.labelOCRResolution.AutoSize = true;
-			this.labelOCRResolution.Font = new System.Drawing.Font( StringTable.amd( 5614 ), 8.25F );
+			this.labelOCRResolution.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
 			this.labelOCRResolution.Location = new System.Drawing.Point( 6, 77 );
-			this.labelOCRResolution.Name = StringTable.amd( 377 );
+			this.labelOCRResolution.Name = StringTable.Get( 377 );
 			this.labelOCRResolution.Size = new System.Drawing.Size( 57, 13 );
 			this.labelOCRResolution.TabIndex = 3;
-			this.labelOCRResolution.Text = StringTable.amd( 5660 );
+			this.labelOCRResolution.Text = StringTable.Get( 5660 );
 			// 
 			// nudOCRResolution
 			// 
-			this.nudOCRResolution.Font = new System.Drawing.Font( StringTable.amd( 5614 ), 8.25F );
+			this.nudOCRResolution.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
 			this.nudOCRResolution.FormattingEnabled = true;
 			this.nudOCRResolution.Items.AddRange( new object[] {
-				StringTable.amd( 4521 ),
-				StringTable.amd( 4524 ),
-				StringTable.amd( 4527 ),
-				StringTable.amd( 4531 ),
-				StringTable.amd( 4535 ),
-				StringTable.amd( 4539 ),
-				StringTable.amd( 4543 ),
-				StringTable.amd( 4547 ) } );
+				StringTable.Get( 4521 ),
+				StringTable.Get( 4524 ),
+				StringTable.Get( 4527 ),
+				StringTable.Get( 4531 ),
+				StringTable.Get( 4535 ),
+				StringTable.Get( 4539 ),
+				StringTable.Get( 4543 ),
+				StringTable.Get( 4547 ) } );
 			this.nudOCRResolution.Location = new System.Drawing.Point( 69, 74 );
-			this.nudOCRResolution.Name = StringTable.amd( 5671 );
+			this.nudOCRResolution.Name = StringTable.Get( 5671 );
 			this.nudOCRResolution.Size = new System.Drawing.Size( 97, 21 );
 			this.nudOCRResolution.TabIndex = 2;
 			this.nudOCRResolution.SelectedIndexChanged += new System.EventHandler( this.nudOCRResolution_SelectedIndexChanged );
@@ -719,20 +719,20 @@ namespace PriteVel
 			// labelOCRLanguage
 			// 
 			this.labelOCRLanguage.AutoSize = true;
-			this.labelOCRLanguage.Font = new System.Drawing.Font( StringTable.amd( 5614 ), 8.25F );
+			this.labelOCRLanguage.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
 			this.labelOCRLanguage.Location = new System.Drawing.Point( 6, 50 );
-			this.labelOCRLanguage.Name = StringTable.amd( 509 );
+			this.labelOCRLanguage.Name = StringTable.Get( 509 );
 			this.labelOCRLanguage.Size = new System.Drawing.Size( 55, 13 );
 			this.labelOCRLanguage.TabIndex = 1;
-			this.labelOCRLanguage.Text = StringTable.amd( 5688 );
+			this.labelOCRLanguage.Text = StringTable.Get( 5688 );
 			// 
 			// cbOCRLanguage
 			// 
 			this.cbOCRLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbOCRLanguage.Font = new System.Drawing.Font( StringTable.amd( 5614 ), 8.25F );
+			this.cbOCRLanguage.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
 			this.cbOCRLanguage.FormattingEnabled = true;
 			this.cbOCRLanguage.Location = new System.Drawing.Point( 69, 47 );
-			this.cbOCRLanguage.Name = StringTable.amd( 5697 );
+			this.cbOCRLanguage.Name = StringTable.Get( 5697 );
 			this.cbOCRLanguage.Size = new System.Drawing.Size( 97, 21 );
 			this.cbOCRLanguage.TabIndex = 1;
 			this.cbOCRLanguage.SelectedIndexChanged += new System.EventHandler( this.cbOCRLanguage_SelectedIndexChanged );
@@ -742,10 +742,10 @@ namespace PriteVel
 			this.cbUnwrap.AutoSize = true;
 			this.cbUnwrap.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbUnwrap.Location = new System.Drawing.Point( 8, 181 );
-			this.cbUnwrap.Name = StringTable.amd( 6851 );
+			this.cbUnwrap.Name = StringTable.Get( 6851 );
 			this.cbUnwrap.Size = new System.Drawing.Size( 87, 17 );
 			this.cbUnwrap.TabIndex = 16;
-			this.cbUnwrap.Text = StringTable.amd( 6860 );
+			this.cbUnwrap.Text = StringTable.Get( 6860 );
 			this.cbUnwrap.TextAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbUnwrap.UseVisualStyleBackColor = true;
 			this.cbUnwrap.CheckedChanged += new System.EventHandler( this.cbUnwrap_CheckedChanged );
@@ -755,17 +755,17 @@ namespace PriteVel
 			this.cbRemoveHyphenation.AutoSize = true;
 			this.cbRemoveHyphenation.CheckAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbRemoveHyphenation.Location = new System.Drawing.Point( 27, 204 );
-			this.cbRemoveHyphenation.Name = StringTable.amd( 6873 );
+			this.cbRemoveHyphenation.Name = StringTable.Get( 6873 );
 			this.cbRemoveHyphenation.Size = new System.Drawing.Size( 127, 17 );
 			this.cbRemoveHyphenation.TabIndex = 17;
-			this.cbRemoveHyphenation.Text = StringTable.amd( 6893 );
+			this.cbRemoveHyphenation.Text = StringTable.Get( 6893 );
 			this.cbRemoveHyphenation.TextAlign = System.Drawing.ContentAlignment.TopLeft;
 			this.cbRemoveHyphenation.UseVisualStyleBackColor = true;
 			this.cbRemoveHyphenation.CheckedChanged += new System.EventHandler( this.cbRemoveHyphenation_CheckedChanged );
 			// 
 			// PropertiesExtractTextAsTXT
 			// 
-			this.AccessibleDescription = StringTable.amd( 6912 );
+			this.AccessibleDescription = StringTable.Get( 6912 );
 			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add( this.cbRemoveHyphenation );
@@ -788,7 +788,7 @@ namespace PriteVel
 			this.Controls.Add( this.panelExtractTextAsTXT );
 			this.Controls.Add( this.gbSelection );
 			this.MinimumSize = new System.Drawing.Size( 459, 505 );
-			this.Name = StringTable.amd( 6932 );
+			this.Name = StringTable.Get( 6932 );
 			this.Padding = new System.Windows.Forms.Padding( 5 );
 			this.Size = new System.Drawing.Size( 459, 505 );
 			this.cmsText.ResumeLayout( false );

@@ -131,7 +131,7 @@ namespace PriteVel
             var isDocumentLoaded = this.mainForm.IsDocumentLoaded;
             if (!isDocumentLoaded)
             {
-                if (MessageBox.Show(StringTable.amd(1904), AccessibleDescription, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (MessageBox.Show(StringTable.Get(1904), AccessibleDescription, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     mainForm.tsbOpen_Click(this, System.EventArgs.Empty);
                 }
@@ -149,7 +149,7 @@ namespace PriteVel
             }
             if (textExtractor == null)
             {
-                textExtractor = new TextExtractor(StringTable.amd(2010), StringTable.amd(2032));
+                textExtractor = new TextExtractor(StringTable.Get(2010), StringTable.Get(2032));
                 textExtractor.Password = this.mainForm.Password;
                 textExtractor.LoadDocumentFromFile(this.mainForm.PDFFile);
             }
@@ -194,14 +194,14 @@ namespace PriteVel
                 this.mainForm.LastSearchResults = this.textExtractor.FoundText;
                 this.mainForm.CurrentPageIndexChanged += new System.EventHandler(this.mainForm_CurrentPageIndexChanged);
                 this.mainForm.SelectionInPoints = new[] { this.textExtractor.FoundText.Bounds };
-                this.labelSearchResult.Text = string.Format(StringTable.amd(6959), this.textExtractor.FoundText.Text, pageIndex + 1, this.textExtractor.FoundText.Left.ToString(StringTable.amd(1831), CultureInfo.InvariantCulture), this.textExtractor.FoundText.Top.ToString(StringTable.amd(1831), CultureInfo.InvariantCulture), this.textExtractor.FoundText.Width.ToString(StringTable.amd(1831), CultureInfo.InvariantCulture), this.textExtractor.FoundText.Height.ToString(StringTable.amd(1831), CultureInfo.InvariantCulture));
+                this.labelSearchResult.Text = string.Format(StringTable.Get(6959), this.textExtractor.FoundText.Text, pageIndex + 1, this.textExtractor.FoundText.Left.ToString(StringTable.Get(1831), CultureInfo.InvariantCulture), this.textExtractor.FoundText.Top.ToString(StringTable.Get(1831), CultureInfo.InvariantCulture), this.textExtractor.FoundText.Width.ToString(StringTable.Get(1831), CultureInfo.InvariantCulture), this.textExtractor.FoundText.Height.ToString(StringTable.Get(1831), CultureInfo.InvariantCulture));
             }
             else
             {
                 this.mainForm.LastSearchResults = null;
                 this.mainForm.ClearSelection();
-                this.labelSearchResult.Text = StringTable.amd(7013);
-                System.Windows.Forms.MessageBox.Show(StringTable.amd(7024) + (isNewSearch ? "" : StringTable.amd(7061)) + StringTable.amd(7066), StringTable.amd(7203));
+                this.labelSearchResult.Text = StringTable.Get(7013);
+                System.Windows.Forms.MessageBox.Show(StringTable.Get(7024) + (isNewSearch ? "" : StringTable.Get(7061)) + StringTable.Get(7066), StringTable.Get(7203));
             }
             lastSearchString = searchString;
             if (!found)

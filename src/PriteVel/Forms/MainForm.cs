@@ -429,7 +429,7 @@ namespace PriteVel
 			printDocument.BeginPrint += new PrintEventHandler(this.printDocument_BeginPrint);
 			using (PrintPreviewForm printPreviewForm = new PrintPreviewForm())
 			{
-				printPreviewForm.auq = printDocument;
+				printPreviewForm.Document = printDocument;
 				printPreviewForm.StartPosition = FormStartPosition.CenterScreen;
 				printPreviewForm.Width = 800;
 				printPreviewForm.Height = 600;

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 
 namespace PriteVel
 {
-	/// <summary>A preview of the document auq, a page at a time, with a Print button.</summary>
+	/// <summary>A preview of the Document, a page at a time, with a Print button.</summary>
 	public class PrintPreviewForm : Form
 	{
-		public PrintDocument auq;
+		public PrintDocument Document;
 
 		private readonly List<Image> pages = new List<Image>();
 		private int pageIndex;
@@ -35,7 +35,7 @@ namespace PriteVel
 			Margins margins;
 			try
 			{
-				margins = this.auq.DefaultPageSettings.Margins;
+				margins = this.Document.DefaultPageSettings.Margins;
 			}
 			catch (InvalidPrinterException)
 			{
@@ -52,7 +52,7 @@ namespace PriteVel
 				{
 					graphics.Clear(Color.White);
 					args = new PrintPageEventArgs(graphics, marginBounds, pageBounds, null);
-					onPrintPage.Invoke(this.auq, new object[] { args });
+					onPrintPage.Invoke(this.Document, new object[] { args });
 				}
 				this.pages.Add(page);
 			}
@@ -71,7 +71,7 @@ namespace PriteVel
 		{
 			try
 			{
-				this.auq.Print();
+				this.Document.Print();
 			}
 			catch (Exception ex)
 			{

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-/// <summary>The program's string table: texts by id, read through Get and amd alike, and named texts.</summary>
+/// <summary>The program's string table: texts by id, and named texts.</summary>
 internal static class StringTable
 {
 	public const string ExtractToTypePng = "Portable Network Graphics (PNG)";
@@ -150,10 +150,5 @@ internal static class StringTable
 	{
 		string text;
 		return Texts.TryGetValue(id, out text) ? text : string.Empty;
-	}
-
-	public static string amd(int id)
-	{
-		return Get(id);
 	}
 }
