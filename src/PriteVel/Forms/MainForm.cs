@@ -86,36 +86,36 @@ namespace PriteVel
 			{
 				base.WindowState = FormWindowState.Maximized;
 			}
-			System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
-			xmlDocument.XmlResolver = null;
+			XmlDocument metadata = new XmlDocument();
+			metadata.XmlResolver = null;
 			try
 			{
-				xmlDocument.Load("Metadata.xml");
+				metadata.Load("Metadata.xml");
 			}
 			catch
 			{
 				MessageBox.Show("Couldn't load Metadata.xml file");
 			}
-			System.Xml.XmlElement xmlElement = xmlDocument.DocumentElement;
-			if (xmlElement != null)
+			XmlElement root = metadata.DocumentElement;
+			if (root != null)
 			{
-				System.Xml.XmlNodeList xmlNodeList = xmlElement.SelectNodes("/root/node");
-				if (xmlNodeList != null)
+				XmlNodeList nodes = root.SelectNodes("/root/node");
+				if (nodes != null)
 				{
-					foreach (System.Xml.XmlElement xmlElement2 in xmlNodeList)
+					foreach (XmlElement node in nodes)
 					{
-						string attribute = xmlElement2.GetAttribute("name");
-						if (!string.IsNullOrEmpty(attribute))
+						string name = node.GetAttribute("name");
+						if (!string.IsNullOrEmpty(name))
 						{
-							System.Xml.XmlNode xmlNode = xmlElement2.SelectSingleNode("tooltip");
-							if (xmlNode != null)
+							XmlNode toolTip = node.SelectSingleNode("tooltip");
+							if (toolTip != null)
 							{
-								this.toolTips.Add(attribute, xmlNode.InnerText);
+								this.toolTips.Add(name, toolTip.InnerText);
 							}
-							System.Xml.XmlNode xmlNode2 = xmlElement2.SelectSingleNode("help/@href");
-							if (xmlNode2 != null)
+							XmlNode help = node.SelectSingleNode("help/@href");
+							if (help != null)
 							{
-								this.helpTexts.Add(attribute, xmlNode2.Value);
+								this.helpTexts.Add(name, help.Value);
 							}
 						}
 					}
@@ -291,15 +291,12 @@ namespace PriteVel
 
 		private void Application_Idle(object sender, EventArgs e)
 		{
-			bool enabled = !string.IsNullOrEmpty(this.pdfFile);
-			this.tsbPrint.Enabled = enabled;
+			this.tsbPrint.Enabled = !string.IsNullOrEmpty(this.pdfFile);
 		}
 
 		private void MainForm_SizeChanged(object sender, EventArgs e)
 		{
-			Config current = Startup.ViewerConfig;
-			bool isMaximized = base.WindowState == FormWindowState.Maximized;
-			current.IsMaximized = isMaximized;
+			Startup.ViewerConfig.IsMaximized = base.WindowState == FormWindowState.Maximized;
 			if (base.WindowState != FormWindowState.Maximized)
 			{
 				Startup.ViewerConfig.WindowPlacement = base.Bounds;
@@ -407,10 +404,10 @@ namespace PriteVel
 
 		private void linkProceed_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			TreeNode[] array = this.treeMenu.Nodes.Find("Attachments", true);
-			if (array.Length > 0)
+			TreeNode[] nodes = this.treeMenu.Nodes.Find("Attachments", true);
+			if (nodes.Length > 0)
 			{
-				this.treeMenu.SelectedNode = array[0];
+				this.treeMenu.SelectedNode = nodes[0];
 			}
 			this.attachmentsTooltip.Hide();
 		}
@@ -455,16 +452,16 @@ namespace PriteVel
 					rasterRenderer.Resolution = e.Graphics.DpiX;
 					using (Image image = rasterRenderer.RenderPageToImage(this.printPageIndex))
 					{
-						float num = (float)marginBounds.Width / (float)image.Width;
-						int num2 = marginBounds.Width;
-						int num3 = (int)((float)image.Height * num);
-						if (num3 > marginBounds.Height)
+						float scale = (float)marginBounds.Width / image.Width;
+						int width = marginBounds.Width;
+						int height = (int)(image.Height * scale);
+						if (height > marginBounds.Height)
 						{
-							num = (float)marginBounds.Height / (float)image.Height;
-							num2 = (int)((float)image.Width * num);
-							num3 = marginBounds.Height;
+							scale = (float)marginBounds.Height / image.Height;
+							width = (int)(image.Width * scale);
+							height = marginBounds.Height;
 						}
-						e.Graphics.DrawImage(image, new Rectangle(marginBounds.X, marginBounds.Y, num2, num3), new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
+						e.Graphics.DrawImage(image, new Rectangle(marginBounds.X, marginBounds.Y, width, height), new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
 					}
 					if (this.printPageIndex < rasterRenderer.GetPageCount() - 1)
 					{
@@ -580,7 +577,7 @@ namespace PriteVel
 			if (node.Name == "UtilityRotate")
 			{
 				this.pdfViewerControl.BackColor = Color.White;
-				this.pdfViewerControl.BackgroundImage = Resources.Bitmap15;
+				this.pdfViewerControl.BackgroundImage = Resources.RotateBackground;
 			}
 			else
 			{
@@ -588,31 +585,29 @@ namespace PriteVel
 				this.pdfViewerControl.BackgroundImage = null;
 			}
 			this.labelMenuDescription.Links.Clear();
-			this.helpTexts.TryGetValue(node.Name, out var value);
-			if (value != null)
+			this.helpTexts.TryGetValue(node.Name, out var help);
+			if (help != null)
 			{
-				for (Match match = Regex.Match(value, "\\[.*?\\]\\(.*?\\)"); match.Success; match = Regex.Match(value, "\\[.*?\\]\\(.*?\\)"))
+				for (Match match = Regex.Match(help, "\\[.*?\\]\\(.*?\\)"); match.Success; match = Regex.Match(help, "\\[.*?\\]\\(.*?\\)"))
 				{
-					string value2 = match.Value;
+					string link = match.Value;
 					int index = match.Index;
 					int length = match.Length;
-					string text = Regex.Match(value2, "\\[.*?\\]").Value;
-					string text2 = text.Trim(new char[]
+					string caption = Regex.Match(link, "\\[.*?\\]").Value.Trim(new char[]
 					{
 						'[',
 						']'
 					});
-					string text3 = Regex.Match(value2, "\\(.*?\\)").Value;
-					string text4 = text3.Trim(new char[]
+					string target = Regex.Match(link, "\\(.*?\\)").Value.Trim(new char[]
 					{
 						'(',
 						')'
 					});
-					value = value.Substring(0, index) + text2 + value.Substring(index + length, value.Length - index - length);
-					this.labelMenuDescription.Links.Add(index, text2.Length, text4);
+					help = help.Substring(0, index) + caption + help.Substring(index + length, help.Length - index - length);
+					this.labelMenuDescription.Links.Add(index, caption.Length, target);
 				}
 			}
-			this.labelMenuDescription.Text = value;
+			this.labelMenuDescription.Text = help;
 		}
 
 		private void labelMenuDescription_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -662,19 +657,19 @@ namespace PriteVel
 
 		private void pdfViewerControl_ValidateContextMenu(object sender, ContextMenuStrip contextMenu)
 		{
-			ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem("Show Text Objects", null, new EventHandler(this.ShowTextObjects_Click));
-			toolStripMenuItem2.Enabled = this.pdfViewerControl.IsDocumentLoaded;
-			toolStripMenuItem2.Checked = this.pdfViewerControl.ShowTextObjects;
-			ToolStripMenuItem toolStripMenuItem3 = new ToolStripMenuItem("Show Image Objects", null, new EventHandler(this.ShowImageObjects_Click));
-			toolStripMenuItem3.Enabled = this.pdfViewerControl.IsDocumentLoaded;
-			toolStripMenuItem3.Checked = this.pdfViewerControl.ShowImageObjects;
-			ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem("Show Vector Objects", null, new EventHandler(this.ShowVectorObjects_Click));
-			toolStripMenuItem4.Enabled = this.pdfViewerControl.IsDocumentLoaded;
-			toolStripMenuItem4.Checked = this.pdfViewerControl.ShowVectorObjects;
+			ToolStripMenuItem showTextObjects = new ToolStripMenuItem("Show Text Objects", null, new EventHandler(this.ShowTextObjects_Click));
+			showTextObjects.Enabled = this.pdfViewerControl.IsDocumentLoaded;
+			showTextObjects.Checked = this.pdfViewerControl.ShowTextObjects;
+			ToolStripMenuItem showImageObjects = new ToolStripMenuItem("Show Image Objects", null, new EventHandler(this.ShowImageObjects_Click));
+			showImageObjects.Enabled = this.pdfViewerControl.IsDocumentLoaded;
+			showImageObjects.Checked = this.pdfViewerControl.ShowImageObjects;
+			ToolStripMenuItem showVectorObjects = new ToolStripMenuItem("Show Vector Objects", null, new EventHandler(this.ShowVectorObjects_Click));
+			showVectorObjects.Enabled = this.pdfViewerControl.IsDocumentLoaded;
+			showVectorObjects.Checked = this.pdfViewerControl.ShowVectorObjects;
 			contextMenu.Items.Add(new ToolStripSeparator());
-			contextMenu.Items.Add(toolStripMenuItem2);
-			contextMenu.Items.Add(toolStripMenuItem3);
-			contextMenu.Items.Add(toolStripMenuItem4);
+			contextMenu.Items.Add(showTextObjects);
+			contextMenu.Items.Add(showImageObjects);
+			contextMenu.Items.Add(showVectorObjects);
 		}
 
 		private void ShowTextObjects_Click(object sender, EventArgs e)
@@ -796,7 +791,7 @@ namespace PriteVel
 			this.toolStrip.Size = new Size(1024, 25);
 			this.toolStrip.TabIndex = 1;
 			this.toolStrip.Text = "_toolStrip";
-			this.tsbOpen.Image = Resources.Bitmap11;
+			this.tsbOpen.Image = Resources.OpenIcon;
 			this.tsbOpen.ImageTransparentColor = Color.Magenta;
 			this.tsbOpen.Name = "_tsbOpen";
 			this.tsbOpen.Size = new Size(139, 22);
@@ -804,7 +799,7 @@ namespace PriteVel
 			this.tsbOpen.Click += new EventHandler(this.tsbOpen_Click);
 			this.tssA.Name = "_tssA";
 			this.tssA.Size = new Size(6, 25);
-			this.tsbPrint.Image = Resources.Bitmap17;
+			this.tsbPrint.Image = Resources.PrintIcon;
 			this.tsbPrint.ImageTransparentColor = Color.Magenta;
 			this.tsbPrint.Name = "_tsbPrint";
 			this.tsbPrint.Size = new Size(52, 22);
@@ -812,7 +807,7 @@ namespace PriteVel
 			this.tsbPrint.Click += new EventHandler(this.tsbPrint_Click);
 			this.tssB.Name = "_tssB";
 			this.tssB.Size = new Size(6, 25);
-			this.tsbPreferences.Image = Resources.Bitmap05;
+			this.tsbPreferences.Image = Resources.PreferencesIcon;
 			this.tsbPreferences.ImageTransparentColor = Color.Magenta;
 			this.tsbPreferences.Name = "_toolButton1";
 			this.tsbPreferences.Size = new Size(88, 22);
@@ -820,7 +815,7 @@ namespace PriteVel
 			this.tsbPreferences.Click += new EventHandler(this.tsbPreferences_Click);
 			this.tssC.Name = "_tssC";
 			this.tssC.Size = new Size(6, 25);
-			this.tsbAbout.Image = Resources.Bitmap01;
+			this.tsbAbout.Image = Resources.AboutIcon;
 			this.tsbAbout.ImageTransparentColor = Color.Magenta;
 			this.tsbAbout.Name = "_toolButton2";
 			this.tsbAbout.Size = new Size(60, 22);

@@ -29,27 +29,27 @@ namespace PriteVel
 		public const string PDFFilesFilter = "PDF Files (*.pdf)|*.pdf";
 		public const string IdentityForPasswordPrompt = "Password";
 
-		public static Bitmap Bitmap01
+		public static Bitmap AboutIcon
 		{
 			get { return new Bitmap(16, 16); }
 		}
 
-		public static Bitmap Bitmap05
+		public static Bitmap PreferencesIcon
 		{
 			get { return new Bitmap(16, 16); }
 		}
 
-		public static Bitmap Bitmap11
+		public static Bitmap OpenIcon
 		{
 			get { return new Bitmap(16, 16); }
 		}
 
-		public static Bitmap Bitmap15
+		public static Bitmap RotateBackground
 		{
 			get { return new Bitmap(16, 16); }
 		}
 
-		public static Bitmap Bitmap17
+		public static Bitmap PrintIcon
 		{
 			get { return new Bitmap(16, 16); }
 		}
