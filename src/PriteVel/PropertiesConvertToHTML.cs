@@ -58,14 +58,14 @@ namespace PriteVel
             // load current settings
             this.rbRawTextExtraction.Checked = ExportDefaults.HtmlExtractionMode != HTMLExtractionMode.HTMLWithCSS;
             this.rbStructuredHTMLExtraction.Checked = ExportDefaults.HtmlExtractionMode == HTMLExtractionMode.HTMLWithCSS;
-            this.chkHighPrecisionTextPositioning.Checked = ExportDefaults.HtmlIncludeStyles;
-            this.chkExtractControlsAsText.Checked = ExportDefaults.HtmlEmbedFonts;
-            this.chkOptimizeImages.Checked = ExportDefaults.HtmlSplitPages;
-            this.numColumnWidth.Value = (decimal)ExportDefaults.HtmlLineSpacing;
-            this.chkPreserveFormatting.Checked = ExportDefaults.HtmlIncludeImages;
-            this.chkAddFontStyleHTMLTags.Checked = ExportDefaults.HtmlIncludeLinks;
-            this.chkTrimLeadingRightSpaces.Checked = ExportDefaults.HtmlIncludeTables;
-            this.chkDetectLinesInsteadParagraphs.Checked = ExportDefaults.HtmlInlineImages;
+            this.chkHighPrecisionTextPositioning.Checked = ExportDefaults.HtmlHighPrecision;
+            this.chkExtractControlsAsText.Checked = ExportDefaults.HtmlControlsAsText;
+            this.chkOptimizeImages.Checked = ExportDefaults.HtmlOptimizeImages;
+            this.numColumnWidth.Value = (decimal)ExportDefaults.HtmlSpacesRatio;
+            this.chkPreserveFormatting.Checked = ExportDefaults.HtmlPreserveFormatting;
+            this.chkAddFontStyleHTMLTags.Checked = ExportDefaults.HtmlFontStyleTags;
+            this.chkTrimLeadingRightSpaces.Checked = ExportDefaults.HtmlTrimSpaces;
+            this.chkDetectLinesInsteadParagraphs.Checked = ExportDefaults.HtmlDetectLines;
             this.cmbOutputImageType.SelectedIndex = (int)ExportDefaults.HtmlImageFormat;
 
             // tune state of dependencies
@@ -78,8 +78,8 @@ namespace PriteVel
             this.chkAddFontStyleHTMLTags.Enabled = this.rbRawTextExtraction.Checked;
             this.chkTrimLeadingRightSpaces.Enabled = this.rbRawTextExtraction.Checked;
             this.chkDetectLinesInsteadParagraphs.Enabled = this.rbRawTextExtraction.Checked;
-            this.rbConvertCurrentPage.Checked = ExportDefaults.HtmlWrapText;
-            this.rbConvertWholeDocument.Checked = !ExportDefaults.HtmlWrapText;
+            this.rbConvertCurrentPage.Checked = ExportDefaults.HtmlCurrentPageOnly;
+            this.rbConvertWholeDocument.Checked = !ExportDefaults.HtmlCurrentPageOnly;
 
             // tune visible state
             this.pnlDocumentLoadedIndicator.BackColor = mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
@@ -160,42 +160,42 @@ namespace PriteVel
 
         private void chkHighPrecisionTextPositioning_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlIncludeStyles = this.chkHighPrecisionTextPositioning.Checked;
+            ExportDefaults.HtmlHighPrecision = this.chkHighPrecisionTextPositioning.Checked;
         }
 
         private void chkPreserveFormatting_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlIncludeImages = this.chkPreserveFormatting.Checked;
+            ExportDefaults.HtmlPreserveFormatting = this.chkPreserveFormatting.Checked;
         }
 
         private void chkExtractControlsAsText_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlEmbedFonts = this.chkExtractControlsAsText.Checked;
+            ExportDefaults.HtmlControlsAsText = this.chkExtractControlsAsText.Checked;
         }
 
         private void chkOptimizeImages_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlSplitPages = this.chkOptimizeImages.Checked;
+            ExportDefaults.HtmlOptimizeImages = this.chkOptimizeImages.Checked;
         }
 
         private void numColumnWidth_ValueChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlLineSpacing = (float)this.numColumnWidth.Value;
+            ExportDefaults.HtmlSpacesRatio = (float)this.numColumnWidth.Value;
         }
 
         private void chkAddFontStyleHTMLTags_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlIncludeLinks = this.chkAddFontStyleHTMLTags.Checked;
+            ExportDefaults.HtmlFontStyleTags = this.chkAddFontStyleHTMLTags.Checked;
         }
 
         private void chkTrimLeading_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlIncludeTables = this.chkTrimLeadingRightSpaces.Checked;
+            ExportDefaults.HtmlTrimSpaces = this.chkTrimLeadingRightSpaces.Checked;
         }
 
         private void chkDetectLinesInsteadParagraphs_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlInlineImages = this.chkDetectLinesInsteadParagraphs.Checked;
+            ExportDefaults.HtmlDetectLines = this.chkDetectLinesInsteadParagraphs.Checked;
         }
 
         private void cmbOutputImageType_SelectedIndexChanged(object sender, EventArgs e)
@@ -208,7 +208,7 @@ namespace PriteVel
             this.rbConvertWholeDocument.Checked = true;
             this.rbConvertCurrentPage.Checked = false;
 
-            ExportDefaults.HtmlWrapText = false;
+            ExportDefaults.HtmlCurrentPageOnly = false;
         }
 
         private void rbConvertCurrentPage_CheckedChanged(object sender, EventArgs e)
@@ -216,7 +216,7 @@ namespace PriteVel
             this.rbConvertWholeDocument.Checked = false;
             this.rbConvertCurrentPage.Checked = true;
 
-            ExportDefaults.HtmlWrapText = true;
+            ExportDefaults.HtmlCurrentPageOnly = true;
         }
 
         private void btnConvert_Click(object sender, EventArgs e)
@@ -251,14 +251,14 @@ namespace PriteVel
                 using (HTMLExtractor htmlExtractor = new HTMLExtractor("demo", "demo"))
                 {
                     htmlExtractor.ExtractionMode = ExportDefaults.HtmlExtractionMode;
-                    htmlExtractor.HighPrecisionTextPositioning = ExportDefaults.HtmlIncludeStyles;
-                    htmlExtractor.ControlsAsText = ExportDefaults.HtmlEmbedFonts;
-                    htmlExtractor.OptimizeImages = ExportDefaults.HtmlSplitPages;
-                    htmlExtractor.DetectNewColumnBySpacesRatio = ExportDefaults.HtmlLineSpacing;
-                    htmlExtractor.PreserveFormattingOnTextExtraction = ExportDefaults.HtmlIncludeImages;
-                    htmlExtractor.AddFontStyleHTMLTagsToText = ExportDefaults.HtmlIncludeLinks;
-                    htmlExtractor.TrimSpaces = ExportDefaults.HtmlIncludeTables;
-                    htmlExtractor.DetectLinesInsteadOfParagraphs = ExportDefaults.HtmlInlineImages;
+                    htmlExtractor.HighPrecisionTextPositioning = ExportDefaults.HtmlHighPrecision;
+                    htmlExtractor.ControlsAsText = ExportDefaults.HtmlControlsAsText;
+                    htmlExtractor.OptimizeImages = ExportDefaults.HtmlOptimizeImages;
+                    htmlExtractor.DetectNewColumnBySpacesRatio = ExportDefaults.HtmlSpacesRatio;
+                    htmlExtractor.PreserveFormattingOnTextExtraction = ExportDefaults.HtmlPreserveFormatting;
+                    htmlExtractor.AddFontStyleHTMLTagsToText = ExportDefaults.HtmlFontStyleTags;
+                    htmlExtractor.TrimSpaces = ExportDefaults.HtmlTrimSpaces;
+                    htmlExtractor.DetectLinesInsteadOfParagraphs = ExportDefaults.HtmlDetectLines;
                     htmlExtractor.Password = mainForm.Password;
                     htmlExtractor.OutputImageFormat = ExportDefaults.HtmlImageFormat;
 
@@ -267,7 +267,7 @@ namespace PriteVel
                     {
                         htmlExtractor.SetExtractionArea(mainForm.SelectionInPoints[0]);
                     }
-                    if (ExportDefaults.HtmlWrapText)
+                    if (ExportDefaults.HtmlCurrentPageOnly)
                     {
                         htmlExtractor.SaveHtmlPageToFile(mainForm.CurrentPageIndex, saveFileDialog.FileName);
                     }

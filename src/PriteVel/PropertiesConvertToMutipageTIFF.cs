@@ -42,7 +42,7 @@ namespace PriteVel
 			m_main_form = mainForm;
 			InitializeComponent();
 			comboBoxResolution.Text =
-				ExportDefaults.ImageDpi.ToString(CultureInfo.InvariantCulture);
+				ExportDefaults.RasterResolution.ToString(CultureInfo.InvariantCulture);
 			numericUpDownJPEGQuality.Value = ExportDefaults.RasterJpegQuality;
 			comboBoxCompression.SelectedIndex = (int)ExportDefaults.RasterTiffCompression;
 			numericUpDownJPEGQuality.Enabled = ((int)ExportDefaults.RasterTiffCompression == JpegCompressionIndex);
@@ -69,14 +69,14 @@ namespace PriteVel
 		{
 			int resolution;
 			if (int.TryParse(comboBoxResolution.Text, out resolution))
-				ExportDefaults.ImageDpi = resolution;
+				ExportDefaults.RasterResolution = resolution;
 		}
 
 		private void comboBoxResolution_TextChanged(object sender, EventArgs e)
 		{
 			int resolution;
 			if (int.TryParse(comboBoxResolution.Text, out resolution))
-				ExportDefaults.ImageDpi = resolution;
+				ExportDefaults.RasterResolution = resolution;
 		}
 
 		private void numericUpDownJPEGQuality_ValueChanged(object sender, EventArgs e)
@@ -131,7 +131,7 @@ namespace PriteVel
 					renderer.Password = m_main_form.Password;
 					renderer.LoadDocumentFromFile(m_main_form.PDFFile);
 
-					renderer.Resolution = ExportDefaults.ImageDpi;
+					renderer.Resolution = ExportDefaults.RasterResolution;
 					renderer.JPEGQuality = ExportDefaults.RasterJpegQuality;
 
 					if (	/* in case of there is a selected area */

@@ -33,9 +33,9 @@ namespace PriteVel
 
 			InitializeComponent();
 
-			radSingleFile.Checked = !ExportDefaults.ImageGrayscale;
-			radMultipleFiles.Checked = ExportDefaults.ImageGrayscale;
-			comboResolution.Text = ExportDefaults.ImageDpi.ToString(CultureInfo.InvariantCulture);
+			radSingleFile.Checked = !ExportDefaults.RasterMultipleFiles;
+			radMultipleFiles.Checked = ExportDefaults.RasterMultipleFiles;
+			comboResolution.Text = ExportDefaults.RasterResolution.ToString(CultureInfo.InvariantCulture);
 			comboOutputFormat.SelectedIndex = (int)ExportDefaults.RasterOutputFormat;
 			numericJPEGQuality.Value = ExportDefaults.RasterJpegQuality;
 			comboTIFFCompression.SelectedIndex = (int)ExportDefaults.RasterTiffCompression;
@@ -78,7 +78,7 @@ namespace PriteVel
 		{
 			radSingleFile.Checked = true;
 			radMultipleFiles.Checked = false;
-			ExportDefaults.ImageGrayscale = false;
+			ExportDefaults.RasterMultipleFiles = false;
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace PriteVel
 		private void radMultipleFiles_Click(object sender, EventArgs e)
 		{
 			radSingleFile.Checked = false;
-			radMultipleFiles.Checked = ExportDefaults.ImageGrayscale = true;
+			radMultipleFiles.Checked = ExportDefaults.RasterMultipleFiles = true;
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace PriteVel
 		/// <param name="e">Not used.</param>
 		private void comboResolution_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImageDpi = Convert.ToInt32(comboResolution.Text);
+			ExportDefaults.RasterResolution = Convert.ToInt32(comboResolution.Text);
 		}
 
 		/// <summary>
@@ -112,7 +112,7 @@ namespace PriteVel
 		{
 			int resolution;
 			if (int.TryParse(comboResolution.Text, out resolution))
-				ExportDefaults.ImageDpi = resolution;
+				ExportDefaults.RasterResolution = resolution;
 		}
 
 		/// <summary>
@@ -244,7 +244,7 @@ namespace PriteVel
 					rasterRenderer.Password = mainForm.Password;
 					rasterRenderer.LoadDocumentFromFile(mainForm.PDFFile);
 
-					rasterRenderer.Resolution = ExportDefaults.ImageDpi;
+					rasterRenderer.Resolution = ExportDefaults.RasterResolution;
 					rasterRenderer.JPEGQuality = ExportDefaults.RasterJpegQuality;
 
 					if (mainForm.SelectionInPoints.Length > 0)

@@ -23,8 +23,8 @@ namespace PriteVel
 
             InitializeComponent();
 
-            rbSinglePageToSvg.Checked = !ExportDefaults.OverwriteOutput;
-            rbAllPagesToSvg.Checked = ExportDefaults.OverwriteOutput;
+            rbSinglePageToSvg.Checked = !ExportDefaults.SvgAllPages;
+            rbAllPagesToSvg.Checked = ExportDefaults.SvgAllPages;
             panDocumentCloseIndicator.BackColor = _mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
             _mainForm.DocumentChanged += _mainForm_DocumentChanged;
         }
@@ -38,14 +38,14 @@ namespace PriteVel
         {
             rbSinglePageToSvg.Checked = true;
             rbAllPagesToSvg.Checked = false;
-            ExportDefaults.OverwriteOutput = false;
+            ExportDefaults.SvgAllPages = false;
         }
 
         private void rbAllPagesToSvg_Click(object sender, EventArgs e)
         {
             rbSinglePageToSvg.Checked = false;
             rbAllPagesToSvg.Checked = true;
-            ExportDefaults.OverwriteOutput = true;
+            ExportDefaults.SvgAllPages = true;
         }
 
         private void btnClear_Click(object sender, EventArgs e)

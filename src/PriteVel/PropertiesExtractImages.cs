@@ -30,19 +30,19 @@ namespace PriteVel
 					break;
 				}
 			}
-			chkRawImages.Checked = ExportDefaults.ImageTransparent;
+			chkRawImages.Checked = ExportDefaults.ImageExtractRaw;
 
 			RectangleF[] selection = _mainForm.SelectionInPoints;
 			lblArea.Text = (selection.Length > 0) ? string.Format(StringTable.ExtractImagesAreaInPoints, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)) : StringTable.ExtractImagesEntireDocument;
-			rbAll.Checked = ExportDefaults.ImageAutoCrop;
-			rbRange.Checked = !ExportDefaults.ImageAutoCrop;
+			rbAll.Checked = ExportDefaults.ImageAllPages;
+			rbRange.Checked = !ExportDefaults.ImageAllPages;
 			numFrom.Maximum = (_mainForm.IsDocumentLoaded) ? _mainForm.PageCount : 1;
-			ExportDefaults.ImageRotation = Math.Min(ExportDefaults.ImageRotation, (int)numFrom.Maximum - 1);
-			numFrom.Value = ExportDefaults.ImageRotation + 1;
+			ExportDefaults.ImagePageStart = Math.Min(ExportDefaults.ImagePageStart, (int)numFrom.Maximum - 1);
+			numFrom.Value = ExportDefaults.ImagePageStart + 1;
 			numFrom.Enabled = rbRange.Checked;
 			numTo.Maximum = (_mainForm.IsDocumentLoaded) ? _mainForm.PageCount : 1;
-			ExportDefaults.ImageMarginTop = Math.Min(ExportDefaults.ImageMarginTop, (int)numTo.Maximum - 1);
-			numTo.Value = ExportDefaults.ImageMarginTop + 1;
+			ExportDefaults.ImagePageEnd = Math.Min(ExportDefaults.ImagePageEnd, (int)numTo.Maximum - 1);
+			numTo.Value = ExportDefaults.ImagePageEnd + 1;
 			numTo.Enabled = rbRange.Checked;
             panelStatus.BackColor = _mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
 
@@ -97,7 +97,7 @@ namespace PriteVel
 
 		void chkRawImages_CheckedChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImageTransparent = chkRawImages.Checked;
+			ExportDefaults.ImageExtractRaw = chkRawImages.Checked;
 		}
 
 		void rbAll_Click(object sender, EventArgs e)
@@ -106,7 +106,7 @@ namespace PriteVel
 			rbAll.Checked = true;
             numFrom.Enabled = false;
             numTo.Enabled = false;
-			ExportDefaults.ImageAutoCrop = true;
+			ExportDefaults.ImageAllPages = true;
 		}
 
 		void rbRange_Click(object sender, EventArgs e)
@@ -115,17 +115,17 @@ namespace PriteVel
 			rbAll.Checked = false;
             numFrom.Enabled = true;
             numTo.Enabled = true;
-			ExportDefaults.ImageAutoCrop = false;
+			ExportDefaults.ImageAllPages = false;
 		}
 
 		void numFrom_ValueChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImageRotation = (int)numFrom.Value - 1;
+			ExportDefaults.ImagePageStart = (int)numFrom.Value - 1;
 		}
 
 		void numTo_ValueChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImageMarginTop = (int)numTo.Value - 1;
+			ExportDefaults.ImagePageEnd = (int)numTo.Value - 1;
 		}
 
 		void btnExtract_Click(object sender, EventArgs e)
@@ -154,7 +154,7 @@ namespace PriteVel
 			{
 				using (ImageExtractor ext = new ImageExtractor(StringTable.EvaluationCompanyName, StringTable.EvaluationKey))
 				{
-					ext.ExtractRawImages = ExportDefaults.ImageTransparent;
+					ext.ExtractRawImages = ExportDefaults.ImageExtractRaw;
 					ext.Password = _mainForm.Password;
 
 					if (_mainForm.SelectionInPoints.Length > 0)
@@ -165,15 +165,15 @@ namespace PriteVel
 					ext.LoadDocumentFromFile(_mainForm.PDFFile);
 					int rangeFrom, rangeTo;
 					int savedCount = 0;
-					if (ExportDefaults.ImageAutoCrop)
+					if (ExportDefaults.ImageAllPages)
 					{
 						rangeFrom = 0;
 						rangeTo = _mainForm.PageCount - 1;
 					}
 					else
 					{
-						rangeFrom = ExportDefaults.ImageRotation;
-						rangeTo = ExportDefaults.ImageMarginTop;
+						rangeFrom = ExportDefaults.ImagePageStart;
+						rangeTo = ExportDefaults.ImagePageEnd;
 					}
 					for (int i = rangeFrom; i <= rangeTo; i++)
 					{

@@ -23,13 +23,13 @@ namespace PriteVel
 
             InitializeComponent();
 
-            this.cmbSeparatorSymbol.Text = ExportDefaults.TextCsvSeparator;
-            this.cmbQuotationSymbol.Text = ExportDefaults.TextFileNamePattern;
-            this.nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.TextZoomFactor;
-            cbPreserveFormatting.Checked = ExportDefaults.TextIncludeImages;
-            cbTrimSpaces.Checked = ExportDefaults.TextIncludeAnnotations;
-            cbEachLineAsCell.Checked = ExportDefaults.TextIncludeForms;
-            cbAutoAlignColumnsToHeader.Checked = ExportDefaults.TextIncludeBookmarks;            
+            this.cmbSeparatorSymbol.Text = ExportDefaults.CsvSeparator;
+            this.cmbQuotationSymbol.Text = ExportDefaults.CsvQuotationSymbol;
+            this.nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.CsvSpacesRatio;
+            cbPreserveFormatting.Checked = ExportDefaults.CsvPreserveFormatting;
+            cbTrimSpaces.Checked = ExportDefaults.CsvTrimSpaces;
+            cbEachLineAsCell.Checked = ExportDefaults.CsvDetectLines;
+            cbAutoAlignColumnsToHeader.Checked = ExportDefaults.CsvAutoAlignColumns;            
 
             // OCR
             foreach (OCRMode mode in Enum.GetValues(typeof(OCRMode)))
@@ -48,7 +48,7 @@ namespace PriteVel
             RectangleF[] selection = _mainForm.SelectionInPoints;
 			this.lblSelection.Text = selection.Length > 0 ? String.Format("Left:{0};Top:{1};Width:{2};Height:{3}", selection[0].Left.ToString(CultureInfo.InvariantCulture), selection[0].Top.ToString(CultureInfo.InvariantCulture), selection[0].Width.ToString(CultureInfo.InvariantCulture), selection[0].Height.ToString(CultureInfo.InvariantCulture)) : "N/A";
 
-            this.rbPageRangeButton.Checked = ExportDefaults.CsvOcrDeskew;
+            this.rbPageRangeButton.Checked = ExportDefaults.CsvCurrentPageOnly;
             this.rbAllPagesButton.Checked = !this.rbPageRangeButton.Checked;
             this.nudPageRangeStart.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
             ExportDefaults.CsvPageStart = Math.Min(ExportDefaults.CsvPageStart, (int)this.nudPageRangeStart.Maximum - 1);
@@ -91,12 +91,12 @@ namespace PriteVel
 
         private void cmbSeparatorSymbol_Validated(object sender, EventArgs e)
         {
-            ExportDefaults.TextCsvSeparator = Symbol(this.cmbSeparatorSymbol.Text);
+            ExportDefaults.CsvSeparator = Symbol(this.cmbSeparatorSymbol.Text);
         }
 
         private void cmbQuotationSymbol_Validated(object sender, EventArgs e)
         {
-            ExportDefaults.TextFileNamePattern = Symbol(this.cmbQuotationSymbol.Text);
+            ExportDefaults.CsvQuotationSymbol = Symbol(this.cmbQuotationSymbol.Text);
         }
 
         // the items show the symbol in quotes ("','", "'\t'"); the file takes the symbol itself
@@ -107,22 +107,22 @@ namespace PriteVel
 
         private void nudSpaceRatioBetweenColumns_ValueChanged(object sender, EventArgs e)
         {
-            ExportDefaults.TextZoomFactor = (float)this.nudSpaceRatioBetweenColumns.Value;
+            ExportDefaults.CsvSpacesRatio = (float)this.nudSpaceRatioBetweenColumns.Value;
         }
 
         private void cbPreserveFormatting_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.TextIncludeImages = cbPreserveFormatting.Checked;
+            ExportDefaults.CsvPreserveFormatting = cbPreserveFormatting.Checked;
         }
 
         private void cbTrimSpaces_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.TextIncludeAnnotations = cbTrimSpaces.Checked;
+            ExportDefaults.CsvTrimSpaces = cbTrimSpaces.Checked;
         }
 
         private void cbEachLineAsCell_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.TextIncludeForms = cbEachLineAsCell.Checked;
+            ExportDefaults.CsvDetectLines = cbEachLineAsCell.Checked;
         }
 
         private void cmbOCRMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -154,7 +154,7 @@ namespace PriteVel
             this.nudPageRangeStart.Enabled = true;
             this.nudPageRangeEnd.Enabled = true;
 
-            ExportDefaults.CsvOcrDeskew = false;
+            ExportDefaults.CsvCurrentPageOnly = false;
         }
 
 		private void rbPageRangeButton_Click(object sender, EventArgs e)
@@ -164,7 +164,7 @@ namespace PriteVel
             this.nudPageRangeStart.Enabled = false;
             this.nudPageRangeEnd.Enabled = false;
             
-            ExportDefaults.CsvOcrDeskew = true;
+            ExportDefaults.CsvCurrentPageOnly = true;
 		}
 
 		private void nudPageRangeStart_ValueChanged(object sender, EventArgs e)
@@ -215,13 +215,13 @@ namespace PriteVel
                         // do the extraction
                         using (CSVExtractor extr = new CSVExtractor(PriteVelSDK.Key1, PriteVelSDK.Key2))
                         {
-                            extr.CSVSeparatorSymbol = ExportDefaults.TextCsvSeparator;
-                            extr.CSVQuotaionSymbol = ExportDefaults.TextFileNamePattern;
-                            extr.DetectNewColumnBySpacesRatio = ExportDefaults.TextZoomFactor;
-                            extr.PreserveFormattingOnTextExtraction = ExportDefaults.TextIncludeImages;
-                            extr.TrimSpaces = ExportDefaults.TextIncludeAnnotations;
-                            extr.DetectLinesInsteadOfParagraphs = ExportDefaults.TextIncludeForms;
-                            extr.AutoAlignColumnsToHeader = ExportDefaults.TextIncludeBookmarks;
+                            extr.CSVSeparatorSymbol = ExportDefaults.CsvSeparator;
+                            extr.CSVQuotaionSymbol = ExportDefaults.CsvQuotationSymbol;
+                            extr.DetectNewColumnBySpacesRatio = ExportDefaults.CsvSpacesRatio;
+                            extr.PreserveFormattingOnTextExtraction = ExportDefaults.CsvPreserveFormatting;
+                            extr.TrimSpaces = ExportDefaults.CsvTrimSpaces;
+                            extr.DetectLinesInsteadOfParagraphs = ExportDefaults.CsvDetectLines;
+                            extr.AutoAlignColumnsToHeader = ExportDefaults.CsvAutoAlignColumns;
                             extr.Password = _mainForm.Password;
                             extr.OCRMode = ExportDefaults.CsvOcrMode;
                             extr.OCRLanguage = ExportDefaults.CsvOcrLanguage;
@@ -234,7 +234,7 @@ namespace PriteVel
 
                             extr.LoadDocumentFromFile(_mainForm.PDFFile);
 
-                            if (ExportDefaults.CsvOcrDeskew == true)
+                            if (ExportDefaults.CsvCurrentPageOnly == true)
                             {
                                 extr.SavePageCSVToFile(_mainForm.CurrentPageIndex, ofd.FileName);
                             }
@@ -271,7 +271,7 @@ namespace PriteVel
                                 Process.Start(Startup.ViewerConfig.LastSaveFolder);
                             }
 
-                            if (ExportDefaults.CsvOcrDeskew == true && extr.OCRMode == OCRMode.Off)
+                            if (ExportDefaults.CsvCurrentPageOnly == true && extr.OCRMode == OCRMode.Off)
                             {
                                 if (extr.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
                                 {
@@ -306,7 +306,7 @@ namespace PriteVel
 
         private void cbAutoAlignColumnsToHeader_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.TextIncludeBookmarks = cbAutoAlignColumnsToHeader.Checked;
+            ExportDefaults.CsvAutoAlignColumns = cbAutoAlignColumnsToHeader.Checked;
         }
 
         private void ctxSelectionMenu_Opening(object sender, CancelEventArgs e)

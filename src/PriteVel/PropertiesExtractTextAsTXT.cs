@@ -18,15 +18,15 @@ namespace PriteVel
 			this.mainForm = mainForm;
 			this.InitializeComponent();
 
-			this.rbColumnByColumn.Checked = ExportDefaults.UseLegacyEngine; // Column by column
-			this.rbLineByLine.Checked = !ExportDefaults.UseLegacyEngine; // Line by line
-			this.nudSpaceRatioBetweenWords.Value = (decimal)ExportDefaults.LineSpacing;
-			this.cbPreserveFormatting.Checked = ExportDefaults.DetectColumns;
-			this.cbTrimSpaces.Checked = ExportDefaults.KeepFormatting;
-			this.cbDetectLinesInsteadOfParagraphs.Checked = ExportDefaults.KeepLineBreaks;
-			this.cbAutoAlignColumnsToHeader.Checked = ExportDefaults.TrimWhitespace;
-			this.cbUnwrap.Checked = ExportDefaults.MergeHyphenatedWords;
-			this.cbRemoveHyphenation.Checked = ExportDefaults.RemoveHeadersFooters;
+			this.rbColumnByColumn.Checked = ExportDefaults.TextColumnByColumn; // Column by column
+			this.rbLineByLine.Checked = !ExportDefaults.TextColumnByColumn; // Line by line
+			this.nudSpaceRatioBetweenWords.Value = (decimal)ExportDefaults.TextSpacesRatio;
+			this.cbPreserveFormatting.Checked = ExportDefaults.TextPreserveFormatting;
+			this.cbTrimSpaces.Checked = ExportDefaults.TextTrimSpaces;
+			this.cbDetectLinesInsteadOfParagraphs.Checked = ExportDefaults.TextDetectLines;
+			this.cbAutoAlignColumnsToHeader.Checked = ExportDefaults.TextAutoAlignColumns;
+			this.cbUnwrap.Checked = ExportDefaults.TextUnwrap;
+			this.cbRemoveHyphenation.Checked = ExportDefaults.TextRemoveHyphenation;
 
 			foreach( Bytescout.PDFExtractor.OCRMode ocrMode in Enum.GetValues( typeof( Bytescout.PDFExtractor.OCRMode ) ) )
 				this.cbOCRMode.Items.Add( mainForm.CleanText( ocrMode.ToString() ) );
@@ -38,8 +38,8 @@ namespace PriteVel
 
 			this.nudOCRResolution.Text = ExportDefaults.TextOcrDpi.ToString( CultureInfo.InvariantCulture );
 			this.labelSelection.Text = mainForm.SelectionInPoints.Length > 0 ? string.Format( "{0:0} {1:0} {2:0} {3:0}", mainForm.SelectionInPoints[ 0 ].Left, mainForm.SelectionInPoints[ 0 ].Top, mainForm.SelectionInPoints[ 0 ].Width, mainForm.SelectionInPoints[ 0 ].Height ) : Lang.NoSelectionAvailable;
-			this.rbCurrentPageOnly.Checked = ExportDefaults.TextOcrDeskew;
-			this.rbRange.Checked = !ExportDefaults.TextOcrDeskew;
+			this.rbCurrentPageOnly.Checked = ExportDefaults.TextCurrentPageOnly;
+			this.rbRange.Checked = !ExportDefaults.TextCurrentPageOnly;
 			this.nudPageEnd.Maximum = (decimal)( mainForm.IsDocumentLoaded ? mainForm.PageCount : 1 );
 			ExportDefaults.TextPageStart = Math.Min( ExportDefaults.TextPageStart, (int)this.nudPageEnd.Maximum - 1 );
 			this.nudPageEnd.Value = (decimal)( ExportDefaults.TextPageStart + 1 );
@@ -86,44 +86,44 @@ namespace PriteVel
 		{
 			this.rbLineByLine.Checked = true; // Line by line
 			this.rbColumnByColumn.Checked = false;
-			ExportDefaults.UseLegacyEngine = false; // Line by line
+			ExportDefaults.TextColumnByColumn = false; // Line by line
 		}
 
 		private void rbColumnByColumn_Click( object sender, EventArgs e )
 		{
 			this.rbLineByLine.Checked = false;
 			this.rbColumnByColumn.Checked = true; // Column by column
-			ExportDefaults.UseLegacyEngine = true; // Column by column
+			ExportDefaults.TextColumnByColumn = true; // Column by column
 		}
 
 		private void nudSpaceRatioBetweenWords_ValueChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.LineSpacing = ( float )this.nudSpaceRatioBetweenWords.Value;
+			ExportDefaults.TextSpacesRatio = ( float )this.nudSpaceRatioBetweenWords.Value;
 		}
 
 		private void cbPreserveFormatting_CheckedChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.DetectColumns = this.cbPreserveFormatting.Checked;
+			ExportDefaults.TextPreserveFormatting = this.cbPreserveFormatting.Checked;
 		}
 
 		private void cbTrimSpaces_CheckedChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.KeepFormatting = this.cbTrimSpaces.Checked;
+			ExportDefaults.TextTrimSpaces = this.cbTrimSpaces.Checked;
 		}
 
 		private void cbDetectLinesInsteadOfParagraphs_CheckedChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.KeepLineBreaks = this.cbDetectLinesInsteadOfParagraphs.Checked;
+			ExportDefaults.TextDetectLines = this.cbDetectLinesInsteadOfParagraphs.Checked;
 		}
 
 		private void cbUnwrap_CheckedChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.MergeHyphenatedWords = this.cbUnwrap.Checked;
+			ExportDefaults.TextUnwrap = this.cbUnwrap.Checked;
 		}
 
 		private void cbRemoveHyphenation_CheckedChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.RemoveHeadersFooters = this.cbRemoveHyphenation.Checked;
+			ExportDefaults.TextRemoveHyphenation = this.cbRemoveHyphenation.Checked;
 		}
 
 		private void cbOCRMode_SelectedIndexChanged( object sender, EventArgs e )
@@ -156,7 +156,7 @@ namespace PriteVel
 			this.rbRange.Checked = false;
 			this.nudPageEnd.Enabled = false;
 			this.nudPageStart.Enabled = false;
-			ExportDefaults.TextOcrDeskew = true;
+			ExportDefaults.TextCurrentPageOnly = true;
 		}
 
 		private void rbRange_Click( object sender, EventArgs e )
@@ -165,7 +165,7 @@ namespace PriteVel
 			this.rbRange.Checked = true;
 			this.nudPageEnd.Enabled = true;
 			this.nudPageStart.Enabled = true;
-			ExportDefaults.TextOcrDeskew = false;
+			ExportDefaults.TextCurrentPageOnly = false;
 		}
 
 		private void nudPageEnd_ValueChanged( object sender, EventArgs e )
@@ -210,14 +210,14 @@ namespace PriteVel
 			{
 				using ( Bytescout.PDFExtractor.TextExtractor ex = new Bytescout.PDFExtractor.TextExtractor( "demo", "demo" ) )
 				{
-					ex.ExtractColumnByColumn = ExportDefaults.UseLegacyEngine;
-					ex.DetectNewColumnBySpacesRatio = ExportDefaults.LineSpacing;
-					ex.PreserveFormattingOnTextExtraction = ExportDefaults.DetectColumns;
-					ex.TrimSpaces = ExportDefaults.KeepFormatting;
-					ex.DetectLinesInsteadOfParagraphs = ExportDefaults.KeepLineBreaks;
-					ex.AutoAlignColumnsToHeader = ExportDefaults.TrimWhitespace;
-					ex.Unwrap = ExportDefaults.MergeHyphenatedWords;
-					ex.RemoveHyphenation = ExportDefaults.RemoveHeadersFooters;
+					ex.ExtractColumnByColumn = ExportDefaults.TextColumnByColumn;
+					ex.DetectNewColumnBySpacesRatio = ExportDefaults.TextSpacesRatio;
+					ex.PreserveFormattingOnTextExtraction = ExportDefaults.TextPreserveFormatting;
+					ex.TrimSpaces = ExportDefaults.TextTrimSpaces;
+					ex.DetectLinesInsteadOfParagraphs = ExportDefaults.TextDetectLines;
+					ex.AutoAlignColumnsToHeader = ExportDefaults.TextAutoAlignColumns;
+					ex.Unwrap = ExportDefaults.TextUnwrap;
+					ex.RemoveHyphenation = ExportDefaults.TextRemoveHyphenation;
 					ex.Password = this.mainForm.Password;
 					ex.OCRMode = ( Bytescout.PDFExtractor.OCRMode )ExportDefaults.TextOcrMode;
 					ex.OCRLanguage = ExportDefaults.TextOcrLanguage;
@@ -227,7 +227,7 @@ namespace PriteVel
 						ex.SetExtractionArea( this.mainForm.SelectionInPoints[ 0 ] );
 
 					ex.LoadDocumentFromFile( this.mainForm.PDFFile );
-					if ( ExportDefaults.TextOcrDeskew )
+					if ( ExportDefaults.TextCurrentPageOnly )
 						ex.SavePageTextToFile( this.mainForm.CurrentPageIndex, saveDlg.FileName );
 					else
 						ex.SaveTextToFile( ExportDefaults.TextPageStart, ExportDefaults.TextPageEnd, saveDlg.FileName );
@@ -258,7 +258,7 @@ namespace PriteVel
 						Process.Start( Startup.ViewerConfig.LastSaveFolder );
 
 					// Show note for empty page OCR hint
-					if ( ExportDefaults.TextOcrDeskew && ex.OCRMode == Bytescout.PDFExtractor.OCRMode.Off && ex.IsOCRRecommendedForPage( this.mainForm.CurrentPageIndex ) )
+					if ( ExportDefaults.TextCurrentPageOnly && ex.OCRMode == Bytescout.PDFExtractor.OCRMode.Off && ex.IsOCRRecommendedForPage( this.mainForm.CurrentPageIndex ) )
 						this.toolTipPropertiesExtractTextAsTXT.Show( Lang.NoteEmptyExtractedForTXT, cbOCRMode, new Point( 0, cbOCRMode.Height ), 6000 );
 				}
 			}
@@ -281,7 +281,7 @@ namespace PriteVel
 
 		private void cbAutoAlignColumnsToHeader_CheckedChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.TrimWhitespace = this.cbAutoAlignColumnsToHeader.Checked;
+			ExportDefaults.TextAutoAlignColumns = this.cbAutoAlignColumnsToHeader.Checked;
 		}
 
 		private void cmsText_Opening( object sender, CancelEventArgs e )

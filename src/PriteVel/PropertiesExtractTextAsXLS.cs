@@ -21,26 +21,26 @@ namespace PriteVel
 
 			InitializeComponent();
 
-			nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.XmlZoomFactor;
-			cbPreserveFormatting.Checked = ExportDefaults.XmlIncludeImages;
-			cbEachLineAsCell.Checked = ExportDefaults.XmlIncludeAnnotations;
-			cbAutoAlignColumnsToHeader.Checked = ExportDefaults.XmlIncludeBookmarks;
+			nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.XlsSpacesRatio;
+			cbPreserveFormatting.Checked = ExportDefaults.XlsPreserveFormatting;
+			cbEachLineAsCell.Checked = ExportDefaults.XlsDetectLines;
+			cbAutoAlignColumnsToHeader.Checked = ExportDefaults.XlsAutoAlignColumns;
 
 			//
 			// OCR
 			//
 			foreach (var ocrMode in Enum.GetValues(typeof(OCRMode)))
 				cmbOCRMode.Items.Add(mainForm.CleanText(ocrMode.ToString()));
-			cmbOCRMode.SelectedIndex = (int)ExportDefaults.ImageOcrMode;
+			cmbOCRMode.SelectedIndex = (int)ExportDefaults.XlsOcrMode;
 
 			//
 			// OCR language
 			//
 			foreach (var ocrLanguage in _ocrLanguages)
 				cmbLanguage.Items.Add(OCRLanguages.GetLabelByCode(ocrLanguage));
-			cmbLanguage.SelectedIndex = _ocrLanguages.IndexOf(ExportDefaults.ImageOcrLanguage);
+			cmbLanguage.SelectedIndex = _ocrLanguages.IndexOf(ExportDefaults.XlsOcrLanguage);
 
-			cmbResolution.Text = ExportDefaults.ImageOcrDpi.ToString(CultureInfo.InvariantCulture);
+			cmbResolution.Text = ExportDefaults.XlsOcrDpi.ToString(CultureInfo.InvariantCulture);
 
 			var selection = _mainForm.SelectionInPoints;
 			_lblSelectionInfo.Text = selection.Length > 0 ? string.Format("[{0}, {1}, {2}, {3}]",
@@ -48,16 +48,16 @@ namespace PriteVel
 				selection[0].Top.ToString("0.00", CultureInfo.InvariantCulture),
 				selection[0].Width.ToString("0.00", CultureInfo.InvariantCulture),
 				selection[0].Height.ToString("0.00", CultureInfo.InvariantCulture)) : "No selection";
-			rbXLSAllPages.Checked = ExportDefaults.ImageOcrDeskew;
+			rbXLSAllPages.Checked = ExportDefaults.XlsAllPages;
 			rbXLSPage.Checked = !rbXLSAllPages.Checked;
 
 			nudLastPageToSaveInXLS.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
-			ExportDefaults.ImagePageEnd = Math.Min(ExportDefaults.ImagePageEnd, (int)nudLastPageToSaveInXLS.Maximum - 1);
-			nudLastPageToSaveInXLS.Value = ExportDefaults.ImagePageEnd + 1;
+			ExportDefaults.XlsPageEnd = Math.Min(ExportDefaults.XlsPageEnd, (int)nudLastPageToSaveInXLS.Maximum - 1);
+			nudLastPageToSaveInXLS.Value = ExportDefaults.XlsPageEnd + 1;
 			nudLastPageToSaveInXLS.Enabled = rbXLSPage.Checked;
 			nudFirstPageToSaveInXLS.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
-			ExportDefaults.ImagePageStart = Math.Min(ExportDefaults.ImagePageStart, (int)nudFirstPageToSaveInXLS.Maximum - 1);
-			nudFirstPageToSaveInXLS.Value = ExportDefaults.ImagePageStart + 1;
+			ExportDefaults.XlsPageStart = Math.Min(ExportDefaults.XlsPageStart, (int)nudFirstPageToSaveInXLS.Maximum - 1);
+			nudFirstPageToSaveInXLS.Value = ExportDefaults.XlsPageStart + 1;
 			nudFirstPageToSaveInXLS.Enabled = rbXLSPage.Checked;
 
 			panel2.BackColor = _mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
@@ -97,46 +97,46 @@ namespace PriteVel
 
 		private void nudSpaceRatioBetweenColumns_ValueChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.XmlZoomFactor = (float)nudSpaceRatioBetweenColumns.Value;
+			ExportDefaults.XlsSpacesRatio = (float)nudSpaceRatioBetweenColumns.Value;
 		}
 
 		private void cbPreserveFormatting_CheckedChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.XmlIncludeImages = cbPreserveFormatting.Checked;
+			ExportDefaults.XlsPreserveFormatting = cbPreserveFormatting.Checked;
 		}
 
 		private void cbEachLineAsCell_CheckedChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.XmlIncludeAnnotations = cbEachLineAsCell.Checked;
+			ExportDefaults.XlsDetectLines = cbEachLineAsCell.Checked;
 		}
 
 		private void cbAutoAlignColumnsToHeader_CheckedChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.XmlIncludeBookmarks = cbAutoAlignColumnsToHeader.Checked;
+			ExportDefaults.XlsAutoAlignColumns = cbAutoAlignColumnsToHeader.Checked;
 		}
 
 		private void cmbOCRMode_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImageOcrMode = (OCRMode)cmbOCRMode.SelectedIndex;
+			ExportDefaults.XlsOcrMode = (OCRMode)cmbOCRMode.SelectedIndex;
 		}
 
 		private void cmbLanguage_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImageOcrLanguage = _ocrLanguages[cmbLanguage.SelectedIndex];
+			ExportDefaults.XlsOcrLanguage = _ocrLanguages[cmbLanguage.SelectedIndex];
 		}
 
 		private void cmbResolution_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			int resolution;
 			if (int.TryParse(cmbResolution.Text, out resolution))
-				ExportDefaults.ImageOcrDpi = resolution;
+				ExportDefaults.XlsOcrDpi = resolution;
 		}
 
 		private void cmbResolution_TextChanged(object sender, EventArgs e)
 		{
 			int resolution;
 			if (int.TryParse(cmbResolution.Text, out resolution))
-				ExportDefaults.ImageOcrDpi = resolution;
+				ExportDefaults.XlsOcrDpi = resolution;
 		}
 
 		private void ChooseOneButton(object sender, EventArgs e)
@@ -156,17 +156,17 @@ namespace PriteVel
 				nudLastPageToSaveInXLS.Enabled = true;
 			}
 
-			ExportDefaults.ImageOcrDeskew = rbXLSAllPages.Checked;
+			ExportDefaults.XlsAllPages = rbXLSAllPages.Checked;
 		}
 
 		private void nudFirstPageToSaveInXLS_ValueChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImagePageStart = (int)nudFirstPageToSaveInXLS.Value - 1;
+			ExportDefaults.XlsPageStart = (int)nudFirstPageToSaveInXLS.Value - 1;
 		}
 
 		private void nudLastPageToSaveInXLS_ValueChanged(object sender, EventArgs e)
 		{
-			ExportDefaults.ImagePageEnd = (int)nudLastPageToSaveInXLS.Value - 1;
+			ExportDefaults.XlsPageEnd = (int)nudLastPageToSaveInXLS.Value - 1;
 		}
 
 		private void btnProperceed_Click(object sender, EventArgs e)
@@ -202,23 +202,23 @@ namespace PriteVel
 			{
 				using (var converter = new XLSExtractor("demo", "demo"))
 				{
-					converter.DetectNewColumnBySpacesRatio = ExportDefaults.XmlZoomFactor;
-					converter.PreserveFormattingOnTextExtraction = ExportDefaults.XmlIncludeImages;
-					converter.DetectLinesInsteadOfParagraphs = ExportDefaults.XmlIncludeAnnotations;
-					converter.AutoAlignColumnsToHeader = ExportDefaults.XmlIncludeBookmarks;
+					converter.DetectNewColumnBySpacesRatio = ExportDefaults.XlsSpacesRatio;
+					converter.PreserveFormattingOnTextExtraction = ExportDefaults.XlsPreserveFormatting;
+					converter.DetectLinesInsteadOfParagraphs = ExportDefaults.XlsDetectLines;
+					converter.AutoAlignColumnsToHeader = ExportDefaults.XlsAutoAlignColumns;
 					converter.OutputFormat = resultFileName.EndsWith(".xlsx", true, CultureInfo.InvariantCulture) ? SpreadseetOutputFormat.XLSX : SpreadseetOutputFormat.XLS;
 					converter.Password = _mainForm.Password;
-					converter.OCRMode = ExportDefaults.ImageOcrMode;
-					converter.OCRLanguage = ExportDefaults.ImageOcrLanguage;
-					converter.OCRResolution = ExportDefaults.ImageOcrDpi;
+					converter.OCRMode = ExportDefaults.XlsOcrMode;
+					converter.OCRLanguage = ExportDefaults.XlsOcrLanguage;
+					converter.OCRResolution = ExportDefaults.XlsOcrDpi;
 					if (_mainForm.SelectionInPoints.Length > 0)
 						converter.SetExtractionArea(_mainForm.SelectionInPoints[0]);
 					converter.LoadDocumentFromFile(_mainForm.PDFFile);
-					if (ExportDefaults.ImageOcrDeskew)
+					if (ExportDefaults.XlsAllPages)
 						converter.SaveToXLSFile(0, _mainForm.PageCount - 1, resultFileName);
 					else
-						converter.SaveToXLSFile(ExportDefaults.ImagePageStart,
-							ExportDefaults.ImagePageEnd, resultFileName);
+						converter.SaveToXLSFile(ExportDefaults.XlsPageStart,
+							ExportDefaults.XlsPageEnd, resultFileName);
 					if (performBatchProcessing)
 					{
 						var ini = new IniFile();
@@ -238,7 +238,7 @@ namespace PriteVel
 						Process.Start(resultFileName);
 					if (Startup.ViewerConfig.OpenOutputFolder)
 						Process.Start(Startup.ViewerConfig.LastSaveFolder);
-					if (ExportDefaults.ImageOcrDeskew && converter.OCRMode == OCRMode.Off &&
+					if (ExportDefaults.XlsAllPages && converter.OCRMode == OCRMode.Off &&
 						converter.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
 						_ocrTooltip.Show("This page seems to contain no text objects. Applying OCR might produce better results. You can change OCR mode in extraction settings.", cmbOCRMode, new Point(0, cmbOCRMode.Height), 6000);
 				}

@@ -23,11 +23,11 @@ namespace PriteVel
 
             InitializeComponent();
 
-            this.nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.CsvZoomFactor;
-            cbPreserveFormatting.Checked = ExportDefaults.CsvIncludeImages;
-            cbTrimSpaces.Checked = ExportDefaults.CsvIncludeAnnotations;
-            cbEachLineAsCell.Checked = ExportDefaults.CsvIncludeForms;
-            cbAutoAlignColumnsToHeader.Checked = ExportDefaults.CsvIncludeBookmarks;            
+            this.nudSpaceRatioBetweenColumns.Value = (decimal)ExportDefaults.XmlSpacesRatio;
+            cbPreserveFormatting.Checked = ExportDefaults.XmlPreserveFormatting;
+            cbTrimSpaces.Checked = ExportDefaults.XmlTrimSpaces;
+            cbEachLineAsCell.Checked = ExportDefaults.XmlDetectLines;
+            cbAutoAlignColumnsToHeader.Checked = ExportDefaults.XmlAutoAlignColumns;            
 
             // OCR
             foreach (OCRMode mode in Enum.GetValues(typeof(OCRMode)))
@@ -46,7 +46,7 @@ namespace PriteVel
             RectangleF[] selection = _mainForm.SelectionInPoints;
 			this.lblSelection.Text = selection.Length > 0 ? String.Format("Left:{0};Top:{1};Width:{2};Height:{3}", selection[0].Left.ToString(CultureInfo.InvariantCulture), selection[0].Top.ToString(CultureInfo.InvariantCulture), selection[0].Width.ToString(CultureInfo.InvariantCulture), selection[0].Height.ToString(CultureInfo.InvariantCulture)) : "N/A";
 
-            this.rbPageRangeButton.Checked = ExportDefaults.XmlOcrDeskew;
+            this.rbPageRangeButton.Checked = ExportDefaults.XmlCurrentPageOnly;
             this.rbAllPagesButton.Checked = !this.rbPageRangeButton.Checked;
             this.nudPageRangeStart.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
             ExportDefaults.XmlPageStart = Math.Min(ExportDefaults.XmlPageStart, (int)this.nudPageRangeStart.Maximum - 1);
@@ -89,22 +89,22 @@ namespace PriteVel
 
         private void nudSpaceRatioBetweenColumns_ValueChanged(object sender, EventArgs e)
         {
-            ExportDefaults.CsvZoomFactor = (float)this.nudSpaceRatioBetweenColumns.Value;
+            ExportDefaults.XmlSpacesRatio = (float)this.nudSpaceRatioBetweenColumns.Value;
         }
 
         private void cbPreserveFormatting_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.CsvIncludeImages = cbPreserveFormatting.Checked;
+            ExportDefaults.XmlPreserveFormatting = cbPreserveFormatting.Checked;
         }
 
         private void cbTrimSpaces_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.CsvIncludeAnnotations = cbTrimSpaces.Checked;
+            ExportDefaults.XmlTrimSpaces = cbTrimSpaces.Checked;
         }
 
         private void cbEachLineAsCell_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.CsvIncludeForms = cbEachLineAsCell.Checked;
+            ExportDefaults.XmlDetectLines = cbEachLineAsCell.Checked;
         }
 
         private void cmbOCRMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -136,7 +136,7 @@ namespace PriteVel
             this.nudPageRangeStart.Enabled = true;
             this.nudPageRangeEnd.Enabled = true;
 
-            ExportDefaults.XmlOcrDeskew = false;
+            ExportDefaults.XmlCurrentPageOnly = false;
         }
 
 		private void rbPageRangeButton_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ namespace PriteVel
             this.nudPageRangeStart.Enabled = false;
             this.nudPageRangeEnd.Enabled = false;
             
-            ExportDefaults.XmlOcrDeskew = true;
+            ExportDefaults.XmlCurrentPageOnly = true;
 		}
 
 		private void nudPageRangeStart_ValueChanged(object sender, EventArgs e)
@@ -197,11 +197,11 @@ namespace PriteVel
                         // do the extraction
                         using (XMLExtractor extr = new XMLExtractor(PriteVelSDK.Key1, PriteVelSDK.Key2))
                         {
-                            extr.DetectNewColumnBySpacesRatio = ExportDefaults.CsvZoomFactor;
-                            extr.PreserveFormattingOnTextExtraction = ExportDefaults.CsvIncludeImages;
-                            extr.TrimSpaces = ExportDefaults.CsvIncludeAnnotations;
-                            extr.DetectLinesInsteadOfParagraphs = ExportDefaults.CsvIncludeForms;
-                            extr.AutoAlignColumnsToHeader = ExportDefaults.CsvIncludeBookmarks;
+                            extr.DetectNewColumnBySpacesRatio = ExportDefaults.XmlSpacesRatio;
+                            extr.PreserveFormattingOnTextExtraction = ExportDefaults.XmlPreserveFormatting;
+                            extr.TrimSpaces = ExportDefaults.XmlTrimSpaces;
+                            extr.DetectLinesInsteadOfParagraphs = ExportDefaults.XmlDetectLines;
+                            extr.AutoAlignColumnsToHeader = ExportDefaults.XmlAutoAlignColumns;
                             extr.Password = _mainForm.Password;
                             extr.OCRMode = ExportDefaults.XmlOcrMode;
                             extr.OCRLanguage = ExportDefaults.XmlOcrLanguage;
@@ -214,7 +214,7 @@ namespace PriteVel
 
                             extr.LoadDocumentFromFile(_mainForm.PDFFile);
 
-                            if (ExportDefaults.XmlOcrDeskew == true)
+                            if (ExportDefaults.XmlCurrentPageOnly == true)
                             {
                                 extr.SavePageXMLToFile(_mainForm.CurrentPageIndex, ofd.FileName);
                             }
@@ -249,7 +249,7 @@ namespace PriteVel
                                 Process.Start(Startup.ViewerConfig.LastSaveFolder);
                             }
 
-                            if (ExportDefaults.XmlOcrDeskew == true && extr.OCRMode == OCRMode.Off)
+                            if (ExportDefaults.XmlCurrentPageOnly == true && extr.OCRMode == OCRMode.Off)
                             {
                                 if (extr.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
                                 {
@@ -284,7 +284,7 @@ namespace PriteVel
 
         private void cbAutoAlignColumnsToHeader_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.CsvIncludeBookmarks = cbAutoAlignColumnsToHeader.Checked;
+            ExportDefaults.XmlAutoAlignColumns = cbAutoAlignColumnsToHeader.Checked;
         }
 
         private void ctxSelectionMenu_Opening(object sender, CancelEventArgs e)

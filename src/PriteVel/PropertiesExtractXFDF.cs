@@ -45,15 +45,15 @@ namespace PriteVel
                   selection[0].Width.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture),
                   selection[0].Height.ToString(Strings.FormatRectangle_S4, System.Globalization.CultureInfo.InvariantCulture)
                 ) : Strings.FormatPropertiesSelectionInUnitsEmpty_S;
-            rbCurrentPage.Checked = ExportDefaults.XmlKeepFormatting;
-            rbPageRange.Checked = !ExportDefaults.XmlKeepFormatting;
+            rbCurrentPage.Checked = ExportDefaults.XfdfCurrentPageOnly;
+            rbPageRange.Checked = !ExportDefaults.XfdfCurrentPageOnly;
             nudFromPage.Maximum = mainWindow.IsDocumentLoaded ? mainWindow.PageCount : 1;
-            ExportDefaults.XmlFontSizeMin = Math.Min(ExportDefaults.XmlFontSizeMin, (int)nudFromPage.Maximum - 1);
-            nudFromPage.Value = ExportDefaults.XmlFontSizeMin + 1;
+            ExportDefaults.XfdfPageStart = Math.Min(ExportDefaults.XfdfPageStart, (int)nudFromPage.Maximum - 1);
+            nudFromPage.Value = ExportDefaults.XfdfPageStart + 1;
             nudFromPage.Enabled = rbPageRange.Checked;
             nudToPage.Maximum = mainWindow.IsDocumentLoaded ? mainWindow.PageCount : 1;
-            ExportDefaults.XmlFontSizeMax = Math.Min(ExportDefaults.XmlFontSizeMax, (int)nudToPage.Maximum - 1);
-            nudToPage.Value = ExportDefaults.XmlFontSizeMax + 1;
+            ExportDefaults.XfdfPageEnd = Math.Min(ExportDefaults.XfdfPageEnd, (int)nudToPage.Maximum - 1);
+            nudToPage.Value = ExportDefaults.XfdfPageEnd + 1;
             nudToPage.Enabled = rbPageRange.Checked;
 
             pnlExtract.BackColor = mainWindow.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
@@ -100,7 +100,7 @@ namespace PriteVel
             rbPageRange.Checked = false;
             nudFromPage.Enabled = false;
             nudToPage.Enabled = false;
-            ExportDefaults.XmlKeepFormatting = true;
+            ExportDefaults.XfdfCurrentPageOnly = true;
         }
 
         void rbPageRange_Click(object sender, EventArgs e)
@@ -109,17 +109,17 @@ namespace PriteVel
             rbPageRange.Checked = true;
             nudFromPage.Enabled = true;
             nudToPage.Enabled = true;
-            ExportDefaults.XmlKeepFormatting = false;
+            ExportDefaults.XfdfCurrentPageOnly = false;
         }
 
         void nudFromPage_ValueChanged(object sender, EventArgs e)
         {
-            ExportDefaults.XmlFontSizeMin = (int)nudFromPage.Value - 1;
+            ExportDefaults.XfdfPageStart = (int)nudFromPage.Value - 1;
         }
 
         void nudToPage_ValueChanged(object sender, EventArgs e)
         {
-            ExportDefaults.XmlFontSizeMax = (int)nudToPage.Value - 1;
+            ExportDefaults.XfdfPageEnd = (int)nudToPage.Value - 1;
         }
 
         void btnExtract_Click(object sender, EventArgs e)
@@ -152,10 +152,10 @@ namespace PriteVel
                     if (mainWindow.SelectionInPoints.Length > 0) { extractor.SetExtractionArea(mainWindow.SelectionInPoints[0]); }
                     extractor.Password = mainWindow.Password;
                     extractor.LoadDocumentFromFile(mainWindow.PDFFile);
-                    if (ExportDefaults.XmlKeepFormatting)
+                    if (ExportDefaults.XfdfCurrentPageOnly)
                         extractor.SaveXFDFToFile(mainWindow.CurrentPageIndex, mainWindow.CurrentPageIndex, sfd.FileName);
                     else
-                        extractor.SaveXFDFToFile(ExportDefaults.XmlFontSizeMin, ExportDefaults.XmlFontSizeMax, sfd.FileName);
+                        extractor.SaveXFDFToFile(ExportDefaults.XfdfPageStart, ExportDefaults.XfdfPageEnd, sfd.FileName);
 
                     if (ctrlPressed)
                     {

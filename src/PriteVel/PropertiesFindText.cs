@@ -39,21 +39,21 @@ namespace PriteVel
         {
             this.mainForm = mainForm;
             this.InitializeComponent();
-            this.textBoxString.Text = ExportDefaults.FileNameSuffix;
-            this.checkBoxMatchCase.Checked = ExportDefaults.ShowDebugInfo;
-            this.checkBoxRegexSearch.Checked = ExportDefaults.IgnoreErrors;
-            this.comboBoxMatching.SelectedIndex = (int)ExportDefaults.WordMatching;
+            this.textBoxString.Text = ExportDefaults.FindSearchText;
+            this.checkBoxMatchCase.Checked = ExportDefaults.FindMatchCase;
+            this.checkBoxRegexSearch.Checked = ExportDefaults.FindRegex;
+            this.comboBoxMatching.SelectedIndex = (int)ExportDefaults.FindWordMatching;
             foreach (OCRMode m in System.Enum.GetValues(typeof(OCRMode)))
             {
                 this.comboBoxOCRMode.Items.Add(mainForm.CleanText(m.ToString()));
             }
-            this.comboBoxOCRMode.SelectedIndex = (int)ExportDefaults.OcrModeDefault;
+            this.comboBoxOCRMode.SelectedIndex = (int)ExportDefaults.FindOcrMode;
             foreach (string language in this.ocrLanguages)
             {
                 this.comboBoxOCRLanguage.Items.Add(OCRLanguages.GetLabelByCode(language));
             }
-            this.comboBoxOCRLanguage.SelectedIndex = this.ocrLanguages.IndexOf(ExportDefaults.OcrFallbackLanguage);
-            this.comboBoxOCRResolution.Text = ExportDefaults.OcrFallbackDpi.ToString(CultureInfo.InvariantCulture);
+            this.comboBoxOCRLanguage.SelectedIndex = this.ocrLanguages.IndexOf(ExportDefaults.FindOcrLanguage);
+            this.comboBoxOCRResolution.Text = ExportDefaults.FindOcrDpi.ToString(CultureInfo.InvariantCulture);
             this.panelDocumentState.BackColor = this.mainForm.IsDocumentLoaded ? Color.LimeGreen : Color.Red;
             this.mainForm.DocumentChanged += new System.EventHandler(this.mainForm_DocumentChanged);
             this.mainForm.CurrentPageIndexChanged += new System.EventHandler(this.mainForm_CurrentPageIndexChanged);
@@ -61,35 +61,35 @@ namespace PriteVel
 
         private void textBoxString_Validated(object sender, System.EventArgs e)
         {
-            ExportDefaults.FileNameSuffix = this.textBoxString.Text;
+            ExportDefaults.FindSearchText = this.textBoxString.Text;
         }
 
         private void checkBoxMatchCase_CheckedChanged(object sender, System.EventArgs e)
         {
-            ExportDefaults.ShowDebugInfo = this.checkBoxMatchCase.Checked;
+            ExportDefaults.FindMatchCase = this.checkBoxMatchCase.Checked;
             this.lastSearchString = string.Empty;
         }
 
         private void checkBoxRegexSearch_CheckedChanged(object sender, System.EventArgs e)
         {
-            ExportDefaults.IgnoreErrors = this.checkBoxRegexSearch.Checked;
+            ExportDefaults.FindRegex = this.checkBoxRegexSearch.Checked;
             this.lastSearchString = string.Empty;
         }
 
         private void comboBoxMatching_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            ExportDefaults.WordMatching = (WordMatchingMode)this.comboBoxMatching.SelectedIndex;
+            ExportDefaults.FindWordMatching = (WordMatchingMode)this.comboBoxMatching.SelectedIndex;
             this.lastSearchString = string.Empty;
         }
 
         private void comboBoxOCRMode_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            ExportDefaults.OcrModeDefault = (OCRMode)this.comboBoxOCRMode.SelectedIndex;
+            ExportDefaults.FindOcrMode = (OCRMode)this.comboBoxOCRMode.SelectedIndex;
         }
 
         private void comboBoxOCRLanguage_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            ExportDefaults.OcrFallbackLanguage = this.ocrLanguages[this.comboBoxOCRLanguage.SelectedIndex];
+            ExportDefaults.FindOcrLanguage = this.ocrLanguages[this.comboBoxOCRLanguage.SelectedIndex];
         }
 
         private void comboBoxOCRResolution_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -97,7 +97,7 @@ namespace PriteVel
             int resolution;
             if (int.TryParse(this.comboBoxOCRResolution.Text.Replace("dpi", string.Empty), out resolution))
             {
-                ExportDefaults.OcrFallbackDpi = resolution;
+                ExportDefaults.FindOcrDpi = resolution;
             }
         }
 
@@ -106,7 +106,7 @@ namespace PriteVel
             int resolution;
             if (int.TryParse(this.comboBoxOCRResolution.Text.Replace("dpi", string.Empty), out resolution))
             {
-                ExportDefaults.OcrFallbackDpi = resolution;
+                ExportDefaults.FindOcrDpi = resolution;
             }
         }
 
@@ -138,7 +138,7 @@ namespace PriteVel
                 return;
             }
             this.mainForm.ClearSelection();
-            this.Find(this.textBoxString.Text, ExportDefaults.ShowDebugInfo, ExportDefaults.WordMatching, ExportDefaults.IgnoreErrors);
+            this.Find(this.textBoxString.Text, ExportDefaults.FindMatchCase, ExportDefaults.FindWordMatching, ExportDefaults.FindRegex);
         }
 
         public void Find(string searchString, bool caseSensitive, WordMatchingMode wordMatchingMode, bool useRegex)
@@ -159,9 +159,9 @@ namespace PriteVel
             bool found;
             try
             {
-                textExtractor.OCRMode = ExportDefaults.OcrModeDefault;
-                textExtractor.OCRLanguage = ExportDefaults.OcrFallbackLanguage;
-                textExtractor.OCRResolution = ExportDefaults.OcrFallbackDpi;
+                textExtractor.OCRMode = ExportDefaults.FindOcrMode;
+                textExtractor.OCRLanguage = ExportDefaults.FindOcrLanguage;
+                textExtractor.OCRResolution = ExportDefaults.FindOcrDpi;
                 textExtractor.RegexSearch = useRegex;
                 if (isNewSearch)
                 {
@@ -172,7 +172,7 @@ namespace PriteVel
                 {
                     found = this.textExtractor.FindNext();
                 }
-                if (!found && ExportDefaults.OcrModeDefault == OCRMode.Off && textExtractor.IsOCRRecommendedForPage(pageIndex))
+                if (!found && ExportDefaults.FindOcrMode == OCRMode.Off && textExtractor.IsOCRRecommendedForPage(pageIndex))
                 {
                     toolTip.Show("This document does not contains embedded text for the selected page. " +
                             "Try changing OCR Mode for better results.", comboBoxOCRMode, new Point(0, comboBoxOCRMode.Height), 6000);

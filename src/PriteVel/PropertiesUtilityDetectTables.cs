@@ -20,12 +20,12 @@ namespace PriteVel
 
             InitializeComponent();
 
-            numMinColumns.Value = ExportDefaults.HtmlHeadingLevels;
-            numMinRows.Value = ExportDefaults.HtmlListDepth;
-            numNumberOfInvalidSubsequentRowsAllowed.Value = ExportDefaults.HtmlIndentSize;
-            numMinLinesNumberBreakBetweenTables.Value = ExportDefaults.HtmlMarginSize;
-            numDetectionMinNRatio.Value = (decimal)ExportDefaults.HtmlScale;
-            cbDetectLinesInsteadOfParagraphs.Checked = ExportDefaults.HtmlRemoveEmptyLines;
+            numMinColumns.Value = ExportDefaults.TablesMinColumns;
+            numMinRows.Value = ExportDefaults.TablesMinRows;
+            numNumberOfInvalidSubsequentRowsAllowed.Value = ExportDefaults.TablesMaxInvalidRows;
+            numMinLinesNumberBreakBetweenTables.Value = ExportDefaults.TablesMinLineBreaks;
+            numDetectionMinNRatio.Value = (decimal)ExportDefaults.TablesSpacesRatio;
+            cbDetectLinesInsteadOfParagraphs.Checked = ExportDefaults.TablesDetectLines;
 
             RectangleF[] r = mainForm.SelectionInPoints;
             lblFoundTableRectText.Text = r.Length > 0 ? String.Format("({0},{1},{2},{3})",
@@ -55,7 +55,7 @@ namespace PriteVel
 
         private void numMinColumns_Validating(object sender, CancelEventArgs e)
         {
-            ExportDefaults.HtmlHeadingLevels = (int)numMinColumns.Value;
+            ExportDefaults.TablesMinColumns = (int)numMinColumns.Value;
         }
 
         private void numMinColumns_ValueChanged(object sender, EventArgs e)
@@ -66,7 +66,7 @@ namespace PriteVel
 
         private void numMinRows_Validating(object sender, CancelEventArgs e)
         {
-            ExportDefaults.HtmlListDepth = (int)numMinRows.Value;
+            ExportDefaults.TablesMinRows = (int)numMinRows.Value;
         }
 
         private void numMinRows_ValueChanged(object sender, EventArgs e)
@@ -80,7 +80,7 @@ namespace PriteVel
             decimal num;
             if (decimal.TryParse(numDetectionMinNRatio.Text, out num))
             {
-                ExportDefaults.HtmlScale = (float)num;
+                ExportDefaults.TablesSpacesRatio = (float)num;
             }
             else
             {
@@ -113,12 +113,12 @@ namespace PriteVel
                 detector.Password = mainForm.Password;
                 detector.LoadDocumentFromFile(mainForm.PDFFile);
             }
-            detector.DetectionMinNumberOfColumns = ExportDefaults.HtmlHeadingLevels;
-            detector.DetectionMinNumberOfRows = ExportDefaults.HtmlListDepth;
-            detector.DetectionMaxNumberOfInvalidSubsequentRowsAllowed = ExportDefaults.HtmlIndentSize;
-            detector.DetectionMinNumberOfLineBreaksBetweenTables = ExportDefaults.HtmlMarginSize;
-            detector.DetectLinesInsteadOfParagraphs = ExportDefaults.HtmlRemoveEmptyLines;
-            detector.DetectNewColumnBySpacesRatio = ExportDefaults.HtmlScale;
+            detector.DetectionMinNumberOfColumns = ExportDefaults.TablesMinColumns;
+            detector.DetectionMinNumberOfRows = ExportDefaults.TablesMinRows;
+            detector.DetectionMaxNumberOfInvalidSubsequentRowsAllowed = ExportDefaults.TablesMaxInvalidRows;
+            detector.DetectionMinNumberOfLineBreaksBetweenTables = ExportDefaults.TablesMinLineBreaks;
+            detector.DetectLinesInsteadOfParagraphs = ExportDefaults.TablesDetectLines;
+            detector.DetectNewColumnBySpacesRatio = ExportDefaults.TablesSpacesRatio;
             RectangleF rect;
 
             int pageIndex = mainForm.CurrentPageIndex;
@@ -209,17 +209,17 @@ namespace PriteVel
 
         private void numNumberOfInvalidSubsequentRowsAllowed_Validating(object sender, CancelEventArgs e)
         {
-            ExportDefaults.HtmlIndentSize = (int)numNumberOfInvalidSubsequentRowsAllowed.Value;
+            ExportDefaults.TablesMaxInvalidRows = (int)numNumberOfInvalidSubsequentRowsAllowed.Value;
         }
 
         private void numMinLinesNumberBreakBetweenTables_Validating(object sender, CancelEventArgs e)
         {
-            ExportDefaults.HtmlMarginSize = (int)numMinLinesNumberBreakBetweenTables.Value;
+            ExportDefaults.TablesMinLineBreaks = (int)numMinLinesNumberBreakBetweenTables.Value;
         }
 
         private void cbDetectLinesInsteadOfParagraphs_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlRemoveEmptyLines = cbDetectLinesInsteadOfParagraphs.Checked;
+            ExportDefaults.TablesDetectLines = cbDetectLinesInsteadOfParagraphs.Checked;
         }
     }
 }

@@ -34,7 +34,7 @@ namespace PriteVel
 		{
 			this.mainForm = mainForm;
 			InitializeComponent();
-			MergeFilesList.VirtualListSize = ExportDefaults.ExcludedFileNames.Count;
+			MergeFilesList.VirtualListSize = ExportDefaults.MergeFiles.Count;
 
 			Application.Idle += OnIdle;
 		}
@@ -65,7 +65,7 @@ namespace PriteVel
 			RemoveButton.Enabled = MergeFilesList.SelectedIndices.Count > 0;
 			MoveUpButton.Enabled = MergeFilesList.SelectedIndices.Count > 0 && MergeFilesList.SelectedIndices[0] > 0;
 			MoveDownButton.Enabled = MergeFilesList.SelectedIndices.Count > 0 &&
-			                         MergeFilesList.SelectedIndices[0] < ExportDefaults.ExcludedFileNames.Count - 1;
+			                         MergeFilesList.SelectedIndices[0] < ExportDefaults.MergeFiles.Count - 1;
 			LowerPanel.BackColor = (MergeFilesList.Items.Count > 1) ? Color.LimeGreen : Color.Red;
 		}
 
@@ -87,15 +87,15 @@ namespace PriteVel
 			{
 				Startup.ViewerConfig.LastOpenFolder = Path.GetDirectoryName(openFileDialog.FileName);
 
-				foreach (string fileName in ExportDefaults.ExcludedFileNames)
+				foreach (string fileName in ExportDefaults.MergeFiles)
 					if (fileName == openFileDialog.FileName)
 					{
 						MessageBox.Show("This file is already in the list", AccessibleDescription);
 						return;
 					}
 
-				ExportDefaults.ExcludedFileNames.Add(openFileDialog.FileName);
-				MergeFilesList.VirtualListSize = ExportDefaults.ExcludedFileNames.Count;
+				ExportDefaults.MergeFiles.Add(openFileDialog.FileName);
+				MergeFilesList.VirtualListSize = ExportDefaults.MergeFiles.Count;
 			}
 		}
 
@@ -108,9 +108,9 @@ namespace PriteVel
 		{
 			ListView.SelectedIndexCollection selectedIndices = MergeFilesList.SelectedIndices;
 			for (int i = selectedIndices.Count - 1; i >= 0; i--)
-				ExportDefaults.ExcludedFileNames.RemoveAt(selectedIndices[i]);
+				ExportDefaults.MergeFiles.RemoveAt(selectedIndices[i]);
 
-			MergeFilesList.VirtualListSize = ExportDefaults.ExcludedFileNames.Count;
+			MergeFilesList.VirtualListSize = ExportDefaults.MergeFiles.Count;
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace PriteVel
 		/// <param name="e"></param>
 		private void OnMergeFilesListRetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
 		{
-			e.Item = new ListViewItem(ExportDefaults.ExcludedFileNames[e.ItemIndex]);
+			e.Item = new ListViewItem(ExportDefaults.MergeFiles[e.ItemIndex]);
 		}
 
 		/// <summary>
@@ -157,7 +157,7 @@ namespace PriteVel
 			if (MergeFilesList.SelectedIndices.Count == 1 && MergeFilesList.SelectedIndices[0] > 0)
 			{
 				int index = MergeFilesList.SelectedIndices[0];
-				ListMove(ExportDefaults.ExcludedFileNames, index, index - 1);
+				ListMove(ExportDefaults.MergeFiles, index, index - 1);
 				MergeFilesList.SelectedIndices.Clear();
 				MergeFilesList.SelectedIndices.Add(index - 1);
 
@@ -174,10 +174,10 @@ namespace PriteVel
 		private void OnMoveDownButtonClick(object sender, EventArgs e)
 		{
 			if (MergeFilesList.SelectedIndices.Count == 1 &&
-			    MergeFilesList.SelectedIndices[0] < ExportDefaults.ExcludedFileNames.Count - 1)
+			    MergeFilesList.SelectedIndices[0] < ExportDefaults.MergeFiles.Count - 1)
 			{
 				int index = MergeFilesList.SelectedIndices[0];
-				ListMove(ExportDefaults.ExcludedFileNames, index, index + 1);
+				ListMove(ExportDefaults.MergeFiles, index, index + 1);
 				MergeFilesList.SelectedIndices.Clear();
 				MergeFilesList.SelectedIndices.Add(index + 1);
 
@@ -193,7 +193,7 @@ namespace PriteVel
 		/// <param name="e"></param>
 		private void OnMergeButtonClick(object sender, EventArgs e)
 		{
-			if (ExportDefaults.ExcludedFileNames.Count < 2)
+			if (ExportDefaults.MergeFiles.Count < 2)
 			{
 				MessageBox.Show("You should select at least two PDF files for merging.", AccessibleDescription);
 				return;
@@ -203,7 +203,7 @@ namespace PriteVel
 			{
 				documentMerger.PasswordRequired += OnPasswordRequired;
 
-				string[] source = ExportDefaults.ExcludedFileNames.ToArray();
+				string[] source = ExportDefaults.MergeFiles.ToArray();
 
 				using SaveFileDialog saveFileDialog = new SaveFileDialog
 				                                {

@@ -13,7 +13,7 @@ namespace PriteVel {
         public PropertiesUtilityRotate(MainForm mainForm) {
             this._MainForm = mainForm;
             this.InitializeComponent();
-            this.TextBoxFileName.Text = ExportDefaults.ExportTitle;
+            this.TextBoxFileName.Text = ExportDefaults.RotateSourceFile;
             this.btnAdd.Enabled = this._MainForm.IsDocumentLoaded;
             this.comboBoxRotateAngle.SelectedIndex = (int)ExportDefaults.PageRotation;
             this.panelBrowseFileName.BackColor = this.TextBoxFileName.Text.Length > 0 ? System.Drawing.Color.LimeGreen : System.Drawing.Color.Red;
@@ -31,7 +31,7 @@ namespace PriteVel {
                 InitialDirectory = Startup.ViewerConfig.LastOpenFolder
             };
             if (ofd.ShowDialog() == DialogResult.OK) {
-                ExportDefaults.ExportTitle = ofd.FileName;
+                ExportDefaults.RotateSourceFile = ofd.FileName;
                 Startup.ViewerConfig.LastOpenFolder = Path.GetDirectoryName(ofd.FileName);
                 this.TextBoxFileName.Text = ofd.FileName;
             }
@@ -48,7 +48,7 @@ namespace PriteVel {
         }
 
         private void buttonUseOpenedFile_Click(object sender, EventArgs e) {
-            ExportDefaults.ExportTitle = this._MainForm.PDFFile;
+            ExportDefaults.RotateSourceFile = this._MainForm.PDFFile;
             this.TextBoxFileName.Text = this._MainForm.PDFFile;
 
             this.panelBrowseFileName.BackColor = this.TextBoxFileName.Text.Length > 0 ? System.Drawing.Color.LimeGreen : System.Drawing.Color.Red;
@@ -70,7 +70,7 @@ namespace PriteVel {
             using (DocumentRotator dr = new DocumentRotator("Demo", "Demo")) {
                 dr.PasswordRequired += new PasswordEventHandler(this.OnGetPDFFilePassword);
 
-                string defaultFilename = Path.GetFileNameWithoutExtension(ExportDefaults.ExportTitle) + "_Rotated";
+                string defaultFilename = Path.GetFileNameWithoutExtension(ExportDefaults.RotateSourceFile) + "_Rotated";
                 string filename = defaultFilename;
                 using SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Adobe PDF (*.pdf)|*.pdf";
@@ -86,7 +86,7 @@ namespace PriteVel {
                     this._MainForm.Cursor = Cursors.WaitCursor;
 
                     try {
-                        dr.Rotate(ExportDefaults.ExportTitle, filename, ExportDefaults.PageRotation);
+                        dr.Rotate(ExportDefaults.RotateSourceFile, filename, ExportDefaults.PageRotation);
 
                         if (Startup.ViewerConfig.OpenOutputFile && !string.IsNullOrEmpty(filename))
                             Process.Start(filename);

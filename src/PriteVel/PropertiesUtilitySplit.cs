@@ -47,27 +47,27 @@ namespace PriteVel
 
             SetStyle(ControlStyles.ResizeRedraw, true);
 
-            splitFileTextBox.Text = ExportDefaults.HtmlOutputFolder;
+            splitFileTextBox.Text = ExportDefaults.SplitSourceFile;
 
             splitLoadButton.Enabled = _mainForm.IsDocumentLoaded;
 
-            splitPagesRangeRadio.Checked = !ExportDefaults.HtmlOpenAfterExport;
-            splitStartPageTrackBar.Maximum = ExportDefaults.HtmlStartPage;
-            splitStartPageTrackBar.Value = ExportDefaults.splitstart;
-            splitStartPageNumeric.Maximum = ExportDefaults.HtmlStartPage;
-            splitStartPageNumeric.Value = ExportDefaults.splitstart;
+            splitPagesRangeRadio.Checked = !ExportDefaults.SplitByRange;
+            splitStartPageTrackBar.Maximum = ExportDefaults.SplitPageCount;
+            splitStartPageTrackBar.Value = ExportDefaults.SplitAtPage;
+            splitStartPageNumeric.Maximum = ExportDefaults.SplitPageCount;
+            splitStartPageNumeric.Value = ExportDefaults.SplitAtPage;
 
-            splitAllPagesRadio.Checked = ExportDefaults.HtmlOpenAfterExport;
-            splitAllPagesFromTrackBar.Maximum = ExportDefaults.HtmlStartPage;
-            splitAllPagesFromTrackBar.Value = ExportDefaults.HtmlColumnCount;
-            splitAllPagesFromNumeric.Maximum = ExportDefaults.HtmlStartPage;
-            splitAllPagesFromNumeric.Value = ExportDefaults.HtmlColumnCount;
-            splitEndPageTrackBar.Maximum = ExportDefaults.HtmlStartPage;
-            splitEndPageTrackBar.Value = ExportDefaults.HtmlRowCount;
-            splitAllPagesToNumeric.Maximum = ExportDefaults.HtmlStartPage;
-            splitAllPagesToNumeric.Value = ExportDefaults.HtmlRowCount;
+            splitAllPagesRadio.Checked = ExportDefaults.SplitByRange;
+            splitAllPagesFromTrackBar.Maximum = ExportDefaults.SplitPageCount;
+            splitAllPagesFromTrackBar.Value = ExportDefaults.SplitRangeFrom;
+            splitAllPagesFromNumeric.Maximum = ExportDefaults.SplitPageCount;
+            splitAllPagesFromNumeric.Value = ExportDefaults.SplitRangeFrom;
+            splitEndPageTrackBar.Maximum = ExportDefaults.SplitPageCount;
+            splitEndPageTrackBar.Value = ExportDefaults.SplitRangeTo;
+            splitAllPagesToNumeric.Maximum = ExportDefaults.SplitPageCount;
+            splitAllPagesToNumeric.Value = ExportDefaults.SplitRangeTo;
 
-            optimizeDocumentCheckBox.Checked = ExportDefaults.HtmlShowProgress;
+            optimizeDocumentCheckBox.Checked = ExportDefaults.SplitOptimize;
 
             splitPagesRangeRadio.Enabled = splitFileTextBox.Text.Length > 0;
             splitStartPageNumeric.Enabled = splitFileTextBox.Text.Length > 0 && splitPagesRangeRadio.Checked;
@@ -79,8 +79,8 @@ namespace PriteVel
             splitEndPageTrackBar.Enabled = splitFileTextBox.Text.Length > 0 && splitAllPagesRadio.Checked;
             splitAllPagesToNumeric.Enabled = splitFileTextBox.Text.Length > 0 && splitAllPagesRadio.Checked;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlStartPage > 1 &&
-                                     ExportDefaults.splitstart > 1 ? Color.LimeGreen : Color.Red;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitPageCount > 1 &&
+                                     ExportDefaults.SplitAtPage > 1 ? Color.LimeGreen : Color.Red;
 
 
             _mainForm.DocumentChanged += OnDocumentChanged;
@@ -118,7 +118,7 @@ namespace PriteVel
                         MessageBox.Show(ex.Message, AccessibleDescription);
                         return;
                     }
-                    ExportDefaults.HtmlOutputFolder = fileDialog.FileName;
+                    ExportDefaults.SplitSourceFile = fileDialog.FileName;
                     splitFileTextBox.Text = fileDialog.FileName;
 
                     splitStartPageTrackBar.Maximum = pageCount;
@@ -135,10 +135,10 @@ namespace PriteVel
                     splitAllPagesToNumeric.Maximum = pageCount;
                     splitAllPagesToNumeric.Value = pageCount;
 
-                    ExportDefaults.HtmlStartPage = pageCount;
-                    ExportDefaults.splitstart = 1;
-                    ExportDefaults.HtmlColumnCount = 1;
-                    ExportDefaults.HtmlRowCount = pageCount;
+                    ExportDefaults.SplitPageCount = pageCount;
+                    ExportDefaults.SplitAtPage = 1;
+                    ExportDefaults.SplitRangeFrom = 1;
+                    ExportDefaults.SplitRangeTo = pageCount;
 
                     splitter.PasswordRequired -= OnPasswordRequired;
                 }
@@ -154,8 +154,8 @@ namespace PriteVel
             splitEndPageTrackBar.Enabled = splitFileTextBox.Text.Length > 0 && splitAllPagesRadio.Checked;
             splitAllPagesToNumeric.Enabled = splitFileTextBox.Text.Length > 0 && splitAllPagesRadio.Checked;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlStartPage > 1 &&
-                                     ExportDefaults.splitstart > 1 ? Color.LimeGreen : Color.Red;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitPageCount > 1 &&
+                                     ExportDefaults.SplitAtPage > 1 ? Color.LimeGreen : Color.Red;
         }
 
         private void OnPasswordRequired(object sender, string filename, ref string password)
@@ -170,7 +170,7 @@ namespace PriteVel
         private void splitLoadButton_Click(object sender, EventArgs e)
         {
             // Set global file name to currently open document
-            ExportDefaults.HtmlOutputFolder = _mainForm.PDFFile;
+            ExportDefaults.SplitSourceFile = _mainForm.PDFFile;
             splitFileTextBox.Text = _mainForm.PDFFile;
 
             splitStartPageTrackBar.Maximum = _mainForm.PageCount;
@@ -187,10 +187,10 @@ namespace PriteVel
             splitAllPagesToNumeric.Maximum = _mainForm.PageCount;
             splitAllPagesToNumeric.Value = _mainForm.PageCount;
 
-            ExportDefaults.HtmlStartPage = _mainForm.PageCount;
-            ExportDefaults.splitstart = _mainForm.CurrentPageIndex + 1;
-            ExportDefaults.HtmlColumnCount = 1;
-            ExportDefaults.HtmlRowCount = _mainForm.PageCount;
+            ExportDefaults.SplitPageCount = _mainForm.PageCount;
+            ExportDefaults.SplitAtPage = _mainForm.CurrentPageIndex + 1;
+            ExportDefaults.SplitRangeFrom = 1;
+            ExportDefaults.SplitRangeTo = _mainForm.PageCount;
 
             splitPagesRangeRadio.Enabled = splitFileTextBox.Text.Length > 0;
             splitStartPageNumeric.Enabled = splitFileTextBox.Text.Length > 0 && splitPagesRangeRadio.Checked;
@@ -202,13 +202,13 @@ namespace PriteVel
             splitEndPageTrackBar.Enabled = splitFileTextBox.Text.Length > 0 && splitAllPagesRadio.Checked;
             splitAllPagesToNumeric.Enabled = splitFileTextBox.Text.Length > 0 && splitAllPagesRadio.Checked;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlStartPage > 1 &&
-                                     ExportDefaults.splitstart > 1 ? Color.LimeGreen : Color.Red;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitPageCount > 1 &&
+                                     ExportDefaults.SplitAtPage > 1 ? Color.LimeGreen : Color.Red;
         }
 
         private void radioPagesRange_Click(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlOpenAfterExport = false;
+            ExportDefaults.SplitByRange = false;
 
             splitPagesRangeRadio.Checked = true;
             splitStartPageNumeric.Enabled = true;
@@ -222,33 +222,33 @@ namespace PriteVel
 
             Invalidate(splitAllPagesArea);
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlStartPage > 1 &&
-                                     ExportDefaults.splitstart > 1 ? Color.LimeGreen : Color.Red;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitPageCount > 1 &&
+                                     ExportDefaults.SplitAtPage > 1 ? Color.LimeGreen : Color.Red;
         }
 
         private void splitStartPageTrackBar_Scroll(object sender, EventArgs e)
         {
             splitStartPageNumeric.Value = splitStartPageTrackBar.Value;
 
-            ExportDefaults.splitstart = splitStartPageTrackBar.Value;
+            ExportDefaults.SplitAtPage = splitStartPageTrackBar.Value;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlStartPage > 1 &&
-                                     ExportDefaults.splitstart > 1 ? Color.LimeGreen : Color.Red;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitPageCount > 1 &&
+                                     ExportDefaults.SplitAtPage > 1 ? Color.LimeGreen : Color.Red;
         }
 
         private void splitStartPageNumeric_ValueChanged(object sender, EventArgs e)
         {
             splitStartPageTrackBar.Value = (int)splitStartPageNumeric.Value;
 
-            ExportDefaults.splitstart = (int)splitStartPageNumeric.Value;
+            ExportDefaults.SplitAtPage = (int)splitStartPageNumeric.Value;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlStartPage > 1 &&
-                                     ExportDefaults.splitstart > 1 ? Color.LimeGreen : Color.Red;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitPageCount > 1 &&
+                                     ExportDefaults.SplitAtPage > 1 ? Color.LimeGreen : Color.Red;
         }
 
         private void radioAllPagesRange_Click(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlOpenAfterExport = true;
+            ExportDefaults.SplitByRange = true;
 
             splitPagesRangeRadio.Checked = false;
             splitStartPageNumeric.Enabled = false;
@@ -262,7 +262,7 @@ namespace PriteVel
 
             Invalidate(splitAllPagesArea);
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlColumnCount < ExportDefaults.HtmlRowCount
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitRangeFrom < ExportDefaults.SplitRangeTo
                                       ? Color.LimeGreen
                                       : Color.Red;
         }
@@ -271,8 +271,8 @@ namespace PriteVel
         {
             splitAllPagesFromTrackBar.Value = (int)splitAllPagesFromNumeric.Value;
 
-            ExportDefaults.HtmlColumnCount = (int)splitAllPagesFromNumeric.Value;
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlColumnCount < ExportDefaults.HtmlRowCount
+            ExportDefaults.SplitRangeFrom = (int)splitAllPagesFromNumeric.Value;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitRangeFrom < ExportDefaults.SplitRangeTo
                                       ? Color.LimeGreen
                                       : Color.Red;
             Invalidate(splitAllPagesArea);
@@ -282,8 +282,8 @@ namespace PriteVel
         {
             splitAllPagesFromNumeric.Value = splitAllPagesFromTrackBar.Value;
 
-            ExportDefaults.HtmlColumnCount = splitAllPagesFromTrackBar.Value;
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlColumnCount < ExportDefaults.HtmlRowCount
+            ExportDefaults.SplitRangeFrom = splitAllPagesFromTrackBar.Value;
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitRangeFrom < ExportDefaults.SplitRangeTo
                                       ? Color.LimeGreen
                                       : Color.Red;
             Invalidate(splitAllPagesArea);
@@ -293,9 +293,9 @@ namespace PriteVel
         {
             splitEndPageTrackBar.Value = (int)splitAllPagesToNumeric.Value;
 
-            ExportDefaults.HtmlRowCount = (int)splitAllPagesToNumeric.Value;
+            ExportDefaults.SplitRangeTo = (int)splitAllPagesToNumeric.Value;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlColumnCount < ExportDefaults.HtmlRowCount
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitRangeFrom < ExportDefaults.SplitRangeTo
                                       ? Color.LimeGreen
                                       : Color.Red;
             Invalidate(splitAllPagesArea);
@@ -305,9 +305,9 @@ namespace PriteVel
         {
             splitAllPagesToNumeric.Value = splitEndPageTrackBar.Value;
 
-            ExportDefaults.HtmlRowCount = splitEndPageTrackBar.Value;
+            ExportDefaults.SplitRangeTo = splitEndPageTrackBar.Value;
 
-            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.HtmlColumnCount < ExportDefaults.HtmlRowCount
+            splitFileColorPanel.BackColor = splitFileTextBox.Text.Length > 0 && ExportDefaults.SplitRangeFrom < ExportDefaults.SplitRangeTo
                                       ? Color.LimeGreen
                                       : Color.Red;
             Invalidate(splitAllPagesArea);
@@ -315,7 +315,7 @@ namespace PriteVel
 
         private void optimizeDocumentCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            ExportDefaults.HtmlShowProgress = optimizeDocumentCheckBox.Checked;
+            ExportDefaults.SplitOptimize = optimizeDocumentCheckBox.Checked;
         }
 
         private Rectangle splitAllPagesArea
@@ -367,20 +367,20 @@ namespace PriteVel
                 MessageBox.Show("Specified file doesn't exist!", AccessibleDescription);
                 return;
             }
-            if (ExportDefaults.HtmlStartPage < 2)
+            if (ExportDefaults.SplitPageCount < 2)
             {
                 MessageBox.Show("File contains only 1 page! Splitting is impossible.", AccessibleDescription);
                 return;
             }
 
-            if (false == ExportDefaults.HtmlOpenAfterExport && ExportDefaults.splitstart == 1)
+            if (false == ExportDefaults.SplitByRange && ExportDefaults.SplitAtPage == 1)
             {
                 MessageBox.Show("Splitting file at Start Page = 1 is impossible. Please, select another Start Page number.",
                     AccessibleDescription);
                 return;
             }
 
-            if (ExportDefaults.HtmlOpenAfterExport && ExportDefaults.HtmlColumnCount >= ExportDefaults.HtmlRowCount)
+            if (ExportDefaults.SplitByRange && ExportDefaults.SplitRangeFrom >= ExportDefaults.SplitRangeTo)
             {
                 MessageBox.Show(
                     "Invalid interval specified for splitting pages. Please, correct splitting start and end page numbers",
@@ -390,16 +390,16 @@ namespace PriteVel
 
             using (DocumentSplitter splitter = new DocumentSplitter(Strings.DemoProductName, Strings.DemoRegistrationCode))
             {
-                splitter.OptimizeSplittedDocuments = ExportDefaults.HtmlShowProgress;
+                splitter.OptimizeSplittedDocuments = ExportDefaults.SplitOptimize;
 
                 splitter.PasswordRequired += OnPasswordRequired;
 
                 try
                 {
-                    if (ExportDefaults.HtmlOpenAfterExport)
+                    if (ExportDefaults.SplitByRange)
                     {
-                        string outputFile = Path.GetFileNameWithoutExtension(ExportDefaults.HtmlOutputFolder);
-                        outputFile = string.Format("{0}_after_{1}_p.pdf", outputFile, ExportDefaults.HtmlColumnCount, ExportDefaults.HtmlRowCount);
+                        string outputFile = Path.GetFileNameWithoutExtension(ExportDefaults.SplitSourceFile);
+                        outputFile = string.Format("{0}_after_{1}_p.pdf", outputFile, ExportDefaults.SplitRangeFrom, ExportDefaults.SplitRangeTo);
 
                         using SaveFileDialog saveFileDialog = new SaveFileDialog();
                         saveFileDialog.Filter = Strings.PDFFilesFilter;
@@ -418,9 +418,9 @@ namespace PriteVel
                             try
                             {
                                 string tempFileName = string.Format("{0}-{1}",
-                                    ExportDefaults.HtmlColumnCount, ExportDefaults.HtmlRowCount);
+                                    ExportDefaults.SplitRangeFrom, ExportDefaults.SplitRangeTo);
                                 string[] splittedFile =
-                                    splitter.Split(ExportDefaults.HtmlOutputFolder, tempFileName);
+                                    splitter.Split(ExportDefaults.SplitSourceFile, tempFileName);
 
                                 File.Delete(outputFile);
                                 File.Move(splittedFile[0], outputFile);
@@ -446,7 +446,7 @@ namespace PriteVel
                     }
                     else
                     {
-                        string outputFile = Path.GetFileNameWithoutExtension(ExportDefaults.HtmlOutputFolder);
+                        string outputFile = Path.GetFileNameWithoutExtension(ExportDefaults.SplitSourceFile);
                         string outputFile1 = outputFile + "_1_";
                         string outputFile2 = outputFile + "_2_";
 
@@ -475,7 +475,7 @@ namespace PriteVel
 
                                 try
                                 {
-                                    splitter.Split(ExportDefaults.HtmlOutputFolder, outputFile1, outputFile2, ExportDefaults.splitstart);
+                                    splitter.Split(ExportDefaults.SplitSourceFile, outputFile1, outputFile2, ExportDefaults.SplitAtPage);
 
                                     if (Startup.ViewerConfig.OpenOutputFolder)
                                     {

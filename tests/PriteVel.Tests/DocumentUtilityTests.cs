@@ -81,7 +81,7 @@ public class DocumentUtilityTests
 		Ui.Run(() =>
 		{
 			MainForm main = Ui.OpenMain(two);
-			ExportDefaults.ExcludedFileNames.Clear();
+			ExportDefaults.MergeFiles.Clear();
 			PropertiesUtilityMerge panel = Ui.Panel<PropertiesUtilityMerge>(main, "UtilityMerge");
 			using (new Dialogs(Dialogs.Type(two), Dialogs.Type(three)))
 			{
@@ -184,9 +184,9 @@ public class DocumentUtilityTests
 			Ui.Field<NumericUpDown>(split, "splitAllPagesFromNumeric").Value = 3;
 			Ui.Field<NumericUpDown>(split, "splitAllPagesToNumeric").Value = 3;
 			Assert.Contains("Invalid interval", message(split, "splitSelectButton"));
-			ExportDefaults.ExcludedFileNames.Clear();
+			ExportDefaults.MergeFiles.Clear();
 			Assert.Contains("at least two PDF files", message(Ui.Panel<PropertiesUtilityMerge>(main, "UtilityMerge"), "MergeButton"));
-			ExportDefaults.ExportTitle = "";
+			ExportDefaults.RotateSourceFile = "";
 			Assert.Contains("Input file is required", message(Ui.Panel<PropertiesUtilityRotate>(main, "UtilityRotate"), "buttonConvert"));
 		});
 	}

@@ -28,7 +28,7 @@ public class MainWindowTests
 			MainForm main = Ui.OpenMain(pdf);
 			// page ranges kept from a longer document
 			ExportDefaults.TextPageStart = ExportDefaults.TextPageEnd = ExportDefaults.CsvPageStart = ExportDefaults.CsvPageEnd = ExportDefaults.XmlPageStart = ExportDefaults.XmlPageEnd = 4;
-			ExportDefaults.ImagePageStart = ExportDefaults.ImagePageEnd = ExportDefaults.ImageRotation = ExportDefaults.ImageMarginTop = ExportDefaults.XmlFontSizeMin = ExportDefaults.XmlFontSizeMax = 4;
+			ExportDefaults.XlsPageStart = ExportDefaults.XlsPageEnd = ExportDefaults.ImagePageStart = ExportDefaults.ImagePageEnd = ExportDefaults.XfdfPageStart = ExportDefaults.XfdfPageEnd = 4;
 			using (Dialogs dialogs = new Dialogs())
 			{
 				foreach (TreeNode node in main.treeMenu.Nodes.Find("Extraction", true)[0].Nodes.Cast<TreeNode>().Concat(main.treeMenu.Nodes.Find("Text Extraction", true)[0].Nodes.Cast<TreeNode>())
@@ -44,7 +44,7 @@ public class MainWindowTests
 			}
 			// are cut to this one's page
 			Assert.All(new[] { ExportDefaults.TextPageStart, ExportDefaults.TextPageEnd, ExportDefaults.CsvPageStart, ExportDefaults.CsvPageEnd, ExportDefaults.XmlPageStart, ExportDefaults.XmlPageEnd,
-				ExportDefaults.ImagePageStart, ExportDefaults.ImagePageEnd, ExportDefaults.ImageRotation, ExportDefaults.ImageMarginTop, ExportDefaults.XmlFontSizeMin, ExportDefaults.XmlFontSizeMax }, page => Assert.Equal(0, page));
+				ExportDefaults.XlsPageStart, ExportDefaults.XlsPageEnd, ExportDefaults.ImagePageStart, ExportDefaults.ImagePageEnd, ExportDefaults.XfdfPageStart, ExportDefaults.XfdfPageEnd }, page => Assert.Equal(0, page));
 		});
 	}
 }

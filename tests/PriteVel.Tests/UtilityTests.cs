@@ -35,7 +35,7 @@ public class UtilityTests
 			Assert.Equal(372, main.SelectionInPoints.Single().Left, 0);
 			// a resolution picked from the list is taken without its unit
 			Ui.Field<ComboBox>(panel, "comboBoxOCRResolution").SelectedIndex = 0;
-			Assert.Equal(72, ExportDefaults.OcrFallbackDpi);
+			Assert.Equal(72, ExportDefaults.FindOcrDpi);
 		});
 	}
 
