@@ -13,7 +13,7 @@ namespace PriteVel
         private Panel panDocumentCloseIndicator;
         private Button btnSaveAttachments;
         private Button btnClose;
-        private Label lblHasAttacments;
+        private Label lblHasAttachments;
 
         public PropertiesExtractAttachments(MainForm mainForm)
         {
@@ -35,7 +35,7 @@ namespace PriteVel
         {
             if (!_mainForm.IsDocumentLoaded)
             {
-                this.lblHasAttacments.Text = Resources.Msg_NoAttachments;
+                this.lblHasAttachments.Text = Resources.Msg_NoAttachments;
                 return;
             }
 
@@ -47,9 +47,9 @@ namespace PriteVel
                     extractor.Password = _mainForm.Password;
                     extractor.LoadDocumentFromFile(_mainForm.PDFFile);
                     if (extractor.Count == 0)
-                        this.lblHasAttacments.Text = Resources.Msg_NoAttachments;
+                        this.lblHasAttachments.Text = Resources.Msg_NoAttachments;
                     else
-                        this.lblHasAttacments.Text = string.Format(Resources.Msg_SomeInAttachments, extractor.Count);
+                        this.lblHasAttachments.Text = string.Format(Resources.Msg_SomeInAttachments, extractor.Count);
                 }
             }
             catch (Exception ex)
@@ -147,7 +147,7 @@ namespace PriteVel
             this.panDocumentCloseIndicator = new System.Windows.Forms.Panel();
             this.btnSaveAttachments = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
-            this.lblHasAttacments = new System.Windows.Forms.Label();
+            this.lblHasAttachments = new System.Windows.Forms.Label();
             this.panDocumentCloseIndicator.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -183,21 +183,21 @@ namespace PriteVel
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // lblHasAttacments
+            // lblHasAttachments
             // 
-            this.lblHasAttacments.AutoSize = true;
-            this.lblHasAttacments.Location = new System.Drawing.Point(8, 8);
-            this.lblHasAttacments.Name = "lblHasAttacments";
-            this.lblHasAttacments.Size = new System.Drawing.Size(174, 13);
-            this.lblHasAttacments.TabIndex = 29;
-            this.lblHasAttacments.Text = "Attachments detection not started";
+            this.lblHasAttachments.AutoSize = true;
+            this.lblHasAttachments.Location = new System.Drawing.Point(8, 8);
+            this.lblHasAttachments.Name = "lblHasAttachments";
+            this.lblHasAttachments.Size = new System.Drawing.Size(174, 13);
+            this.lblHasAttachments.TabIndex = 29;
+            this.lblHasAttachments.Text = "Attachments detection not started";
             // 
             // PropertiesExtractAttachments
             // 
             this.AccessibleDescription = "Extract Attachments";
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.lblHasAttacments);
+            this.Controls.Add(this.lblHasAttachments);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.panDocumentCloseIndicator);
             this.MinimumSize = new System.Drawing.Size(302, 105);

@@ -152,17 +152,17 @@ namespace PriteVel
 			_mainForm.Cursor = Cursors.WaitCursor;
 			try
 			{
-				using (ImageExtractor ext = new ImageExtractor(StringTable.EvaluationCompanyName, StringTable.EvaluationKey))
+				using (ImageExtractor extractor = new ImageExtractor(StringTable.EvaluationCompanyName, StringTable.EvaluationKey))
 				{
-					ext.ExtractRawImages = ExportDefaults.ImageExtractRaw;
-					ext.Password = _mainForm.Password;
+					extractor.ExtractRawImages = ExportDefaults.ImageExtractRaw;
+					extractor.Password = _mainForm.Password;
 
 					if (_mainForm.SelectionInPoints.Length > 0)
 					{
-						ext.SetExtractionArea(_mainForm.SelectionInPoints[0]);
+						extractor.SetExtractionArea(_mainForm.SelectionInPoints[0]);
 					}
 
-					ext.LoadDocumentFromFile(_mainForm.PDFFile);
+					extractor.LoadDocumentFromFile(_mainForm.PDFFile);
 					int rangeFrom, rangeTo;
 					int savedCount = 0;
 					if (ExportDefaults.ImageAllPages)
@@ -177,37 +177,37 @@ namespace PriteVel
 					}
 					for (int i = rangeFrom; i <= rangeTo; i++)
 					{
-						if (ext.GetFirstPageImage(i))
+						if (extractor.GetFirstPageImage(i))
 						{
 							do
 							{
-								string ext2 = "";
+								string extension = "";
 								if (ExportDefaults.ImageFileFormat.Equals(ImageFormat.Png))
 								{
-									ext2 = ".png";
+									extension = ".png";
 								}
 								else if (ExportDefaults.ImageFileFormat.Equals(ImageFormat.Jpeg))
 								{
-									ext2 = ".jpg";
+									extension = ".jpg";
 								}
 								else if (ExportDefaults.ImageFileFormat.Equals(ImageFormat.Tiff))
 								{
-									ext2 = ".tif";
+									extension = ".tif";
 								}
 								else if (ExportDefaults.ImageFileFormat.Equals(ImageFormat.Gif))
 								{
-									ext2 = ".gif";
+									extension = ".gif";
 								}
 								else if (ExportDefaults.ImageFileFormat.Equals(ImageFormat.Bmp))
 								{
-									ext2 = ".bmp";
+									extension = ".bmp";
 								}
-								string imgFile = Path.Combine(Startup.ViewerConfig.LastSaveFolder, "image" + savedCount.ToString("0000") + ext2);
+								string imgFile = Path.Combine(Startup.ViewerConfig.LastSaveFolder, "image" + savedCount.ToString("0000") + extension);
 								File.Delete(imgFile);
-								ext.SaveCurrentImageToFile(imgFile, ExportDefaults.ImageFileFormat);
+								extractor.SaveCurrentImageToFile(imgFile, ExportDefaults.ImageFileFormat);
 								savedCount++;
 							}
-							while (ext.GetNextImage());
+							while (extractor.GetNextImage());
 						}
 					}
 					if (savedCount == 0)

@@ -56,7 +56,7 @@ namespace PriteVel
 			this.label2 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.rbAllPagesButton = new System.Windows.Forms.RadioButton();
-			this.rbPageRangeButton = new System.Windows.Forms.RadioButton();
+			this.rbCurrentPageButton = new System.Windows.Forms.RadioButton();
 			this.nudPageRangeStart = new System.Windows.Forms.NumericUpDown();
 			this.nudPageRangeEnd = new System.Windows.Forms.NumericUpDown();
 			this.label4 = new System.Windows.Forms.Label();
@@ -305,18 +305,18 @@ namespace PriteVel
 			this.rbAllPagesButton.UseVisualStyleBackColor = true;
 			this.rbAllPagesButton.Click += new System.EventHandler(this.rbAllPagesButton_Click);
 			// 
-			// rbPageRangeButton
+			// rbCurrentPageButton
 			// 
-			this.rbPageRangeButton.AutoCheck = false;
-			this.rbPageRangeButton.AutoSize = true;
-			this.rbPageRangeButton.Location = new System.Drawing.Point(8, 382);
-			this.rbPageRangeButton.Name = "rbPageRangeButton";
-			this.rbPageRangeButton.Size = new System.Drawing.Size(121, 17);
-			this.rbPageRangeButton.TabIndex = 9;
-			this.rbPageRangeButton.TabStop = true;
-			this.rbPageRangeButton.Text = "Save Current Page.";
-			this.rbPageRangeButton.UseVisualStyleBackColor = true;
-			this.rbPageRangeButton.Click += new System.EventHandler(this.rbPageRangeButton_Click);
+			this.rbCurrentPageButton.AutoCheck = false;
+			this.rbCurrentPageButton.AutoSize = true;
+			this.rbCurrentPageButton.Location = new System.Drawing.Point(8, 382);
+			this.rbCurrentPageButton.Name = "rbCurrentPageButton";
+			this.rbCurrentPageButton.Size = new System.Drawing.Size(121, 17);
+			this.rbCurrentPageButton.TabIndex = 9;
+			this.rbCurrentPageButton.TabStop = true;
+			this.rbCurrentPageButton.Text = "Save Current Page.";
+			this.rbCurrentPageButton.UseVisualStyleBackColor = true;
+			this.rbCurrentPageButton.Click += new System.EventHandler(this.rbCurrentPageButton_Click);
 			// 
 			// nudPageRangeStart
 			// 
@@ -493,7 +493,7 @@ namespace PriteVel
 			this.Controls.Add(this.nudPageRangeEnd);
 			this.Controls.Add(this.cbTrimSpaces);
 			this.Controls.Add(this.rbAllPagesButton);
-			this.Controls.Add(this.rbPageRangeButton);
+			this.Controls.Add(this.rbCurrentPageButton);
 			this.Controls.Add(this.cmbSeparatorSymbol);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label3);
@@ -534,7 +534,7 @@ namespace PriteVel
         public System.Windows.Forms.Label label2;
         public System.Windows.Forms.Label label3;
         private System.Windows.Forms.RadioButton rbAllPagesButton;
-        private System.Windows.Forms.RadioButton rbPageRangeButton;
+        private System.Windows.Forms.RadioButton rbCurrentPageButton;
         private System.Windows.Forms.NumericUpDown nudPageRangeStart;
         private System.Windows.Forms.NumericUpDown nudPageRangeEnd;
         private System.Windows.Forms.Label label4;

@@ -48,13 +48,13 @@ namespace PriteVel
             RectangleF[] selection = _mainForm.SelectionInPoints;
 			this.lblSelection.Text = selection.Length > 0 ? String.Format("Left:{0};Top:{1};Width:{2};Height:{3}", selection[0].Left.ToString(CultureInfo.InvariantCulture), selection[0].Top.ToString(CultureInfo.InvariantCulture), selection[0].Width.ToString(CultureInfo.InvariantCulture), selection[0].Height.ToString(CultureInfo.InvariantCulture)) : "N/A";
 
-            this.rbPageRangeButton.Checked = ExportDefaults.CsvCurrentPageOnly;
-            this.rbAllPagesButton.Checked = !this.rbPageRangeButton.Checked;
-            this.nudPageRangeStart.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            this.rbCurrentPageButton.Checked = ExportDefaults.CsvCurrentPageOnly;
+            this.rbAllPagesButton.Checked = !this.rbCurrentPageButton.Checked;
+            this.nudPageRangeStart.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
             ExportDefaults.CsvPageStart = Math.Min(ExportDefaults.CsvPageStart, (int)this.nudPageRangeStart.Maximum - 1);
             this.nudPageRangeStart.Value = ExportDefaults.CsvPageStart + 1;
             this.nudPageRangeStart.Enabled = this.rbAllPagesButton.Checked;
-            this.nudPageRangeEnd.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            this.nudPageRangeEnd.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
             ExportDefaults.CsvPageEnd = Math.Min(ExportDefaults.CsvPageEnd, (int)this.nudPageRangeEnd.Maximum - 1);
             this.nudPageRangeEnd.Value = ExportDefaults.CsvPageEnd + 1;
             this.nudPageRangeEnd.Enabled = this.rbAllPagesButton.Checked;
@@ -149,7 +149,7 @@ namespace PriteVel
 
         private void rbAllPagesButton_Click(object sender, EventArgs e)
 		{
-            this.rbPageRangeButton.Checked = false;
+            this.rbCurrentPageButton.Checked = false;
             this.rbAllPagesButton.Checked = true;
             this.nudPageRangeStart.Enabled = true;
             this.nudPageRangeEnd.Enabled = true;
@@ -157,9 +157,9 @@ namespace PriteVel
             ExportDefaults.CsvCurrentPageOnly = false;
         }
 
-		private void rbPageRangeButton_Click(object sender, EventArgs e)
+		private void rbCurrentPageButton_Click(object sender, EventArgs e)
 		{
-            this.rbPageRangeButton.Checked = true;
+            this.rbCurrentPageButton.Checked = true;
             this.rbAllPagesButton.Checked = false;
             this.nudPageRangeStart.Enabled = false;
             this.nudPageRangeEnd.Enabled = false;
@@ -213,51 +213,51 @@ namespace PriteVel
                     try
                     {
                         // do the extraction
-                        using (CSVExtractor extr = new CSVExtractor(PriteVelSDK.Key1, PriteVelSDK.Key2))
+                        using (CSVExtractor extractor = new CSVExtractor(PriteVelSDK.Key1, PriteVelSDK.Key2))
                         {
-                            extr.CSVSeparatorSymbol = ExportDefaults.CsvSeparator;
-                            extr.CSVQuotaionSymbol = ExportDefaults.CsvQuotationSymbol;
-                            extr.DetectNewColumnBySpacesRatio = ExportDefaults.CsvSpacesRatio;
-                            extr.PreserveFormattingOnTextExtraction = ExportDefaults.CsvPreserveFormatting;
-                            extr.TrimSpaces = ExportDefaults.CsvTrimSpaces;
-                            extr.DetectLinesInsteadOfParagraphs = ExportDefaults.CsvDetectLines;
-                            extr.AutoAlignColumnsToHeader = ExportDefaults.CsvAutoAlignColumns;
-                            extr.Password = _mainForm.Password;
-                            extr.OCRMode = ExportDefaults.CsvOcrMode;
-                            extr.OCRLanguage = ExportDefaults.CsvOcrLanguage;
-                            extr.OCRResolution = ExportDefaults.CsvOcrDpi;
+                            extractor.CSVSeparatorSymbol = ExportDefaults.CsvSeparator;
+                            extractor.CSVQuotaionSymbol = ExportDefaults.CsvQuotationSymbol;
+                            extractor.DetectNewColumnBySpacesRatio = ExportDefaults.CsvSpacesRatio;
+                            extractor.PreserveFormattingOnTextExtraction = ExportDefaults.CsvPreserveFormatting;
+                            extractor.TrimSpaces = ExportDefaults.CsvTrimSpaces;
+                            extractor.DetectLinesInsteadOfParagraphs = ExportDefaults.CsvDetectLines;
+                            extractor.AutoAlignColumnsToHeader = ExportDefaults.CsvAutoAlignColumns;
+                            extractor.Password = _mainForm.Password;
+                            extractor.OCRMode = ExportDefaults.CsvOcrMode;
+                            extractor.OCRLanguage = ExportDefaults.CsvOcrLanguage;
+                            extractor.OCRResolution = ExportDefaults.CsvOcrDpi;
 
                             if (_mainForm.SelectionInPoints.Length > 0)
                             {
-                                extr.SetExtractionArea(_mainForm.SelectionInPoints[0]);
+                                extractor.SetExtractionArea(_mainForm.SelectionInPoints[0]);
                             }
 
-                            extr.LoadDocumentFromFile(_mainForm.PDFFile);
+                            extractor.LoadDocumentFromFile(_mainForm.PDFFile);
 
                             if (ExportDefaults.CsvCurrentPageOnly == true)
                             {
-                                extr.SavePageCSVToFile(_mainForm.CurrentPageIndex, ofd.FileName);
+                                extractor.SavePageCSVToFile(_mainForm.CurrentPageIndex, ofd.FileName);
                             }
                             else
                             {
-                                extr.SaveCSVToFile(ExportDefaults.CsvPageStart, ExportDefaults.CsvPageEnd, ofd.FileName);
+                                extractor.SaveCSVToFile(ExportDefaults.CsvPageStart, ExportDefaults.CsvPageEnd, ofd.FileName);
                             }
 
                             // save currently selected advanced settings into .ini file
                             if (ctrlPressed)
                             {
                                 IniFile ini = new IniFile();
-                                ini.SetKeyValue("CSVWithOCRSettings", "Separator", Convert.ToString(extr.CSVSeparatorSymbol));
-                                ini.SetKeyValue("CSVWithOCRSettings", "Quotaion", Convert.ToString(extr.CSVQuotaionSymbol));
-                                ini.SetKeyValue("CSVWithOCRSettings", "DetectNewColumnBySpacesRatio", Convert.ToString(extr.DetectNewColumnBySpacesRatio));
-                                ini.SetKeyValue("CSVWithOCRSettings", "PreserveFormattingOnTextExtraction", Convert.ToString(extr.PreserveFormattingOnTextExtraction));
-                                ini.SetKeyValue("CSVWithOCRSettings", "TrimSpaces", Convert.ToString(extr.TrimSpaces));
-                                ini.SetKeyValue("CSVWithOCRSettings", "DetectLinesInsteadOfParagraphs", Convert.ToString(extr.DetectLinesInsteadOfParagraphs));
-                                ini.SetKeyValue("CSVWithOCRSettings", "AutoAlignColumnsToHeader", Convert.ToString(extr.AutoAlignColumnsToHeader));
-                                ini.SetKeyValue("CSVWithOCRSettings", "Password", IniFile.Protect(extr.Password));
-                                ini.SetKeyValue("CSVWithOCRSettings", "OCRMode", Convert.ToString(extr.OCRMode));
-                                ini.SetKeyValue("CSVWithOCRSettings", "OCRLanguage", Convert.ToString(extr.OCRLanguage));
-                                ini.SetKeyValue("CSVWithOCRSettings", "OCRResolution", Convert.ToString(extr.OCRResolution));
+                                ini.SetKeyValue("CSVWithOCRSettings", "Separator", Convert.ToString(extractor.CSVSeparatorSymbol));
+                                ini.SetKeyValue("CSVWithOCRSettings", "Quotaion", Convert.ToString(extractor.CSVQuotaionSymbol));
+                                ini.SetKeyValue("CSVWithOCRSettings", "DetectNewColumnBySpacesRatio", Convert.ToString(extractor.DetectNewColumnBySpacesRatio));
+                                ini.SetKeyValue("CSVWithOCRSettings", "PreserveFormattingOnTextExtraction", Convert.ToString(extractor.PreserveFormattingOnTextExtraction));
+                                ini.SetKeyValue("CSVWithOCRSettings", "TrimSpaces", Convert.ToString(extractor.TrimSpaces));
+                                ini.SetKeyValue("CSVWithOCRSettings", "DetectLinesInsteadOfParagraphs", Convert.ToString(extractor.DetectLinesInsteadOfParagraphs));
+                                ini.SetKeyValue("CSVWithOCRSettings", "AutoAlignColumnsToHeader", Convert.ToString(extractor.AutoAlignColumnsToHeader));
+                                ini.SetKeyValue("CSVWithOCRSettings", "Password", IniFile.Protect(extractor.Password));
+                                ini.SetKeyValue("CSVWithOCRSettings", "OCRMode", Convert.ToString(extractor.OCRMode));
+                                ini.SetKeyValue("CSVWithOCRSettings", "OCRLanguage", Convert.ToString(extractor.OCRLanguage));
+                                ini.SetKeyValue("CSVWithOCRSettings", "OCRResolution", Convert.ToString(extractor.OCRResolution));
                                 ini.Save(ofd.FileName  + ".ini");
                             }
 
@@ -271,9 +271,9 @@ namespace PriteVel
                                 Process.Start(Startup.ViewerConfig.LastSaveFolder);
                             }
 
-                            if (ExportDefaults.CsvCurrentPageOnly == true && extr.OCRMode == OCRMode.Off)
+                            if (ExportDefaults.CsvCurrentPageOnly == true && extractor.OCRMode == OCRMode.Off)
                             {
-                                if (extr.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
+                                if (extractor.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
                                 {
                                     _ocrHintToolTip.Show("This page requires OCR for extracting", cmbOCRMode, new Point(0, cmbOCRMode.Height), 6000);
                                 }

@@ -36,19 +36,19 @@ namespace PriteVel
 				this.cbOCRLanguage.Items.Add( OCRLanguages.GetLabelByCode( ocrLang ) );
 			this.cbOCRLanguage.SelectedIndex = this.invarOCRLanguages.IndexOf( ExportDefaults.TextOcrLanguage );
 
-			this.nudOCRResolution.Text = ExportDefaults.TextOcrDpi.ToString( CultureInfo.InvariantCulture );
+			this.cbOCRResolution.Text = ExportDefaults.TextOcrDpi.ToString( CultureInfo.InvariantCulture );
 			this.labelSelection.Text = mainForm.SelectionInPoints.Length > 0 ? string.Format( "{0:0} {1:0} {2:0} {3:0}", mainForm.SelectionInPoints[ 0 ].Left, mainForm.SelectionInPoints[ 0 ].Top, mainForm.SelectionInPoints[ 0 ].Width, mainForm.SelectionInPoints[ 0 ].Height ) : Lang.NoSelectionAvailable;
 			this.rbCurrentPageOnly.Checked = ExportDefaults.TextCurrentPageOnly;
 			this.rbRange.Checked = !ExportDefaults.TextCurrentPageOnly;
-			this.nudPageEnd.Maximum = (decimal)( mainForm.IsDocumentLoaded ? mainForm.PageCount : 1 );
-			ExportDefaults.TextPageStart = Math.Min( ExportDefaults.TextPageStart, (int)this.nudPageEnd.Maximum - 1 );
-			this.nudPageEnd.Value = (decimal)( ExportDefaults.TextPageStart + 1 );
-			this.nudPageEnd.Enabled = this.rbRange.Checked;
-
-			this.nudPageStart.Maximum = (decimal)( mainForm.IsDocumentLoaded ? mainForm.PageCount : 1 );
-			ExportDefaults.TextPageEnd = Math.Min( ExportDefaults.TextPageEnd, (int)this.nudPageStart.Maximum - 1 );
-			this.nudPageStart.Value = (decimal)( ExportDefaults.TextPageEnd + 1 );
+			this.nudPageStart.Maximum = mainForm.IsDocumentLoaded ? mainForm.PageCount : 1;
+			ExportDefaults.TextPageStart = Math.Min( ExportDefaults.TextPageStart, (int)this.nudPageStart.Maximum - 1 );
+			this.nudPageStart.Value = ExportDefaults.TextPageStart + 1;
 			this.nudPageStart.Enabled = this.rbRange.Checked;
+
+			this.nudPageEnd.Maximum = mainForm.IsDocumentLoaded ? mainForm.PageCount : 1;
+			ExportDefaults.TextPageEnd = Math.Min( ExportDefaults.TextPageEnd, (int)this.nudPageEnd.Maximum - 1 );
+			this.nudPageEnd.Value = ExportDefaults.TextPageEnd + 1;
+			this.nudPageEnd.Enabled = this.rbRange.Checked;
 
 			this.panelExtractTextAsTXT.BackColor = mainForm.IsDocumentLoaded ? System.Drawing.Color.LimeGreen : System.Drawing.Color.Red;
 
@@ -68,16 +68,16 @@ namespace PriteVel
 		{
 			if( this.mainForm.IsDocumentLoaded )
 			{
-				this.nudPageEnd.Maximum = this.mainForm.PageCount;
 				this.nudPageStart.Maximum = this.mainForm.PageCount;
+				this.nudPageEnd.Maximum = this.mainForm.PageCount;
 			}
 			else
 			{
-				this.nudPageEnd.Maximum = 1;
 				this.nudPageStart.Maximum = 1;
+				this.nudPageEnd.Maximum = 1;
 			}
-			this.nudPageEnd.Value = 1;
 			this.nudPageStart.Value = 1;
+			this.nudPageEnd.Value = 1;
 
 			this.panelExtractTextAsTXT.BackColor = this.mainForm.IsDocumentLoaded ? System.Drawing.Color.LimeGreen : System.Drawing.Color.Red;
 		}
@@ -139,14 +139,14 @@ namespace PriteVel
 		private void nudOCRResolution_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			int resolution;
-			if ( int.TryParse( this.nudOCRResolution.Text, out resolution ) )
+			if ( int.TryParse( this.cbOCRResolution.Text, out resolution ) )
 				ExportDefaults.TextOcrDpi = resolution;
 		}
 
 		private void nudOCRResolution_TextChanged( object sender, EventArgs e )
 		{
 			int resolution;
-			if ( int.TryParse( this.nudOCRResolution.Text, out resolution ) )
+			if ( int.TryParse( this.cbOCRResolution.Text, out resolution ) )
 				ExportDefaults.TextOcrDpi = resolution;
 		}
 
@@ -154,8 +154,8 @@ namespace PriteVel
 		{
 			this.rbCurrentPageOnly.Checked = true;
 			this.rbRange.Checked = false;
-			this.nudPageEnd.Enabled = false;
 			this.nudPageStart.Enabled = false;
+			this.nudPageEnd.Enabled = false;
 			ExportDefaults.TextCurrentPageOnly = true;
 		}
 
@@ -163,19 +163,19 @@ namespace PriteVel
 		{
 			this.rbCurrentPageOnly.Checked = false;
 			this.rbRange.Checked = true;
-			this.nudPageEnd.Enabled = true;
 			this.nudPageStart.Enabled = true;
+			this.nudPageEnd.Enabled = true;
 			ExportDefaults.TextCurrentPageOnly = false;
 		}
 
 		private void nudPageEnd_ValueChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.TextPageStart = ( int )this.nudPageEnd.Value - 1;
+			ExportDefaults.TextPageStart = ( int )this.nudPageStart.Value - 1;
 		}
 
 		private void nudPageStart_ValueChanged( object sender, EventArgs e )
 		{
-			ExportDefaults.TextPageEnd = ( int )this.nudPageStart.Value - 1;
+			ExportDefaults.TextPageEnd = ( int )this.nudPageEnd.Value - 1;
 		}
 
 		private void btnSave_Click( object sender, EventArgs e )
@@ -363,8 +363,8 @@ namespace PriteVel
 			this.cbPreserveFormatting = new System.Windows.Forms.CheckBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.labelPageRangeSeparator = new System.Windows.Forms.Label();
-			this.nudPageStart = new System.Windows.Forms.NumericUpDown();
 			this.nudPageEnd = new System.Windows.Forms.NumericUpDown();
+			this.nudPageStart = new System.Windows.Forms.NumericUpDown();
 			this.rbRange = new System.Windows.Forms.RadioButton();
 			this.rbCurrentPageOnly = new System.Windows.Forms.RadioButton();
 			this.toolTipSelection = new System.Windows.Forms.ToolTip( this.components );
@@ -373,7 +373,7 @@ namespace PriteVel
 			this.labelOCRMode = new System.Windows.Forms.Label();
 			this.cbOCRMode = new System.Windows.Forms.ComboBox();
 			this.labelOCRResolution = new System.Windows.Forms.Label();
-			this.nudOCRResolution = new System.Windows.Forms.ComboBox();
+			this.cbOCRResolution = new System.Windows.Forms.ComboBox();
 			this.labelOCRLanguage = new System.Windows.Forms.Label();
 			this.cbOCRLanguage = new System.Windows.Forms.ComboBox();
 			this.cbUnwrap = new System.Windows.Forms.CheckBox();
@@ -382,8 +382,8 @@ namespace PriteVel
 			this.gbSelection.SuspendLayout();
 			this.panelExtractTextAsTXT.SuspendLayout();
 			( ( System.ComponentModel.ISupportInitialize )( this.nudSpaceRatioBetweenWords ) ).BeginInit();
-			( ( System.ComponentModel.ISupportInitialize )( this.nudPageStart ) ).BeginInit();
 			( ( System.ComponentModel.ISupportInitialize )( this.nudPageEnd ) ).BeginInit();
+			( ( System.ComponentModel.ISupportInitialize )( this.nudPageStart ) ).BeginInit();
 			this.gbOCR.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -587,27 +587,27 @@ namespace PriteVel
 			this.labelPageRangeSeparator.TabIndex = 13;
 			this.labelPageRangeSeparator.Text = StringTable.Get( 2751 );
 			// 
-			// nudPageStart
-			// 
-			this.nudPageStart.Location = new System.Drawing.Point( 222, 431 );
-			this.nudPageStart.Maximum = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageStart.Minimum = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageStart.Name = StringTable.Get( 2754 );
-			this.nudPageStart.Size = new System.Drawing.Size( 44, 20 );
-			this.nudPageStart.TabIndex = 14;
-			this.nudPageStart.Value = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageStart.ValueChanged += new System.EventHandler( this.nudPageStart_ValueChanged );
-			// 
 			// nudPageEnd
 			// 
-			this.nudPageEnd.Location = new System.Drawing.Point( 150, 431 );
+			this.nudPageEnd.Location = new System.Drawing.Point( 222, 431 );
 			this.nudPageEnd.Maximum = new decimal( new int[] { 1, 0, 0, 0 } );
 			this.nudPageEnd.Minimum = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageEnd.Name = StringTable.Get( 2765 );
+			this.nudPageEnd.Name = StringTable.Get( 2754 );
 			this.nudPageEnd.Size = new System.Drawing.Size( 44, 20 );
-			this.nudPageEnd.TabIndex = 12;
+			this.nudPageEnd.TabIndex = 14;
 			this.nudPageEnd.Value = new decimal( new int[] { 1, 0, 0, 0 } );
-			this.nudPageEnd.ValueChanged += new System.EventHandler( this.nudPageEnd_ValueChanged );
+			this.nudPageEnd.ValueChanged += new System.EventHandler( this.nudPageStart_ValueChanged );
+			// 
+			// nudPageStart
+			// 
+			this.nudPageStart.Location = new System.Drawing.Point( 150, 431 );
+			this.nudPageStart.Maximum = new decimal( new int[] { 1, 0, 0, 0 } );
+			this.nudPageStart.Minimum = new decimal( new int[] { 1, 0, 0, 0 } );
+			this.nudPageStart.Name = StringTable.Get( 2765 );
+			this.nudPageStart.Size = new System.Drawing.Size( 44, 20 );
+			this.nudPageStart.TabIndex = 12;
+			this.nudPageStart.Value = new decimal( new int[] { 1, 0, 0, 0 } );
+			this.nudPageStart.ValueChanged += new System.EventHandler( this.nudPageEnd_ValueChanged );
 			// 
 			// rbRange
 			// 
@@ -654,7 +654,7 @@ namespace PriteVel
 			this.gbOCR.Controls.Add( this.labelOCRMode );
 			this.gbOCR.Controls.Add( this.cbOCRMode );
 			this.gbOCR.Controls.Add( this.labelOCRResolution );
-			this.gbOCR.Controls.Add( this.nudOCRResolution );
+			this.gbOCR.Controls.Add( this.cbOCRResolution );
 			this.gbOCR.Controls.Add( this.labelOCRLanguage );
 			this.gbOCR.Controls.Add( this.cbOCRLanguage );
 			this.gbOCR.Font = new System.Drawing.Font( StringTable.Get( 290 ), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte )( 204 ) ) );
@@ -696,11 +696,11 @@ namespace PriteVel
 			this.labelOCRResolution.TabIndex = 3;
 			this.labelOCRResolution.Text = StringTable.Get( 5660 );
 			// 
-			// nudOCRResolution
+			// cbOCRResolution
 			// 
-			this.nudOCRResolution.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
-			this.nudOCRResolution.FormattingEnabled = true;
-			this.nudOCRResolution.Items.AddRange( new object[] {
+			this.cbOCRResolution.Font = new System.Drawing.Font( StringTable.Get( 5614 ), 8.25F );
+			this.cbOCRResolution.FormattingEnabled = true;
+			this.cbOCRResolution.Items.AddRange( new object[] {
 				StringTable.Get( 4521 ),
 				StringTable.Get( 4524 ),
 				StringTable.Get( 4527 ),
@@ -709,12 +709,12 @@ namespace PriteVel
 				StringTable.Get( 4539 ),
 				StringTable.Get( 4543 ),
 				StringTable.Get( 4547 ) } );
-			this.nudOCRResolution.Location = new System.Drawing.Point( 69, 74 );
-			this.nudOCRResolution.Name = StringTable.Get( 5671 );
-			this.nudOCRResolution.Size = new System.Drawing.Size( 97, 21 );
-			this.nudOCRResolution.TabIndex = 2;
-			this.nudOCRResolution.SelectedIndexChanged += new System.EventHandler( this.nudOCRResolution_SelectedIndexChanged );
-			this.nudOCRResolution.TextChanged += new System.EventHandler( this.nudOCRResolution_TextChanged );
+			this.cbOCRResolution.Location = new System.Drawing.Point( 69, 74 );
+			this.cbOCRResolution.Name = StringTable.Get( 5671 );
+			this.cbOCRResolution.Size = new System.Drawing.Size( 97, 21 );
+			this.cbOCRResolution.TabIndex = 2;
+			this.cbOCRResolution.SelectedIndexChanged += new System.EventHandler( this.nudOCRResolution_SelectedIndexChanged );
+			this.cbOCRResolution.TextChanged += new System.EventHandler( this.nudOCRResolution_TextChanged );
 			// 
 			// labelOCRLanguage
 			// 
@@ -775,9 +775,9 @@ namespace PriteVel
 			this.Controls.Add( this.rbColumnByColumn );
 			this.Controls.Add( this.rbLineByLine );
 			this.Controls.Add( this.cbDetectLinesInsteadOfParagraphs );
-			this.Controls.Add( this.nudPageEnd );
-			this.Controls.Add( this.labelPageRangeSeparator );
 			this.Controls.Add( this.nudPageStart );
+			this.Controls.Add( this.labelPageRangeSeparator );
+			this.Controls.Add( this.nudPageEnd );
 			this.Controls.Add( this.cbTrimSpaces );
 			this.Controls.Add( this.rbRange );
 			this.Controls.Add( this.rbCurrentPageOnly );
@@ -795,8 +795,8 @@ namespace PriteVel
 			this.gbSelection.ResumeLayout( false );
 			this.panelExtractTextAsTXT.ResumeLayout( false );
 			( ( System.ComponentModel.ISupportInitialize )( this.nudSpaceRatioBetweenWords ) ).EndInit();
-			( ( System.ComponentModel.ISupportInitialize )( this.nudPageStart ) ).EndInit();
 			( ( System.ComponentModel.ISupportInitialize )( this.nudPageEnd ) ).EndInit();
+			( ( System.ComponentModel.ISupportInitialize )( this.nudPageStart ) ).EndInit();
 			this.gbOCR.ResumeLayout( false );
 			this.gbOCR.PerformLayout();
 			this.ResumeLayout( false );
@@ -823,8 +823,8 @@ namespace PriteVel
 		public System.Windows.Forms.CheckBox cbPreserveFormatting;
 		public System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label labelPageRangeSeparator;
-		private System.Windows.Forms.NumericUpDown nudPageStart;
 		private System.Windows.Forms.NumericUpDown nudPageEnd;
+		private System.Windows.Forms.NumericUpDown nudPageStart;
 		private System.Windows.Forms.RadioButton rbRange;
 		private System.Windows.Forms.RadioButton rbCurrentPageOnly;
 		private System.Windows.Forms.ToolTip toolTipSelection;
@@ -839,7 +839,7 @@ namespace PriteVel
 		private System.Windows.Forms.Label labelOCRLanguage;
 		private System.Windows.Forms.ComboBox cbOCRLanguage;
 		private System.Windows.Forms.Label labelOCRResolution;
-		private System.Windows.Forms.ComboBox nudOCRResolution;
+		private System.Windows.Forms.ComboBox cbOCRResolution;
 		public System.Windows.Forms.CheckBox cbUnwrap;
 		public System.Windows.Forms.CheckBox cbRemoveHyphenation;
 		private System.Windows.Forms.Label labelOCRMode;

@@ -35,7 +35,7 @@ namespace PriteVel
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.btnProperceed = new System.Windows.Forms.Button();
+			this.btnProceed = new System.Windows.Forms.Button();
 			this._lblSelectionInfo = new System.Windows.Forms.Label();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -73,16 +73,16 @@ namespace PriteVel
             this.groupBox3.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// btnProperceed
+			// btnProceed
 			// 
-			this.btnProperceed.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.btnProperceed.Location = new System.Drawing.Point(2, 2);
-			this.btnProperceed.Name = "btnProperceed";
-			this.btnProperceed.Size = new System.Drawing.Size(75, 23);
-			this.btnProperceed.TabIndex = 0;
-			this.btnProperceed.Text = "Save To XLS";
-			this.btnProperceed.UseVisualStyleBackColor = true;
-			this.btnProperceed.Click += new System.EventHandler(this.btnProperceed_Click);
+			this.btnProceed.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.btnProceed.Location = new System.Drawing.Point(2, 2);
+			this.btnProceed.Name = "btnProceed";
+			this.btnProceed.Size = new System.Drawing.Size(75, 23);
+			this.btnProceed.TabIndex = 0;
+			this.btnProceed.Text = "Save To XLS";
+			this.btnProceed.UseVisualStyleBackColor = true;
+			this.btnProceed.Click += new System.EventHandler(this.btnProceed_Click);
 			// 
 			// _lblSelectionInfo
 			// 
@@ -160,7 +160,7 @@ namespace PriteVel
 			// 
 			this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
 			this.panel2.BackColor = System.Drawing.Color.LimeGreen;
-			this.panel2.Controls.Add(this.btnProperceed);
+			this.panel2.Controls.Add(this.btnProceed);
 			this.panel2.Location = new System.Drawing.Point(291, 380);
 			this.panel2.Name = "panel2";
 			this.panel2.Padding = new System.Windows.Forms.Padding(2);
@@ -456,7 +456,7 @@ namespace PriteVel
 
 		#endregion
 
-		private System.Windows.Forms.Button btnProperceed;
+		private System.Windows.Forms.Button btnProceed;
 		private System.Windows.Forms.Label _lblSelectionInfo;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.Panel panel2;

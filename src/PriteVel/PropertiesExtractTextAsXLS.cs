@@ -169,7 +169,7 @@ namespace PriteVel
 			ExportDefaults.XlsPageEnd = (int)nudLastPageToSaveInXLS.Value - 1;
 		}
 
-		private void btnProperceed_Click(object sender, EventArgs e)
+		private void btnProceed_Click(object sender, EventArgs e)
 		{
 			var performBatchProcessing = (ModifierKeys & Keys.Shift) != 0;
 

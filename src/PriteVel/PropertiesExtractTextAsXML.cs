@@ -46,13 +46,13 @@ namespace PriteVel
             RectangleF[] selection = _mainForm.SelectionInPoints;
 			this.lblSelection.Text = selection.Length > 0 ? String.Format("Left:{0};Top:{1};Width:{2};Height:{3}", selection[0].Left.ToString(CultureInfo.InvariantCulture), selection[0].Top.ToString(CultureInfo.InvariantCulture), selection[0].Width.ToString(CultureInfo.InvariantCulture), selection[0].Height.ToString(CultureInfo.InvariantCulture)) : "N/A";
 
-            this.rbPageRangeButton.Checked = ExportDefaults.XmlCurrentPageOnly;
-            this.rbAllPagesButton.Checked = !this.rbPageRangeButton.Checked;
-            this.nudPageRangeStart.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            this.rbCurrentPageButton.Checked = ExportDefaults.XmlCurrentPageOnly;
+            this.rbAllPagesButton.Checked = !this.rbCurrentPageButton.Checked;
+            this.nudPageRangeStart.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
             ExportDefaults.XmlPageStart = Math.Min(ExportDefaults.XmlPageStart, (int)this.nudPageRangeStart.Maximum - 1);
             this.nudPageRangeStart.Value = ExportDefaults.XmlPageStart + 1;
             this.nudPageRangeStart.Enabled = this.rbAllPagesButton.Checked;
-            this.nudPageRangeEnd.Maximum = (decimal)(_mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1);
+            this.nudPageRangeEnd.Maximum = _mainForm.IsDocumentLoaded ? _mainForm.PageCount : 1;
             ExportDefaults.XmlPageEnd = Math.Min(ExportDefaults.XmlPageEnd, (int)this.nudPageRangeEnd.Maximum - 1);
             this.nudPageRangeEnd.Value = ExportDefaults.XmlPageEnd + 1;
             this.nudPageRangeEnd.Enabled = this.rbAllPagesButton.Checked;
@@ -131,7 +131,7 @@ namespace PriteVel
 
         private void rbAllPagesButton_Click(object sender, EventArgs e)
 		{
-            this.rbPageRangeButton.Checked = false;
+            this.rbCurrentPageButton.Checked = false;
             this.rbAllPagesButton.Checked = true;
             this.nudPageRangeStart.Enabled = true;
             this.nudPageRangeEnd.Enabled = true;
@@ -139,9 +139,9 @@ namespace PriteVel
             ExportDefaults.XmlCurrentPageOnly = false;
         }
 
-		private void rbPageRangeButton_Click(object sender, EventArgs e)
+		private void rbCurrentPageButton_Click(object sender, EventArgs e)
 		{
-            this.rbPageRangeButton.Checked = true;
+            this.rbCurrentPageButton.Checked = true;
             this.rbAllPagesButton.Checked = false;
             this.nudPageRangeStart.Enabled = false;
             this.nudPageRangeEnd.Enabled = false;
@@ -195,47 +195,47 @@ namespace PriteVel
                     try
                     {
                         // do the extraction
-                        using (XMLExtractor extr = new XMLExtractor(PriteVelSDK.Key1, PriteVelSDK.Key2))
+                        using (XMLExtractor extractor = new XMLExtractor(PriteVelSDK.Key1, PriteVelSDK.Key2))
                         {
-                            extr.DetectNewColumnBySpacesRatio = ExportDefaults.XmlSpacesRatio;
-                            extr.PreserveFormattingOnTextExtraction = ExportDefaults.XmlPreserveFormatting;
-                            extr.TrimSpaces = ExportDefaults.XmlTrimSpaces;
-                            extr.DetectLinesInsteadOfParagraphs = ExportDefaults.XmlDetectLines;
-                            extr.AutoAlignColumnsToHeader = ExportDefaults.XmlAutoAlignColumns;
-                            extr.Password = _mainForm.Password;
-                            extr.OCRMode = ExportDefaults.XmlOcrMode;
-                            extr.OCRLanguage = ExportDefaults.XmlOcrLanguage;
-                            extr.OCRResolution = ExportDefaults.XmlOcrDpi;
+                            extractor.DetectNewColumnBySpacesRatio = ExportDefaults.XmlSpacesRatio;
+                            extractor.PreserveFormattingOnTextExtraction = ExportDefaults.XmlPreserveFormatting;
+                            extractor.TrimSpaces = ExportDefaults.XmlTrimSpaces;
+                            extractor.DetectLinesInsteadOfParagraphs = ExportDefaults.XmlDetectLines;
+                            extractor.AutoAlignColumnsToHeader = ExportDefaults.XmlAutoAlignColumns;
+                            extractor.Password = _mainForm.Password;
+                            extractor.OCRMode = ExportDefaults.XmlOcrMode;
+                            extractor.OCRLanguage = ExportDefaults.XmlOcrLanguage;
+                            extractor.OCRResolution = ExportDefaults.XmlOcrDpi;
 
                             if (_mainForm.SelectionInPoints.Length > 0)
                             {
-                                extr.SetExtractionArea(_mainForm.SelectionInPoints[0]);
+                                extractor.SetExtractionArea(_mainForm.SelectionInPoints[0]);
                             }
 
-                            extr.LoadDocumentFromFile(_mainForm.PDFFile);
+                            extractor.LoadDocumentFromFile(_mainForm.PDFFile);
 
                             if (ExportDefaults.XmlCurrentPageOnly == true)
                             {
-                                extr.SavePageXMLToFile(_mainForm.CurrentPageIndex, ofd.FileName);
+                                extractor.SavePageXMLToFile(_mainForm.CurrentPageIndex, ofd.FileName);
                             }
                             else
                             {
-                                extr.SaveXMLToFile(ExportDefaults.XmlPageStart, ExportDefaults.XmlPageEnd, ofd.FileName);
+                                extractor.SaveXMLToFile(ExportDefaults.XmlPageStart, ExportDefaults.XmlPageEnd, ofd.FileName);
                             }
 
                             // save currently selected advanced settings into .ini file
                             if (ctrlPressed)
                             {
                                 IniFile ini = new IniFile();
-                                ini.SetKeyValue("XMLWithOCRSettings", "DetectNewColumnBySpacesRatio", Convert.ToString(extr.DetectNewColumnBySpacesRatio));
-                                ini.SetKeyValue("XMLWithOCRSettings", "PreserveFormattingOnTextExtraction", Convert.ToString(extr.PreserveFormattingOnTextExtraction));
-                                ini.SetKeyValue("XMLWithOCRSettings", "TrimSpaces", Convert.ToString(extr.TrimSpaces));
-                                ini.SetKeyValue("XMLWithOCRSettings", "DetectLinesInsteadOfParagraphs", Convert.ToString(extr.DetectLinesInsteadOfParagraphs));
-                                ini.SetKeyValue("XMLWithOCRSettings", "AutoAlignColumnsToHeader", Convert.ToString(extr.AutoAlignColumnsToHeader));
-                                ini.SetKeyValue("XMLWithOCRSettings", "Password", IniFile.Protect(extr.Password));
-                                ini.SetKeyValue("XMLWithOCRSettings", "OCRMode", Convert.ToString(extr.OCRMode));
-                                ini.SetKeyValue("XMLWithOCRSettings", "OCRLanguage", Convert.ToString(extr.OCRLanguage));
-                                ini.SetKeyValue("XMLWithOCRSettings", "OCRResolution", Convert.ToString(extr.OCRResolution));
+                                ini.SetKeyValue("XMLWithOCRSettings", "DetectNewColumnBySpacesRatio", Convert.ToString(extractor.DetectNewColumnBySpacesRatio));
+                                ini.SetKeyValue("XMLWithOCRSettings", "PreserveFormattingOnTextExtraction", Convert.ToString(extractor.PreserveFormattingOnTextExtraction));
+                                ini.SetKeyValue("XMLWithOCRSettings", "TrimSpaces", Convert.ToString(extractor.TrimSpaces));
+                                ini.SetKeyValue("XMLWithOCRSettings", "DetectLinesInsteadOfParagraphs", Convert.ToString(extractor.DetectLinesInsteadOfParagraphs));
+                                ini.SetKeyValue("XMLWithOCRSettings", "AutoAlignColumnsToHeader", Convert.ToString(extractor.AutoAlignColumnsToHeader));
+                                ini.SetKeyValue("XMLWithOCRSettings", "Password", IniFile.Protect(extractor.Password));
+                                ini.SetKeyValue("XMLWithOCRSettings", "OCRMode", Convert.ToString(extractor.OCRMode));
+                                ini.SetKeyValue("XMLWithOCRSettings", "OCRLanguage", Convert.ToString(extractor.OCRLanguage));
+                                ini.SetKeyValue("XMLWithOCRSettings", "OCRResolution", Convert.ToString(extractor.OCRResolution));
                                 ini.Save(ofd.FileName  + ".ini");
                             }
 
@@ -249,9 +249,9 @@ namespace PriteVel
                                 Process.Start(Startup.ViewerConfig.LastSaveFolder);
                             }
 
-                            if (ExportDefaults.XmlCurrentPageOnly == true && extr.OCRMode == OCRMode.Off)
+                            if (ExportDefaults.XmlCurrentPageOnly == true && extractor.OCRMode == OCRMode.Off)
                             {
-                                if (extr.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
+                                if (extractor.IsOCRRecommendedForPage(_mainForm.CurrentPageIndex))
                                 {
                                     _ocrHintToolTip.Show("This page requires OCR for extracting", cmbOCRMode, new Point(0, cmbOCRMode.Height), 6000);
                                 }

@@ -38,7 +38,7 @@ public class TextExtractionTests
 		string file = Save<PropertiesExtractTextAsTXT>(pdf, "ExtractTextAsTXT", "btnSave", ".txt", panel =>
 		{
 			Ui.Click(panel, "rbRange");
-			Ui.Field<NumericUpDown>(panel, "nudPageStart").Value = 2;
+			Ui.Field<NumericUpDown>(panel, "nudPageEnd").Value = 2;
 		});
 		Assert.Equal(new[] { "first page", "second line", "", "last page" }, File.ReadAllLines(file));
 	}
@@ -59,7 +59,7 @@ public class TextExtractionTests
 	public void XmlHoldsThePagesRowsAndCells()
 	{
 		string pdf = TestPdf.Save(TestPdf.Text(Table));
-		string file = Save<PropertiesExtractTextAsXML>(pdf, "ExtractTextAsXML", "btnExtract", ".xml", panel => Ui.Click(panel, "rbPageRangeButton"));
+		string file = Save<PropertiesExtractTextAsXML>(pdf, "ExtractTextAsXML", "btnExtract", ".xml", panel => Ui.Click(panel, "rbCurrentPageButton"));
 		XElement page = XDocument.Load(file).Root.Element("page");
 		Assert.Equal("0", page.Attribute("index").Value);
 		Assert.Equal(new[] { "Name", "Qty", "Apple", "3", "Pear", "5" }, page.Elements("row").Elements("cell").Select(c => c.Value));
@@ -70,7 +70,7 @@ public class TextExtractionTests
 	public void XlsHoldsTheCellsOfEveryPage()
 	{
 		string pdf = TestPdf.Save(TestPdf.Text(Table, "second page"));
-		string file = Save<PropertiesExtractTextAsXLS>(pdf, "ExtractTextAsXLS", "btnProperceed", ".xls", panel => Ui.Click(panel, "rbXLSAllPages"));
+		string file = Save<PropertiesExtractTextAsXLS>(pdf, "ExtractTextAsXLS", "btnProceed", ".xls", panel => Ui.Click(panel, "rbXLSAllPages"));
 		using (FileStream stream = File.OpenRead(file))
 		{
 			IWorkbook workbook = WorkbookFactory.Create(stream);

@@ -105,7 +105,7 @@ internal static class StringTable
 		{ 5635, "labelOCRMode" },
 		{ 5650, "cbOCRMode" },
 		{ 5660, "Resolution" },
-		{ 5671, "nudOCRResolution" },
+		{ 5671, "cbOCRResolution" },
 		{ 5688, "Language" },
 		{ 5697, "cbOCRLanguage" },
 		{ 5919, "cbTrimSpaces" },
