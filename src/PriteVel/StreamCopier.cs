@@ -9,22 +9,22 @@ internal sealed class StreamCopier
 
 	public static void DecompressTo(Stream input, Stream output)
 	{
-		byte[] array = new byte[4096];
-		StreamCopier.Inflater inflater = new StreamCopier.Inflater(input);
+		byte[] buffer = new byte[4096];
+		Inflater inflater = new Inflater(input);
 		while (true)
 		{
-			int num = inflater.Read(array, 0, array.Length);
-			if (num <= 0)
+			int read = inflater.Read(buffer, 0, buffer.Length);
+			if (read <= 0)
 			{
 				return;
 			}
-			output.Write(array, 0, num);
+			output.Write(buffer, 0, read);
 		}
 	}
 
 	public sealed class Inflater
 	{
-		private StreamCopier.BitReader bits;
+		private BitReader bits;
 
 		private BlockCodes codes;
 
@@ -42,7 +42,7 @@ internal sealed class StreamCopier
 
 		private bool blockDone;
 
-		private StreamCopier.OutputWindow window = new StreamCopier.OutputWindow(32769);
+		private OutputWindow window = new OutputWindow(32769);
 
 		private int blockType = -1;
 
@@ -50,7 +50,7 @@ internal sealed class StreamCopier
 
 		public Inflater(Stream input)
 		{
-			bits = new StreamCopier.BitReader(input);
+			bits = new BitReader(input);
 		}
 
 		public int Read(byte[] buffer, int offset, int count)
@@ -74,10 +74,10 @@ internal sealed class StreamCopier
 				{
 					break;
 				}
-				int num = InflateBlock(buffer, offset + total, count - total);
-				if (num > 0)
+				int read = InflateBlock(buffer, offset + total, count - total);
+				if (read > 0)
 				{
-					total += num;
+					total += read;
 				}
 				else
 				{
@@ -141,12 +141,12 @@ internal sealed class StreamCopier
 			{
 				if (storedRemaining > 0)
 				{
-					int num = Math.Min(count, storedRemaining);
-					bits.ReadBytes(buffer, offset, num);
-					window.WriteBytes(buffer, offset, num);
-					storedRemaining -= num;
-					count -= num;
-					offset += num;
+					int stored = Math.Min(count, storedRemaining);
+					bits.ReadBytes(buffer, offset, stored);
+					window.WriteBytes(buffer, offset, stored);
+					storedRemaining -= stored;
+					count -= stored;
+					offset += stored;
 				}
 			}
 			else if (!blockDone)
@@ -159,7 +159,7 @@ internal sealed class StreamCopier
 				{
 					do
 					{
-						int symbol = StreamCopier.Inflater.DecodeSymbol(bits, codes.LiteralTree);
+						int symbol = DecodeSymbol(bits, codes.LiteralTree);
 						blockDone = symbol == 256;
 						if (blockDone)
 						{
@@ -173,8 +173,8 @@ internal sealed class StreamCopier
 						}
 						else if (symbol <= 285)
 						{
-							int length = StreamCopier.Inflater.DecodeLength(bits, symbol);
-							int distance = StreamCopier.Inflater.DecodeDistance(bits, codes.DistanceTree);
+							int length = DecodeLength(bits, symbol);
+							int distance = DecodeDistance(bits, codes.DistanceTree);
 							if (distance > window.BytesWritten)
 							{
 								throw new InvalidOperationException();
@@ -193,46 +193,46 @@ internal sealed class StreamCopier
 
 		private void CopyPending(byte[] buffer, ref int offset, ref int count)
 		{
-			int num = Math.Min(pendingLength, count);
-			byte[] history = window.CopyHistory(pendingDistance, Math.Min(num, pendingDistance));
-			count -= num;
-			pendingLength -= num;
-			while (num > history.Length)
+			int length = Math.Min(pendingLength, count);
+			byte[] history = window.CopyHistory(pendingDistance, Math.Min(length, pendingDistance));
+			count -= length;
+			pendingLength -= length;
+			while (length > history.Length)
 			{
 				Array.Copy(history, 0, buffer, offset, history.Length);
 				offset += history.Length;
-				num -= history.Length;
+				length -= history.Length;
 				window.WriteBytes(history, 0, history.Length);
 			}
-			Array.Copy(history, 0, buffer, offset, num);
-			offset += num;
-			window.WriteBytes(history, 0, num);
+			Array.Copy(history, 0, buffer, offset, length);
+			offset += length;
+			window.WriteBytes(history, 0, length);
 		}
 
 		public bool Skip(int count)
 		{
-			byte[] array = new byte[1024];
+			byte[] buffer = new byte[1024];
 			while (count > 0)
 			{
-				int num = Read(array, 0, Math.Min(1024, count));
-				if (num <= 0)
+				int read = Read(buffer, 0, Math.Min(1024, count));
+				if (read <= 0)
 				{
 					break;
 				}
-				count -= num;
+				count -= read;
 			}
 			return count <= 0;
 		}
 
 		public void Drain()
 		{
-			byte[] array = new byte[1024];
-			while (Read(array, 0, 1024) > 0)
+			byte[] buffer = new byte[1024];
+			while (Read(buffer, 0, 1024) > 0)
 			{
 			}
 		}
 
-		private static int DecodeSymbol(StreamCopier.BitReader reader, HuffmanNode node)
+		private static int DecodeSymbol(BitReader reader, HuffmanNode node)
 		{
 			while (node != null && !node.IsLeaf)
 			{
@@ -245,7 +245,7 @@ internal sealed class StreamCopier
 			return node.Symbol;
 		}
 
-		private static int DecodeLength(StreamCopier.BitReader reader, int symbol)
+		private static int DecodeLength(BitReader reader, int symbol)
 		{
 			int baseLength;
 			int extraBits;
@@ -257,9 +257,9 @@ internal sealed class StreamCopier
 			return baseLength;
 		}
 
-		private static int DecodeDistance(StreamCopier.BitReader reader, HuffmanNode node)
+		private static int DecodeDistance(BitReader reader, HuffmanNode node)
 		{
-			int symbol = StreamCopier.Inflater.DecodeSymbol(reader, node);
+			int symbol = DecodeSymbol(reader, node);
 			if (symbol > 29)
 			{
 				throw new InvalidOperationException();
@@ -273,7 +273,7 @@ internal sealed class StreamCopier
 			return baseDistance + reader.ReadBits(extraBits);
 		}
 
-		private void ReadDynamicTables(StreamCopier.BitReader reader, out CodeLengthEntry[] literalLengths, out CodeLengthEntry[] distanceLengths)
+		private void ReadDynamicTables(BitReader reader, out CodeLengthEntry[] literalLengths, out CodeLengthEntry[] distanceLengths)
 		{
 			int literalCount = reader.ReadBits(5) + 257;
 			int distanceCount = reader.ReadBits(5) + 1;
@@ -290,7 +290,7 @@ internal sealed class StreamCopier
 			}
 			CodeLengthEntry[] entries = InflateTables.CanonicalCodes(codeLengths);
 			HuffmanNode tree = InflateTables.BuildTree(entries);
-			int[] lengths = StreamCopier.Inflater.ReadCodeLengths(reader, tree, literalCount + distanceCount);
+			int[] lengths = ReadCodeLengths(reader, tree, literalCount + distanceCount);
 			literalLengths = new CodeLengthEntry[literalCount];
 			for (int j = 0; j < literalCount; j++)
 			{
@@ -305,33 +305,33 @@ internal sealed class StreamCopier
 			InflateTables.AssignCanonicalCodes(distanceLengths);
 		}
 
-		private static int[] ReadCodeLengths(StreamCopier.BitReader reader, HuffmanNode tree, int count)
+		private static int[] ReadCodeLengths(BitReader reader, HuffmanNode tree, int count)
 		{
-			int[] array = new int[count];
+			int[] lengths = new int[count];
 			for (int i = 0; i < count; i++)
 			{
-				int symbol = StreamCopier.Inflater.DecodeSymbol(reader, tree);
+				int symbol = DecodeSymbol(reader, tree);
 				if (symbol < 16)
 				{
-					array[i] = symbol;
+					lengths[i] = symbol;
 				}
 				else if (symbol == 16)
 				{
 					int repeat = reader.ReadBits(2) + 3;
-					if (repeat + i > array.Length)
+					if (repeat + i > lengths.Length)
 					{
 						throw new InvalidOperationException();
 					}
 					for (int j = 0; j < repeat; j++)
 					{
-						array[i + j] = array[i - 1];
+						lengths[i + j] = lengths[i - 1];
 					}
 					i += repeat - 1;
 				}
 				else if (symbol == 17)
 				{
 					int repeat = reader.ReadBits(3) + 3;
-					if (repeat + i > array.Length)
+					if (repeat + i > lengths.Length)
 					{
 						throw new InvalidOperationException();
 					}
@@ -340,7 +340,7 @@ internal sealed class StreamCopier
 				else if (symbol == 18)
 				{
 					int repeat = reader.ReadBits(7) + 11;
-					if (repeat + i > array.Length)
+					if (repeat + i > lengths.Length)
 					{
 						throw new InvalidOperationException();
 					}
@@ -351,7 +351,7 @@ internal sealed class StreamCopier
 					throw new InvalidOperationException();
 				}
 			}
-			return array;
+			return lengths;
 		}
 	}
 
@@ -374,7 +374,7 @@ internal sealed class StreamCopier
 
 		internal int ReadBits(int count)
 		{
-			this.BitPosition += (long)count;
+			this.BitPosition += count;
 			int needed = count - (this.bitsAvailable - this.bitsConsumed);
 			while (needed > 0)
 			{
@@ -402,7 +402,7 @@ internal sealed class StreamCopier
 		{
 			if (this.bitsAvailable != this.bitsConsumed)
 			{
-				this.BitPosition += (long)(this.bitsAvailable - this.bitsConsumed);
+				this.BitPosition += this.bitsAvailable - this.bitsConsumed;
 			}
 			this.bitsAvailable = (this.bitsConsumed = 0);
 			this.bitBuffer = 0u;
@@ -414,14 +414,14 @@ internal sealed class StreamCopier
 			{
 				throw new InvalidOperationException();
 			}
-			int num = 0;
+			int total = 0;
 			int read;
-			while (num < count && (read = this.stream.Read(buffer, offset + num, count - num)) > 0)
+			while (total < count && (read = this.stream.Read(buffer, offset + total, count - total)) > 0)
 			{
-				num += read;
+				total += read;
 			}
-			this.BitPosition += (long)(num << 3);
-			if (num != count)
+			this.BitPosition += total << 3;
+			if (total != count)
 			{
 				throw new InvalidOperationException();
 			}
@@ -456,7 +456,7 @@ internal sealed class StreamCopier
 
 		internal void WriteBytes(byte[] data, int offset, int count)
 		{
-			this.BytesWritten += (long)count;
+			this.BytesWritten += count;
 			if (count >= this.WindowSize)
 			{
 				Array.Copy(data, offset + count - this.WindowSize, this.buffer, 0, this.WindowSize);
@@ -482,21 +482,21 @@ internal sealed class StreamCopier
 
 		internal byte[] CopyHistory(int distance, int length)
 		{
-			byte[] array = new byte[length];
+			byte[] history = new byte[length];
 			if (this.position >= distance)
 			{
-				Array.Copy(this.buffer, this.position - distance, array, 0, length);
-				return array;
+				Array.Copy(this.buffer, this.position - distance, history, 0, length);
+				return history;
 			}
 			int tail = distance - this.position;
 			if (tail >= length)
 			{
-				Array.Copy(this.buffer, this.WindowSize - tail, array, 0, length);
-				return array;
+				Array.Copy(this.buffer, this.WindowSize - tail, history, 0, length);
+				return history;
 			}
-			Array.Copy(this.buffer, this.WindowSize - tail, array, 0, tail);
-			Array.Copy(this.buffer, 0, array, tail, length - tail);
-			return array;
+			Array.Copy(this.buffer, this.WindowSize - tail, history, 0, tail);
+			Array.Copy(this.buffer, 0, history, tail, length - tail);
+			return history;
 		}
 	}
 }
