@@ -270,10 +270,10 @@ namespace PriteVel
 					else
 					{
 						var pageCount = mainForm.PageCount;
-						string useStyleStr = new string('0', pageCount.ToString(CultureInfo.InvariantCulture).Length);
+						string pageNumberFormat = new string('0', pageCount.ToString(CultureInfo.InvariantCulture).Length);
 						for (int i = 0; i < pageCount; i++)
 						{
-							string path = Path.GetFileNameWithoutExtension(mainForm.PDFFile) + "_p" + (i + 1).ToString(useStyleStr) + this.RasterExtFromRasterOutputFormat(ExportDefaults.RasterOutputFormat);
+							string path = Path.GetFileNameWithoutExtension(mainForm.PDFFile) + "_p" + (i + 1).ToString(pageNumberFormat) + this.RasterExtFromRasterOutputFormat(ExportDefaults.RasterOutputFormat);
 							path = Path.Combine(folderPathToSaveTo, path);
 							if (i == 0)
 								filenameToOpen = path;

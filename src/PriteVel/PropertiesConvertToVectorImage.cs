@@ -110,9 +110,9 @@ namespace PriteVel
                             vectorRenderer.RenderPageToFile(_mainForm.CurrentPageIndex, VectorOutputFormat.SVG, outputFileName);
                             if (bHasMetaData)
                             {
-                                var saver = new IniFile();
-                                saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, IniFile.Protect(vectorRenderer.Password));
-                                saver.Save(outputFileName + Resources.FileType_METADATA_INI);
+                                var ini = new IniFile();
+                                ini.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, IniFile.Protect(vectorRenderer.Password));
+                                ini.Save(outputFileName + Resources.FileType_METADATA_INI);
                             }
                         }
                         else
@@ -127,9 +127,9 @@ namespace PriteVel
                                 vectorRenderer.RenderPageToFile(i, VectorOutputFormat.SVG, outfilename);
                                 if (bHasMetaData)
                                 {
-                                    var saver = new IniFile();
-                                    saver.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, IniFile.Protect(vectorRenderer.Password));
-                                    saver.Save(outfilename + Resources.FileType_METADATA_INI);
+                                    var ini = new IniFile();
+                                    ini.SetKeyValue(Resources.FileType_METADATA_INI_SEC_PASSWORD, Resources.FileType_METADATA_INI_KEY_PASSWORD, IniFile.Protect(vectorRenderer.Password));
+                                    ini.Save(outfilename + Resources.FileType_METADATA_INI);
                                 }
                             }
                         }

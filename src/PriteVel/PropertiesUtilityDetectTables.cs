@@ -77,10 +77,10 @@ namespace PriteVel
 
         private void numRatio_Validating(object sender, CancelEventArgs e)
         {
-            decimal num;
-            if (decimal.TryParse(numDetectionMinNRatio.Text, out num))
+            decimal ratio;
+            if (decimal.TryParse(numDetectionMinNRatio.Text, out ratio))
             {
-                ExportDefaults.TablesSpacesRatio = (float)num;
+                ExportDefaults.TablesSpacesRatio = (float)ratio;
             }
             else
             {

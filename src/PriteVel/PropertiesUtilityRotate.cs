@@ -39,12 +39,12 @@ namespace PriteVel {
             this.panelBrowseFileName.BackColor = this.TextBoxFileName.Text.Length > 0 ? System.Drawing.Color.LimeGreen : System.Drawing.Color.Red;
         }
 
-        private string gPassword = null;
+        private string enteredPassword = null;
         private void OnGetPDFFilePassword(object sender, string fileName, ref string password) {
-            if (string.IsNullOrEmpty(this.gPassword))
-                this.gPassword = InputBox.Show("PDF is password protected. Please enter password to open PDF document:", "PDF Password");
+            if (string.IsNullOrEmpty(this.enteredPassword))
+                this.enteredPassword = InputBox.Show("PDF is password protected. Please enter password to open PDF document:", "PDF Password");
 
-            password = this.gPassword;
+            password = this.enteredPassword;
         }
 
         private void buttonUseOpenedFile_Click(object sender, EventArgs e) {
@@ -67,11 +67,10 @@ namespace PriteVel {
                 return;
             }
 
-            using (DocumentRotator dr = new DocumentRotator("Demo", "Demo")) {
-                dr.PasswordRequired += new PasswordEventHandler(this.OnGetPDFFilePassword);
+            using (DocumentRotator rotator = new DocumentRotator("Demo", "Demo")) {
+                rotator.PasswordRequired += new PasswordEventHandler(this.OnGetPDFFilePassword);
 
-                string defaultFilename = Path.GetFileNameWithoutExtension(ExportDefaults.RotateSourceFile) + "_Rotated";
-                string filename = defaultFilename;
+                string filename = Path.GetFileNameWithoutExtension(ExportDefaults.RotateSourceFile) + "_Rotated";
                 using SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Filter = "Adobe PDF (*.pdf)|*.pdf";
                 sfd.DefaultExt = ".pdf";
@@ -86,7 +85,7 @@ namespace PriteVel {
                     this._MainForm.Cursor = Cursors.WaitCursor;
 
                     try {
-                        dr.Rotate(ExportDefaults.RotateSourceFile, filename, ExportDefaults.PageRotation);
+                        rotator.Rotate(ExportDefaults.RotateSourceFile, filename, ExportDefaults.PageRotation);
 
                         if (Startup.ViewerConfig.OpenOutputFile && !string.IsNullOrEmpty(filename))
                             Process.Start(filename);
@@ -100,8 +99,8 @@ namespace PriteVel {
                     }
                 }
 
-                dr.PasswordRequired -= new PasswordEventHandler(this.OnGetPDFFilePassword);
-                this.gPassword = null;
+                rotator.PasswordRequired -= new PasswordEventHandler(this.OnGetPDFFilePassword);
+                this.enteredPassword = null;
             }
         }
 
