@@ -54,7 +54,7 @@ namespace PriteVel
 
             if (!_mainForm.IsDocumentLoaded)
             {
-                DialogResult res = MessageBox.Show(Resources.Msg_ClearFormError, AccessibleDescription, MessageBoxButtons.YesNo);
+                DialogResult res = MessageBox.Show(Resources.OPEN_A_DOCUMENT_QUESTION, AccessibleDescription, MessageBoxButtons.YesNo);
                 if (res == DialogResult.Yes)
                     _mainForm.tsbOpen_Click(this, EventArgs.Empty);
                 return;

@@ -66,7 +66,7 @@ namespace PriteVel
         {
             if (!_mainForm.IsDocumentLoaded)
             {
-                if(MessageBox.Show(Resources.Msg_ClearFormError, AccessibleDescription, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if(MessageBox.Show(Resources.OPEN_A_DOCUMENT_QUESTION, AccessibleDescription, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     _mainForm.tsbOpen_Click(this, EventArgs.Empty);
                 return;
             }

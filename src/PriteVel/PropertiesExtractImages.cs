@@ -247,29 +247,29 @@ namespace PriteVel
 		        e.Cancel = true;
 		        return;
 	        }
-	        miPointAndBinding.Text = string.Format(StringTable.ContextMenuClearCopy, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture));
-	        miBindingAndPoint.Text = string.Format(StringTable.ContextMenuBasModuleXYCopy, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture));
-			miJavaScript.Text = string.Format(StringTable.ContextMenuPointBindingJSCopy, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture));
+	        miVBS.Text = string.Format(StringTable.MenuCopyAsVBS, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture));
+	        miJScript.Text = string.Format(StringTable.MenuCopyAsJScript, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture));
+			miPowerShell.Text = string.Format(StringTable.MenuCopyAsPowerShell, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture));
 		}
 
-		void miPointAndBinding_Click(object sender, EventArgs e)
+		void miVBS_Click(object sender, EventArgs e)
 		{
 			RectangleF[] selection = _mainForm.SelectionInPoints;
-			Clipboard.SetText(string.Format(StringTable.ClearCopyOutputFormat, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)));
+			Clipboard.SetText(string.Format(StringTable.CopyAsVBS, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)));
 			System.Media.SystemSounds.Beep.Play();
 		}
 
-		void miBindingAndPoint_Click(object sender, EventArgs e)
+		void miJScript_Click(object sender, EventArgs e)
 		{
 			RectangleF[] selection = _mainForm.SelectionInPoints;
-			Clipboard.SetText(string.Format(StringTable.BasicMouduleCopyOutputXY, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)));
+			Clipboard.SetText(string.Format(StringTable.CopyAsJScript, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)));
 			System.Media.SystemSounds.Beep.Play();
 		}
 
-		void miJavaScript_Click(object sender, EventArgs e)
+		void miPowerShell_Click(object sender, EventArgs e)
 		{
 			RectangleF[] selection = _mainForm.SelectionInPoints;
-			Clipboard.SetText(string.Format(StringTable.PointBindingJavaScript, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)));
+			Clipboard.SetText(string.Format(StringTable.CopyAsPowerShell, selection[0].Left.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Top.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Width.ToString("0.0###", CultureInfo.InvariantCulture), selection[0].Height.ToString("0.0###", CultureInfo.InvariantCulture)));
 			System.Media.SystemSounds.Beep.Play();
         }
 
@@ -315,9 +315,9 @@ namespace PriteVel
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.miCopyTitle = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.miPointAndBinding = new System.Windows.Forms.ToolStripMenuItem();
-            this.miBindingAndPoint = new System.Windows.Forms.ToolStripMenuItem();
-            this.miJavaScript = new System.Windows.Forms.ToolStripMenuItem();
+            this.miVBS = new System.Windows.Forms.ToolStripMenuItem();
+            this.miJScript = new System.Windows.Forms.ToolStripMenuItem();
+            this.miPowerShell = new System.Windows.Forms.ToolStripMenuItem();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.panelStatus.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numTo)).BeginInit();
@@ -509,9 +509,9 @@ namespace PriteVel
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miCopyTitle,
             this.toolStripSeparator3,
-            this.miPointAndBinding,
-            this.miBindingAndPoint,
-            this.miJavaScript});
+            this.miVBS,
+            this.miJScript,
+            this.miPowerShell});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(175, 98);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
@@ -528,26 +528,26 @@ namespace PriteVel
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(171, 6);
             // 
-            // miPointAndBinding
+            // miVBS
             // 
-            this.miPointAndBinding.Name = "miPointAndBinding";
-            this.miPointAndBinding.Size = new System.Drawing.Size(174, 22);
-            this.miPointAndBinding.Text = "Copy to clibpoard in VBS:";
-            this.miPointAndBinding.Click += new System.EventHandler(this.miPointAndBinding_Click);
+            this.miVBS.Name = "miVBS";
+            this.miVBS.Size = new System.Drawing.Size(174, 22);
+            this.miVBS.Text = "Copy to clibpoard in VBS:";
+            this.miVBS.Click += new System.EventHandler(this.miVBS_Click);
             // 
-            // miBindingAndPoint
+            // miJScript
             // 
-            this.miBindingAndPoint.Name = "miBindingAndPoint";
-            this.miBindingAndPoint.Size = new System.Drawing.Size(174, 22);
-            this.miBindingAndPoint.Text = "Copy to clibpoard in JScript:";
-            this.miBindingAndPoint.Click += new System.EventHandler(this.miBindingAndPoint_Click);
+            this.miJScript.Name = "miJScript";
+            this.miJScript.Size = new System.Drawing.Size(174, 22);
+            this.miJScript.Text = "Copy to clibpoard in JScript:";
+            this.miJScript.Click += new System.EventHandler(this.miJScript_Click);
             // 
-            // miJavaScript
+            // miPowerShell
             // 
-            this.miJavaScript.Name = "miJavaScript";
-            this.miJavaScript.Size = new System.Drawing.Size(174, 22);
-            this.miJavaScript.Text = "Copy to clipboard in PowerShell";
-            this.miJavaScript.Click += new System.EventHandler(this.miJavaScript_Click);
+            this.miPowerShell.Name = "miPowerShell";
+            this.miPowerShell.Size = new System.Drawing.Size(174, 22);
+            this.miPowerShell.Text = "Copy to clipboard in PowerShell";
+            this.miPowerShell.Click += new System.EventHandler(this.miPowerShell_Click);
             // 
             // PropertiesExtractImages
             // 
@@ -597,9 +597,9 @@ namespace PriteVel
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem miCopyTitle;
         private ToolStripSeparator toolStripSeparator3;
-        private ToolStripMenuItem miPointAndBinding;
-        private ToolStripMenuItem miBindingAndPoint;
-        private ToolStripMenuItem miJavaScript;
+        private ToolStripMenuItem miVBS;
+        private ToolStripMenuItem miJScript;
+        private ToolStripMenuItem miPowerShell;
         private ToolTip toolTip;
 	}
 }

@@ -14,7 +14,6 @@ namespace PriteVel
 		public const string NO_EMBEDDED_XML = "The document does not contain an embedded XFA form.";
 		public const string IF_DOCUMENT_OPENED_INFO_IS_DISPLAYED = "Open a PDF document to see information about its XFA form.";
 		public const string OPEN_A_DOCUMENT_QUESTION = "No PDF document is opened. Do you want to open one now?";
-		public const string Msg_ClearFormError = "No PDF document is opened. Do you want to open one now?";
 		public const string Msg_NoAttachments = "The document has no attachments.";
 		public const string Msg_SomeInAttachments = "The document contains {0} attachment(s).";
 		public const string Msg_NothingToSave = "There are no attachments to save.";

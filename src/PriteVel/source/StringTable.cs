@@ -15,12 +15,12 @@ internal static class StringTable
 	public const string ExtractImagesNothingQuery = "No images were found on the selected page(s) or area.";
 	public const string EvaluationCompanyName = "demo";
 	public const string EvaluationKey = "demo";
-	public const string ContextMenuClearCopy = "VBS: extractor.SetExtractionArea {0}, {1}, {2}, {3}";
-	public const string ContextMenuBasModuleXYCopy = "JScript: extractor.SetExtractionArea({0}, {1}, {2}, {3});";
-	public const string ContextMenuPointBindingJSCopy = "PowerShell: $extractor.SetExtractionArea({0}, {1}, {2}, {3})";
-	public const string ClearCopyOutputFormat = "extractor.SetExtractionArea {0}, {1}, {2}, {3}";
-	public const string BasicMouduleCopyOutputXY = "extractor.SetExtractionArea({0}, {1}, {2}, {3});";
-	public const string PointBindingJavaScript = "$extractor.SetExtractionArea({0}, {1}, {2}, {3})";
+	public const string MenuCopyAsVBS = "VBS: extractor.SetExtractionArea {0}, {1}, {2}, {3}";
+	public const string MenuCopyAsJScript = "JScript: extractor.SetExtractionArea({0}, {1}, {2}, {3});";
+	public const string MenuCopyAsPowerShell = "PowerShell: $extractor.SetExtractionArea({0}, {1}, {2}, {3})";
+	public const string CopyAsVBS = "extractor.SetExtractionArea {0}, {1}, {2}, {3}";
+	public const string CopyAsJScript = "extractor.SetExtractionArea({0}, {1}, {2}, {3});";
+	public const string CopyAsPowerShell = "$extractor.SetExtractionArea({0}, {1}, {2}, {3})";
 
 	private static readonly Dictionary<int, string> Texts = new Dictionary<int, string>
 	{
